@@ -1,0 +1,42 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+
+
+namespace Modbus
+{
+    public static class EnumExt
+    {
+        /// <summary>
+        /// Gets the enum DescriptionAttribute.Description
+        /// </summary>
+        /// <param name="en"></param>
+        /// <returns></returns>
+        public static string ToDescription(this Enum en)
+        {
+            Type type = en.GetType();
+
+            // A value that is not a defined member makes ToString return the number, for example
+            // "42". GetMember then finds nothing and memInfo is empty.
+            MemberInfo[] memInfo = type.GetMember(en.ToString());
+
+            if (memInfo != null && memInfo.Length > 0)
+            {
+                object[] attrs = memInfo[0].GetCustomAttributes(
+                    typeof(DescriptionAttribute), false);
+
+                if (attrs != null && attrs.Length > 0)
+                    return ((DescriptionAttribute)attrs[0]).Description;
+            }
+            // Throws when a value has no Description and its integer value exceeds memInfo.Length,
+            // which at that point is 0 or 1. Any positive undefined value therefore throws, while
+            // 0 and negative undefined values return their number.
+            if (Convert.ToInt32(en) > memInfo.Length)
+            {
+                throw new ArgumentException(en.ToString() + ": ivalide enum index of " + type.FullName);
+            }
+
+            return en.ToString();
+        }
+    }
+}
