@@ -14,11 +14,6 @@ namespace DB
     public partial class DbHandler : IDisposable
     {
         /// <summary>
-        /// Single shared instance; every update method below locks on Instance, so all commands
-        /// from any thread run one after another over the one shared connection.
-        /// </summary>
-        private static readonly DbHandler singleton = new DbHandler();
-        /// <summary>
         /// The database creation script is looked up next to the running executable, so it must
         /// ship in the same folder as the program.
         /// </summary>

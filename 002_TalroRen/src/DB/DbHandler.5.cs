@@ -361,19 +361,19 @@ namespace DB
           //Create Temporary Series
           SeriesProperties sepSeriesPoint =
                   new SeriesProperties(
-                    i32ID: 0,
-                    i32VerticalAxisID: 0,
-                    eDevice: E_DEVICE.Compressor,
-                    i32ProcessID: 0,
-                    eDashStyle: (DevExpress.XtraCharts.DashStyle)Convert.ToInt32(dt.Rows[0]["DashStyle"]),
-                    colSeries: colorSeriesPoint,
-                    eMarkerKind: (DevExpress.XtraCharts.MarkerKind)Convert.ToInt32(dt.Rows[0]["MarkerKind"]),
-                    i32Thickness: Convert.ToInt32(dt.Rows[0]["Thickness"]),
-                    eValueKind: (E_DB_VALUE_KIND)Convert.ToInt32(dt.Rows[0]["ValueKind"]),
-                    xAverage: Convert.ToBoolean(dt.Rows[0]["ShowAverage"]),
-                    xStockedArea: Convert.ToBoolean(dt.Rows[0]["ShowStackedArea"]),
-                    i32ValAvg: Convert.ToInt32(dt.Rows[0]["ValAvg"]),
-                    xMinMax: Convert.ToBoolean(dt.Rows[0]["ShowMinMax"]));
+                    0,
+                    0,
+                    E_DEVICE.Compressor,
+                    0,
+                    (DevExpress.XtraCharts.DashStyle)Convert.ToInt32(dt.Rows[0]["DashStyle"]),
+                    colorSeriesPoint,
+                    (DevExpress.XtraCharts.MarkerKind)Convert.ToInt32(dt.Rows[0]["MarkerKind"]),
+                    Convert.ToInt32(dt.Rows[0]["Thickness"]),
+                    (E_DB_VALUE_KIND)Convert.ToInt32(dt.Rows[0]["ValueKind"]),
+                    Convert.ToBoolean(dt.Rows[0]["ShowAverage"]),
+                    Convert.ToBoolean(dt.Rows[0]["ShowStackedArea"]),
+                    Convert.ToInt32(dt.Rows[0]["ValAvg"]),
+                    Convert.ToBoolean(dt.Rows[0]["ShowMinMax"]));
           return sepSeriesPoint;
         }
       }

@@ -504,13 +504,13 @@ namespace DB
                             long ulSerialNumber;
                             
                             // Convert.ToByte throws OverflowException for type values above 255.
-                            // Any type other than DT_DS500 throws below, and that aborts the whole
+                            // Any type other than DS500 throws below, and that aborts the whole
                             // call.
                             eDeviceType = (E_DEV_TYP)Convert.ToByte(drDevice["Typ"]);
 
                             switch (eDeviceType)
                             {
-                                case E_DEV_TYP.DT_DS500:
+                                case E_DEV_TYP.DS500:
                                     // A NULL serial number is read as 0.
                                     if (System.DBNull.Value.Equals(drDevice["SerialNr"]) == false)
                                     {

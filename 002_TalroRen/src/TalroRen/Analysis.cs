@@ -12,7 +12,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using Modbus;
 using BasicDll.Model;
 
-using TalroRen.DB;
+using DB;
 using TalroRen.Reports;
 using TalroRen.SerializableForm;
 

@@ -2,12 +2,8 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using BasicDll;
-using TalroRen.Helper;
 using System.Data;
 using MySql.Data.MySqlClient;
-using BasicDll.Review;
-using TalroRen.Review;
-using TalroRen.Configurator;
 using TalroRen.Reports;
 
 namespace TalroRen

@@ -4,7 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using TalroRen;
-using TalroRen.DB;
+using DB;
 using BasicDll.Model;
 using Modbus;
 using TalroRen.Reports;

@@ -20,7 +20,6 @@ using TalroRen.Reports;
 using DevExpress.XtraEditors.Controls;
 using Modbus;
 using System.Runtime.Serialization.Json;
-using TalroRen.FormEx;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Export.Pdf;
 
@@ -586,14 +585,5 @@ namespace TalroRen
         }
 
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -3,11 +3,8 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using M4GSettingBase.Log;
 using Modbus;
 using System.Collections.Generic;
-using M4GSettingBase;
-using TalroRen.Plc;
 using DevExpress.XtraEditors;
 using DB;
 using BasicDll.Model;
@@ -16,7 +13,6 @@ using TalroRen;
 using DevExpress.XtraEditors.Repository;
 using System.Globalization;
 using System.Threading;
-using TalroRen.Analysis;
 using DevExpress.Charts;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
@@ -40,49 +36,6 @@ namespace TalroRen
         /// </summary>
         string _sFileName;
 
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.GroupBox grpTimespan;
-        private System.Windows.Forms.MenuStrip mnuMain;
-        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem mnuExit;
-        private System.Windows.Forms.ToolStripContainer toolStripContainer1;
-        private System.Windows.Forms.ToolStripMenuItem mnuExtras;
-        private System.Windows.Forms.ToolStripMenuItem mnuExtrasConfig;
-        private DevExpress.XtraEditors.DateEdit dateTimePickerTo;
-        private DevExpress.XtraEditors.DateEdit dateTimePickerFrom;
-        private System.Windows.Forms.Label lblTo;
-        private System.Windows.Forms.Label lblFrom;
-        private System.Windows.Forms.ToolStripMenuItem mnuExtrasConfigCompressor;
-        private System.Windows.Forms.ToolStripMenuItem mnuExtrasConfigCommon;
-        private System.Windows.Forms.Button btnReport;
-        private System.Windows.Forms.GroupBox grpCompressor;
-        private DevExpress.XtraGrid.GridControl gridControlType;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView;
-        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit2;
-        private System.Windows.Forms.Button btnUp;
-        private System.Windows.Forms.Button btnDown;
-        private System.Windows.Forms.GroupBox grpFlowRate;
-        private System.Windows.Forms.Label lblConsumption;
-        private System.Windows.Forms.Label lblFlowRate;
-        private System.Windows.Forms.ComboBox cbConsumption;
-        private System.Windows.Forms.ComboBox cbFlow;
-        private System.Windows.Forms.RadioButton rbFlow;
-        private System.Windows.Forms.RadioButton rbSumCompr;
-        private System.Windows.Forms.GroupBox grpReports;
-        private System.Windows.Forms.ComboBox cbChart;
-        private System.Windows.Forms.ComboBox cbJournal;
-        private System.Windows.Forms.CheckBox chkJournal;
-        private System.Windows.Forms.CheckBox chkLoad;
-        private System.Windows.Forms.CheckBox chkCum;
-        private System.Windows.Forms.CheckBox chkParam;
-        private System.Windows.Forms.CheckBox chkCover;
-        private System.Windows.Forms.Button btnReset;
-        private System.Windows.Forms.GroupBox grpLeakage;
-        private System.Windows.Forms.Label lblUnitLeakage;
-        private System.Windows.Forms.Button btn_setLeakage;
-        private System.Windows.Forms.NumericUpDown nudLeakage;
-        private System.Windows.Forms.CheckBox chkLeakage;
-        private System.Windows.Forms.CheckBox chkChart;
 
         #endregion
 

@@ -1,5 +1,4 @@
 using BasicDll;
-using BasicDll.Error;
 using TalroRen.Properties;
 using DevExpress.XtraCharts;
 using Modbus;

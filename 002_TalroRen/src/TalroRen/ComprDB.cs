@@ -1,5 +1,4 @@
 using BasicDll;
-using BasicDll.Compressor;
 using Modbus;
 using System;
 using System.Data;

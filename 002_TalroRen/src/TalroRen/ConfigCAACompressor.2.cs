@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using Modbus;
 using DevExpress.XtraEditors;
-using BasicDll.DB;
+using DB;
 using TalroRen.Properties;
 
 namespace TalroRen
@@ -139,7 +139,7 @@ namespace TalroRen
 			KeyValuePair<E_UNIT_IDX, string> xPressUnit = (KeyValuePair<E_UNIT_IDX, string>)cbPressUnitType1.SelectedItem;
 			// Sized by the count of E_COMPR_CHANNELS, but five slots are written below. The enum
 			// needs at least five members, or the last writes throw IndexOutOfRangeException.
-			int[] i32Channels = new int[Enum.GetValues(typeof(Compressor.E_COMPR_CHANNELS)).Length];
+			int[] i32Channels = new int[Enum.GetValues(typeof(global::Compressor.E_COMPR_CHANNELS)).Length];
 			int i32Idx;
 
 			E_UNIT_IDX eUnitChosenChannel = E_UNIT_IDX.UNIT_IDX_NONE_UNIT;
@@ -299,7 +299,7 @@ namespace TalroRen
 			int i32EnergyID = 0;
 			int i32PowerID = 0;
 			int i32CurrentID = 0;
-			int[] i32Channels = new int[Enum.GetValues(typeof(Compressor.E_COMPR_CHANNELS)).Length];
+			int[] i32Channels = new int[Enum.GetValues(typeof(global::Compressor.E_COMPR_CHANNELS)).Length];
 			int i32Idx;
 			
 			eUnitChosenChannel = (E_UNIT_IDX)bChosenChannelUnit;

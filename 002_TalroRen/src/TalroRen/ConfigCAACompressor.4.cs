@@ -8,14 +8,6 @@ using BasicDll.Model;
 using System.IO;
 using DB;
 
-using VariableDataSet = DB.VariableDataSet;
-using VariableDataTable = DB.VariableDataSet.T_VARIABLEDataTable;
-using VariableRow = DB.VariableDataSet.T_VARIABLERow;
-using AreaDataSet = DB.AreaDataSet;
-using AreaDataTable = DB.AreaDataSet.T_AREADataTable;
-using AreaRow = DB.AreaDataSet.T_AREARow;
-using TempVarAreaRow = DB.AreaDataSet.TempVarAreaRow;
-using TempVarAreaDataTable = DB.AreaDataSet.TempVarAreaDataTable;
 
 using System.Xml.Serialization;
 using System.Text;

@@ -18,12 +18,9 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Localization;
 using DevExpress.XtraCharts.UserDesigner;
 using System.Drawing.Imaging;
-using TalroRen.DataClasses;
-using TalroRen.DataSetCompressorTableAdapters;
 using Compressor;
 using DevExpress.Data.Helpers;
 using DevExpress.XtraReports.UI;
-using TalroRen.Enumerations.Compressor;
 
 namespace TalroRen
 {

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using Modbus;
 using BasicDll.Model;
-using BasicDll.Proc;
 using TalroRen.Properties;
 
 

@@ -1,6 +1,6 @@
 using System;
 using Modbus;
-using Modbus.DS500;
+using static Modbus.DS500;
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;

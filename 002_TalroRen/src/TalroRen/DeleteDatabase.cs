@@ -6,8 +6,6 @@ using System.Xml.Serialization;
 
 using BasicDll.Model;
 using DB;
-using DB.Filter;
-using CSCommon;
 
 namespace TalroRen
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using DB;
-using NAMING = BasicDll.Naming;
 using TalroRen.Tabular;
 using Compressor;
 using Modbus;
@@ -75,7 +74,7 @@ namespace TalroRen
             // Both sources are refreshed before rows are built, so the grid lists the current
             // devices and channels.
             Modbus.ModbusData.Instance.Update();
-            Compressor.CompressorData.Instance.Update();
+            global::Compressor.CompressorData.Instance.Update();
             SetColumns(ref dt);
             FillGridView(ref dt);
             UpdateGridControl(ref dt);

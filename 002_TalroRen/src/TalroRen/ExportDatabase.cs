@@ -11,7 +11,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using BasicDll.Model;
-using ProductionToolsClassWpf.Model;
 
 namespace TalroRen
 {

@@ -17,7 +17,7 @@ using TalroRen.Charting;
 using Compressor;
 using DB;
 using Modbus;
-using Modbus.DS500;
+using static Modbus.DS500;
 using Modbus.Utility;
 using Event;
 
@@ -579,7 +579,7 @@ namespace TalroRen
 						if(u8j < 4)
 						{
 							// standard value
-							if((byte)_aChannel[u8i].tValue[u8j].eDatatyp == (byte)E_DATATYP.DATATYP_32BIT_FLOAT)
+							if((byte)_aChannel[u8i].tValue[u8j].eDatatyp == (byte)E_DATA_TYPE.VAL_FLOAT)
 							{
 								// Each channel takes 8 registers (4 values of 2 words), and the
 								// word at the odd offset is passed first. E.g. channel 2, slot 1
@@ -610,7 +610,7 @@ namespace TalroRen
 						else
 						{
 							byte u8JExt = (byte)(u8j - 4);
-							if((byte)_aChannel[u8i].tValue[u8j].eDatatyp == (byte)E_DATATYP.DATATYP_32BIT_FLOAT)
+							if((byte)_aChannel[u8i].tValue[u8j].eDatatyp == (byte)E_DATA_TYPE.VAL_FLOAT)
 							{
 								f32Value = ModbusUtility.GetSingle(_au16ValueExt[((u8i * 4 * 2) + (u8JExt * 2)) + 1],
 										 _au16ValueExt[(u8i * 4 * 2) + (u8JExt * 2)]);

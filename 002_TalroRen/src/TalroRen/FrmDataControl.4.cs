@@ -5,7 +5,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using mxmGUILib;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -125,7 +124,7 @@ namespace TalroRen
 			}
 			else
 			{
-				axisY = GetAxisY((Modbus.E_UNIT_IDX)Convert.ToInt32(E_UNIT_IDX), sUnit, (int)Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].aOMComprValue[SeriesProperties.i32ValueIndex].ePointPos);
+				axisY = GetAxisY((Modbus.E_UNIT_IDX)Convert.ToInt32(E_UNIT_IDX), sUnit, (int)global::Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].aOMComprValue[SeriesProperties.i32ValueIndex].ePointPos);
 			}
 
 			if (axisY == null)
@@ -408,7 +407,7 @@ namespace TalroRen
 						}
 						else
 						{
-							axisNeu = GetAxisY(unitIdx, Modbus.EnumExt.ToDescription(unitIdx), (int)Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].aOMComprValue[SeriesProperties.i32ValueIndex].ePointPos);
+							axisNeu = GetAxisY(unitIdx, Modbus.EnumExt.ToDescription(unitIdx), (int)global::Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].aOMComprValue[SeriesProperties.i32ValueIndex].ePointPos);
 						}
 					}
 				}
@@ -439,7 +438,7 @@ namespace TalroRen
 				}
 				else
 				{
-					eChannelPointPosition = Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].aOMComprValue[SeriesProperties.i32ValueIndex].ePointPos;
+					eChannelPointPosition = global::Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].aOMComprValue[SeriesProperties.i32ValueIndex].ePointPos;
 				}
 				ChartLineSettings ChartLineSettings = new ChartLineSettings(
 					SeriesProperties.i32Index,
@@ -493,9 +492,9 @@ namespace TalroRen
 											// both views format it the same way. Only the first
 											// match in each compressor is updated.
 											Modbus.ModbusData.Instance.aDevice[SeriesProperties.i32Index].aOMValue[SeriesProperties.i32ValueIndex].ePointPos = ChartLineSettings.ePointPos;
-											foreach (Compressor.OMCompr item in Compressor.CompressorData.Instance.aCompr)
+											foreach (global::Compressor.OMCompr item in global::Compressor.CompressorData.Instance.aCompr)
 											{
-												foreach (Compressor.OMComprValue itemCompr in item.aOMComprValue)
+												foreach (global::Compressor.OMComprValue itemCompr in item.aOMComprValue)
 												{
 													if (itemCompr.i32ValueID == Modbus.ModbusData.Instance.aDevice[SeriesProperties.i32Index].aOMValue[SeriesProperties.i32ValueIndex].i32ValueID)
 													{
@@ -507,12 +506,12 @@ namespace TalroRen
 										}
 										else
 										{
-											Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].aOMComprValue[SeriesProperties.i32ValueIndex].ePointPos = ChartLineSettings.ePointPos;
+											global::Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].aOMComprValue[SeriesProperties.i32ValueIndex].ePointPos = ChartLineSettings.ePointPos;
 											foreach (Modbus.OMDevice item in Modbus.ModbusData.Instance.aDevice)
 											{
 												foreach (Modbus.OMValue itemDevice in item.aOMValue)
 												{
-													if (itemDevice.i32ValueID == Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].aOMComprValue[SeriesProperties.i32ValueIndex].i32ValueID)
+													if (itemDevice.i32ValueID == global::Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].aOMComprValue[SeriesProperties.i32ValueIndex].i32ValueID)
 													{
 														itemDevice.ePointPos = ChartLineSettings.ePointPos;
 														break;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Native;
-using Basic;
 using Modbus;
 using Compressor;
 using DB;

@@ -6,7 +6,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Linq;
 
-using TalroRen.DB;
+using DB;
 using TalroRen.Reports;
 using TalroRen.Charting;
 

@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using TalroRen.Charting;
-using TalroRen.DB;
+using DB;
 
 
 namespace TalroRen

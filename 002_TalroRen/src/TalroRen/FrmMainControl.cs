@@ -1,7 +1,7 @@
 namespace TalroRen
 {
     using global::Modbus;
-    using global::Modbus.DS500;
+    using static global::Modbus.DS500;
     using global::Modbus.Utility;
     using System;
     using System.ComponentModel;
@@ -291,7 +291,7 @@ namespace TalroRen
             Timer_Modbus.Stop();
             Thread.Sleep(1000);
             String sIP = string.Empty;
-            Modbus.AutoDetectDevice AuDecDev = new Modbus.AutoDetectDevice();
+            AutoDetectDevice AuDecDev = new AutoDetectDevice();
             if (DialogResult.OK == AuDecDev.ShowDialog())
             {
                 sIP = AuDecDev.GetSelectedDevice();
@@ -437,13 +437,13 @@ namespace TalroRen
                 // uses asValueStatus2[2*4+1] = [9].
                 if ((byte)value < 4)
                 {
-                    _dt.Rows.Add(new object[] { Representation.asValueStatus1[(byte)channel * 4 + (byte)value], _aChannel[(byte)channel].sName, _aValueDescr[(byte)channel * 8 + (byte)value].sNameLong, sValue, _aChannel[(byte)channel].tValue[(byte)value].sUnit });
+                    _dt.Rows.Add(new object[] { DS500.asValueStatus1[(byte)channel * 4 + (byte)value], _aChannel[(byte)channel].sName, _aValueDescr[(byte)channel * 8 + (byte)value].sNameLong, sValue, _aChannel[(byte)channel].tValue[(byte)value].sUnit });
                     grdViewsValues.Columns[(int)0].DisplayFormat.FormatString = "F6";
                     grdViewsValues.Columns[(int)0].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                 }
                 else
                 {
-                    _dt.Rows.Add(new object[] { Representation.asValueStatus2[(byte)channel * 4 + ((byte)value - 4)], _aChannel[(byte)channel].sName, _aValueDescr[(byte)channel * 8 + (byte)value].sNameLong, sValue, _aChannel[(byte)channel].tValue[(byte)value].sUnit });
+                    _dt.Rows.Add(new object[] { DS500.asValueStatus2[(byte)channel * 4 + ((byte)value - 4)], _aChannel[(byte)channel].sName, _aValueDescr[(byte)channel * 8 + (byte)value].sNameLong, sValue, _aChannel[(byte)channel].tValue[(byte)value].sUnit });
                 }
                 // _nDeviceHeight keeps the unclamped height the rows need, for example 44 + 10*21
                 // = 254 for ten rows. _i32DeviceHeight keeps the height actually applied.

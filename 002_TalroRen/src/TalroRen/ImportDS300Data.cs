@@ -1,7 +1,7 @@
 using BasicDll.Model;
-using TalroRen.DB;
+using DB;
 using TalroRen.FileOperation;
-using Modbus.DS500;
+using static Modbus.DS500;
 using System;
 using System.ComponentModel;
 using System.Data;

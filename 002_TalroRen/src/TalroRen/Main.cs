@@ -11,9 +11,9 @@ using System.Reflection;
 using BasicDll.Model;
 using System.Collections.Generic;
 using DB;
+using BasicDLL.DLLAccess;
 using TalroRen.Database;
 using TalroRen.TFTP;
-using TalroRen.Export;
 using TalroRen.FileOperation;
 
 namespace TalroRen
@@ -119,7 +119,7 @@ namespace TalroRen
 
                 TFTPErr TftpErr = default(TFTPErr);
 
-                TalroRen.Modbus.AutoDetectDevice formAutoDetect = new TalroRen.Modbus.AutoDetectDevice();
+                AutoDetectDevice formAutoDetect = new AutoDetectDevice();
                 DialogResult result = formAutoDetect.ShowDialog();
                 // Local staging folder for every TFTP download. It is emptied first so that
                 // File.Exists below only finds files fetched in this run, never leftovers from an
@@ -1049,7 +1049,7 @@ namespace TalroRen
         {
             try
             {
-                this.Icon = BasicDll.Model.NAMING.ICON;
+                this.Icon = NAMING.ICON;
 
                 Assembly aAssembly = System.Reflection.Assembly.GetExecutingAssembly();
                 AssemblyName aAnameAssembly = aAssembly.GetName();

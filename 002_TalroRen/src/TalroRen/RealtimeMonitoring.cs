@@ -1,6 +1,6 @@
 using BasicDll.Model;
 using Modbus;
-using Modbus.DS500;
+using static Modbus.DS500;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

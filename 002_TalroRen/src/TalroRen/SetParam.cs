@@ -1,4 +1,3 @@
-using BasicDll.Library;
 using BasicDll.Model;
 using Modbus;
 using System;

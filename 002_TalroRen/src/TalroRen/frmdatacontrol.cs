@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Modbus;
 using DB;
-using Modbus.DS500;
+using static Modbus.DS500;
 using Event;
 using System.Collections.Concurrent;
 using MySql.Data.MySqlClient;

@@ -3,7 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using TalroRen.DB;
+using DB;
 using TalroRen.Properties;
 using Modbus;
 

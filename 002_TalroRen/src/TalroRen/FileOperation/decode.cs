@@ -8,7 +8,6 @@ using System.Text;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using TalroRen.DB;
 using DB;
 using System.Text.RegularExpressions;
 
@@ -351,7 +350,7 @@ namespace TalroRen.FileOperation
                     Boolean xWriteToDB = false;
                     float fTemp;
 
-                    if (this._items[i].ValueDataType == DatItem.valueDataType.Float)
+                    if (this._items[i].ValueDataType == global::Modbus.E_DISPL_VAL_DATA_TYPE.DISPL_VAL_FLOAT)
                     {
                         // A NaN bit pattern marks a missing sample and is never written.
                         fTemp = BitConverter.ToSingle(au8, (i * 4) + ValueOffset);

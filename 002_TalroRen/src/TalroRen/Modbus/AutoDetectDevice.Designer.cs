@@ -1,4 +1,4 @@
-namespace TalroRen.Modbus
+namespace TalroRen
 {
     partial class AutoDetectDevice
     {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using BasicDll.Model;
 
-namespace TalroRen.Modbus
+namespace TalroRen
 {
     public partial class AutoDetectDevice : RestorableForm
     {

@@ -1,4 +1,3 @@
-using AnalysisCAA;
 using TalroRen.Reports;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
@@ -8,7 +7,7 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.Threading;
-using E_CAA_COLUMN_NAMES = AnalysisCAA.E_CAA_COLUMN_NAMES;
+using E_CAA_COLUMN_NAMES = TalroRen.AnalysisCAA.E_CAA_COLUMN_NAMES;
 
 namespace TalroRen.Reports
 {

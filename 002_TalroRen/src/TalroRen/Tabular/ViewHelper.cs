@@ -1,6 +1,6 @@
-namespace TalroRen.Tabular;
-
 using Modbus;
+
+namespace TalroRen.Tabular;
 using System;
 
 /// <summary>
