@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using DB;
 using MySql.Data.MySqlClient;
@@ -34,6 +35,27 @@ namespace TalroRen.Tests
                 DbHandler.Instance.DeleteDatabase(sName);
             }
             Assert.DoesNotContain(sName, DbHandler.Instance.GetSchemas());
+        }
+
+        [Fact]
+        public void OldRecordingIsUpgradedWhenOpened()
+        {
+            string sName = TestDatabase.NewSchemaName();
+            TestDatabase.Execute("CREATE SCHEMA `" + sName + "` DEFAULT CHARACTER SET utf8");
+            try
+            {
+                TestDatabase.RunScript(sName, Path.Combine(TestDatabase.sDataFolder, "recording_v1_0.sql"));
+                Assert.Equal("V1.0", DbHandler.Instance.GetConfigParam(sName, DbHandler.DB_VERSION));
+
+                DbHandler.Instance.ChangeDatabase(sName);
+
+                Assert.Equal("V1.13", DbHandler.Instance.GetConfigParam(DbHandler.DB_VERSION));
+                Assert.Contains(sName, DbHandler.Instance.GetSchemas());
+            }
+            finally
+            {
+                DbHandler.Instance.DeleteDatabase(sName);
+            }
         }
 
         [Fact]

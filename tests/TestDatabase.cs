@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Windows.Forms;
 using DB;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -11,6 +13,27 @@ namespace TalroRen.Tests
     }
 
     /// <summary>
+    /// The program reads the files it ships (CreateTorsaRix.sql, ...) next to its executable. Under
+    /// the test host that is the host's folder, so they are copied there from the test output.
+    /// </summary>
+    internal static class ProgramFiles
+    {
+        private static bool _xInstalled;
+
+        internal static void Install()
+        {
+            if (_xInstalled) return;
+            string sSource = Path.GetDirectoryName(new Uri(typeof(ProgramFiles).Assembly.CodeBase).LocalPath);
+            string sTarget = Path.GetDirectoryName(Application.ExecutablePath);
+            foreach (string sName in new[] { "CreateTorsaRix.sql" })
+            {
+                File.Copy(Path.Combine(sSource, sName), Path.Combine(sTarget, sName), true);
+            }
+            _xInstalled = true;
+        }
+    }
+
+    /// <summary>
     /// Logs DbHandler in with the account Main's start uses, and makes recordings through
     /// CreateNewShema as the program does.
     /// </summary>
@@ -20,6 +43,7 @@ namespace TalroRen.Tests
 
         internal static void Init()
         {
+            ProgramFiles.Install();
             DbHandler.Instance.Init("localhost", Properties.Settings.Default.i32DbPort, "talroren", sPassword);
             // The program lists the recordings first; that opens the shared connection.
             DbHandler.Instance.GetSchemas();
@@ -35,6 +59,18 @@ namespace TalroRen.Tests
             IAsyncResult result = DbHandler.Instance.CreateNewShema(sName, null, null, null, null);
             Assert.True(result.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)));
             ((AsyncDatabaseScript)result.AsyncState).EndExecuteScript(result);
+        }
+
+        internal static readonly string sDataFolder = Path.Combine(Path.GetDirectoryName(new Uri(typeof(TestDatabase).Assembly.CodeBase).LocalPath), "data");
+
+        internal static void RunScript(string sSchema, string sFile)
+        {
+            using (MySqlConnection conn = new MySqlConnection(DbHandler.Instance.GetConnectionString()))
+            {
+                conn.Open();
+                conn.ChangeDatabase(sSchema);
+                new MySqlScript(conn, File.ReadAllText(sFile)).Execute();
+            }
         }
 
         internal static void Execute(string sSql)

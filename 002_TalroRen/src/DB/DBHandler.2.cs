@@ -30,7 +30,7 @@ namespace DB
                     CheckDBConnection();
 
                     cmd.Connection = _connection;
-                    cmd.CommandText = "SELECT * FROM mov_avg_prop;";
+                    cmd.CommandText = "SELECT * FROM moving_avg_prop;";
 
                     da = new MySqlDataAdapter(cmd);
                     da.Fill(mov_avg_prop);
