@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraCharts {
   public class ChartControl : Control {
+    public new RectangleIndents Padding {get;} = new RectangleIndents();
     public Diagram Diagram {get;set;}
     public SeriesCollection Series {get;} = new SeriesCollection();
     public Series[] SeriesSerializable {get;set;}

@@ -59,7 +59,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public DevExpress.XtraGrid.Columns.GridColumn FocusedColumn {get;set;}
     public int FocusedRowHandle {get;set;}
     public System.Data.DataRow GetDataRow(int h) => null; public System.Data.DataRow GetFocusedDataRow() => null; public int GetFocusedDataSourceRowIndex() => 0;
-    public object GetRow(int h) => null; public object GetRowCellValue(int h, string f) => null; public void SetRowCellValue(int h, string f, object v) {}
+    public object GetRow(int h) => null; public object GetRowCellValue(int h, string f) => null; public void SetRowCellValue(int h, string f, object v) {} public void SetRowCellValue(int h, DevExpress.XtraGrid.Columns.GridColumn c, object v) {}
     public int[] GetSelectedRows() => null; public void SelectRow(int h) {} public int SelectedRowsCount => 0;
     public void PopulateColumns() {} public int GetNextVisibleRow(int h) => 0; public int GetPrevVisibleRow(int h) => 0;
     public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode {get;set;}
