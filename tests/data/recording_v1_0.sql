@@ -1,8 +1,7 @@
--- CreateTorsaRix.sql
--- Creates the tables, view and stored procedures of a new recording.
--- DbHandler.CreateNewShema creates the schema (DEFAULT CHARACTER SET utf8),
--- switches to it and runs this file with MySqlScript. The recording is laid
--- out as version V1.0. DbHandler.UpdateDb then runs UpdateDbV1_0 up to
+-- tests/data/recording_v1_0.sql: a recording laid out at version V1.0, as older
+-- versions of the program created it (tables and stored procedures); the tests
+-- open it to check that DbHandler.UpdateDb brings it to the current version.
+-- DbHandler.UpdateDb then runs UpdateDbV1_0 up to
 -- UpdateDBV1_12 on it, which add everything newer (settings, compressor,
 -- compr_para_type1/2/3, analysis_caa, analysis_caa_journal, caa_cover and
 -- their procedures, value.unitnam, the seriesprop columns and so on), so
