@@ -13,7 +13,7 @@ namespace TalroRen.Tests
     }
 
     /// <summary>
-    /// The program reads the files it ships (CreateTorsaRix.sql, ...) next to its executable. Under
+    /// The program reads the files it ships (CreateTorsaRix.sql, XML/settings.xml, Logo/) next to its executable. Under
     /// the test host that is the host's folder, so they are copied there from the test output.
     /// </summary>
     internal static class ProgramFiles
@@ -25,8 +25,9 @@ namespace TalroRen.Tests
             if (_xInstalled) return;
             string sSource = Path.GetDirectoryName(new Uri(typeof(ProgramFiles).Assembly.CodeBase).LocalPath);
             string sTarget = Path.GetDirectoryName(Application.ExecutablePath);
-            foreach (string sName in new[] { "CreateTorsaRix.sql" })
+            foreach (string sName in new[] { "CreateTorsaRix.sql", "XML/settings.xml", "Logo/logo.ico", "Logo/logo.png" })
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(sTarget, sName)));
                 File.Copy(Path.Combine(sSource, sName), Path.Combine(sTarget, sName), true);
             }
             _xInstalled = true;

@@ -19,13 +19,26 @@ namespace DevExpress.XtraCharts
     {
         private object _minValue;
         private object _maxValue;
+        private bool _auto = true;
 
-        public bool Auto { get; set; } = true;
+        /// <summary>Set by the chart (XtraCharts.cs): the limit its points give (false: min, true: max), reported while Auto.</summary>
+        internal Func<bool, object> AutoLimit;
+
+        /// <summary>Turning Auto off keeps the limits it showed last, as the fixed range.</summary>
+        public bool Auto
+        {
+            get { return _auto; }
+            set
+            {
+                if (_auto && !value && AutoLimit != null) { _minValue = AutoLimit(false); _maxValue = AutoLimit(true); }
+                _auto = value;
+            }
+        }
         public bool SideMarginsEnabled { get; set; }
-        public object MinValue { get { return _minValue; } set { _minValue = value; Auto = false; } }
-        public object MaxValue { get { return _maxValue; } set { _maxValue = value; Auto = false; } }
-        public double MinValueInternal { get { return ToInternal(_minValue); } }
-        public double MaxValueInternal { get { return ToInternal(_maxValue); } }
+        public object MinValue { get { return _auto && AutoLimit != null ? AutoLimit(false) : _minValue; } set { Auto = false; _minValue = value; } }
+        public object MaxValue { get { return _auto && AutoLimit != null ? AutoLimit(true) : _maxValue; } set { Auto = false; _maxValue = value; } }
+        public double MinValueInternal { get { return ToInternal(MinValue); } }
+        public double MaxValueInternal { get { return ToInternal(MaxValue); } }
 
         public void SetMinMaxValues(object minValue, object maxValue)
         {
@@ -69,8 +82,12 @@ namespace DevExpress.XtraEditors
             {
                 if (Equals(_editValue, value)) return;
                 _editValue = value;
+                OnEditValueSet();
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
+
+        /// <summary>Lets an editor show the new value and raise its own change event.</summary>
+        internal virtual void OnEditValueSet() { }
     }
 }

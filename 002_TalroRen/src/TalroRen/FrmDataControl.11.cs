@@ -17,14 +17,15 @@ namespace TalroRen
         private delegate void UpdateReatlimeChartDelegate(Event.ModbusEventArgs e);
 
         /// <summary>
-        /// Adds the recorded data of one value to the chart and to the raw table. With the value
-        /// kind Value the averaged values are drawn; without a kind the series shows the minimum
-        /// and maximum of each interval (the table then holds 'Min Value' and 'Max Value').
+        /// Adds the recorded data of one value to the chart, one series per value kind (the
+        /// series' properties carry the kind, so the moving average finds the averaged series), and
+        /// to the raw table with the columns its view shows.
         /// </summary>
         private void AddSeries(SeriesProperties SeriesProperties, DataTable dataRaw, ViewType viewType, DB.E_DB_VALUE_KIND[] valueKinds)
         {
             if (dataRaw.Rows.Count > 0)
             {
+                AddRawColumns(dataRaw);
                 AddDataToTableRaw(dataRaw);
             }
 
@@ -39,7 +40,13 @@ namespace TalroRen
 
                 Series series = new Series(GetSeriesName(SeriesProperties), viewType) { ArgumentScaleType = ScaleType.DateTime, ValueScaleType = ScaleType.Numerical, Tag = seriesKind };
                 SetSeriesStyle(series, seriesKind);
-                series.Points.AddRange(GetSeriesPoints(dataRaw, valueKind));
+                foreach (DataRow row in dataRaw.Rows)
+                {
+                    if (row["Value"] != DBNull.Value)
+                    {
+                        series.Points.Add(new SeriesPoint(new DateTime(Convert.ToInt64(row["Timestamp"])), Convert.ToDouble(row["Value"])));
+                    }
+                }
 
                 chartControl.Series.Add(series);
 
@@ -61,27 +68,27 @@ namespace TalroRen
         }
 
         /// <summary>
-        /// Points of one series: the timestamps are DateTime ticks. Averaged data gives one point
-        /// per row; min/max data gives the minimum and the maximum of each interval.
+        /// The raw table shows the time of each row, the channel and value names and the device's
+        /// address as text; the database rows hold them as ticks, numbers and a packed address.
         /// </summary>
-        private static SeriesPoint[] GetSeriesPoints(DataTable dataRaw, DB.E_DB_VALUE_KIND valueKind)
+        private static void AddRawColumns(DataTable dataRaw)
         {
-            List<SeriesPoint> points = new List<SeriesPoint>();
-            bool xMinMax = valueKind != DB.E_DB_VALUE_KIND.Value || !dataRaw.Columns.Contains("Value");
+            if (dataRaw.Columns.Contains("Time"))
+            {
+                return;
+            }
+            dataRaw.Columns.Add("Time", typeof(DateTime));
+            dataRaw.Columns.Add("Channel", typeof(string));
+            dataRaw.Columns.Add("Subchannel", typeof(string));
+            dataRaw.Columns.Add("IP Address", typeof(string));
             foreach (DataRow row in dataRaw.Rows)
             {
-                DateTime timestamp = new DateTime(Convert.ToInt64(row["Timestamp"]));
-                if (xMinMax)
-                {
-                    if (row["Min Value"] != DBNull.Value) points.Add(new SeriesPoint(timestamp, Convert.ToDouble(row["Min Value"])));
-                    if (row["Max Value"] != DBNull.Value) points.Add(new SeriesPoint(timestamp, Convert.ToDouble(row["Max Value"])));
-                }
-                else if (row["Value"] != DBNull.Value)
-                {
-                    points.Add(new SeriesPoint(timestamp, Convert.ToDouble(row["Value"])));
-                }
+                row["Time"] = new DateTime(Convert.ToInt64(row["Timestamp"]));
+                row["Channel"] = ((DS500.E_CHANNEL)Convert.ToByte(row["ch"])).ToDescription();
+                int i32NrDisplay = Convert.ToInt32(row["nr_display"]);
+                row["Subchannel"] = i32NrDisplay <= 64 ? DS500.asValueStatus1[i32NrDisplay - 1] : DS500.asValueStatus2[i32NrDisplay - 64 - 1];
+                row["IP Address"] = BasicDll.IpUtils.Int32IPv4ToDottedDecimalString(unchecked((int)Convert.ToInt64(row["IPAddress"])));
             }
-            return points.OrderBy(p => p.DateTimeArgument).ToArray();
         }
 
         /// <summary>
