@@ -1,3 +1,4 @@
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -14,6 +15,19 @@ namespace TalroRen.Tests
             main.Invoke(null, null);
 
             Assert.Empty(Application.OpenForms);
+        }
+
+        [Fact]
+        public void ResetMarkerRestoresTheDefaultSettingsAndIsRemoved()
+        {
+            Properties.Settings.Default.sExportCsvPath = "/changed";
+            Properties.Settings.Default.Save();
+            File.WriteAllText(DEF.FILE_DUMMY, string.Empty);
+
+            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+
+            Assert.False(File.Exists(DEF.FILE_DUMMY));
+            Assert.Equal(string.Empty, Properties.Settings.Default.sExportCsvPath);
         }
     }
 }

@@ -25,21 +25,11 @@ namespace TalroRen
         }
 
         /// <summary>
-        /// The chosen culture, or null when no language is selected or the selected one is the
-        /// language already in use, so that nothing needs to be switched.
+        /// The chosen culture, or null when no language is selected.
         /// </summary>
         public CultureInfo Culture
         {
-            get
-            {
-                CultureInfo selected = lstLanguages.SelectedItem as CultureInfo;
-
-                if (selected == null || IsCurrentLanguage(selected))
-                {
-                    return null;
-                }
-                return selected;
-            }
+            get { return lstLanguages.SelectedItem as CultureInfo; }
         }
 
         private static bool IsCurrentLanguage(CultureInfo culture)

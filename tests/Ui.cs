@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace TalroRen.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user would: dialogs and message boxes the program opens
+    /// modally are handed to the test's answer, which closes them.
+    /// </summary>
+    internal static class Ui
+    {
+        /// <summary>Runs the action; each modal window opened meanwhile goes to answer once.</summary>
+        internal static void Answering(Action<Form> answer, Action action)
+        {
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.Modal && form.Visible && seen.Add(form))
+                    {
+                        answer(form);
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>The text of a message box, or null when the form is no message box.</summary>
+        internal static string MessageText(Form form)
+        {
+            FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return field == null ? null : (string)field.GetValue(form);
+        }
+
+        internal static T Field<T>(object owner, string sName)
+        {
+            Type type = owner.GetType();
+            while (type != null)
+            {
+                FieldInfo field = type.GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(owner);
+                type = type.BaseType;
+            }
+            throw new MissingFieldException(owner.GetType().Name, sName);
+        }
+
+        internal static void Click(object owner, string sMenuItem)
+        {
+            Field<ToolStripItem>(owner, sMenuItem).PerformClick();
+        }
+    }
+}
