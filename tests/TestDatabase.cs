@@ -40,7 +40,7 @@ namespace TalroRen.Tests
     /// </summary>
     internal static class TestDatabase
     {
-        internal const string sPassword = "DB_PASSWORD_PLACEHOLDER";
+        internal const string sPassword = DEF_DB.sDbPassword;
 
         internal static void Init()
         {

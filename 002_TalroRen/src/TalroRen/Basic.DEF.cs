@@ -67,6 +67,6 @@ namespace TalroRen
         /// <summary>
         /// passwort im UNICODE.Connector
         /// </summary>
-        public const string sDbPassword = "<db-password>";
+        public const string sDbPassword = "DB_PASSWORD_PLACEHOLDER";
     }
 }

@@ -138,7 +138,7 @@ namespace TalroRen
 
                         _mysqldump = new ManualMySQLDump("localhost", Settings.Default.i32DbPort,
                             GetSelectedSchema(),
-                            "talroren", "db-password-placeholder", sPath, false);
+                            "talroren", DEF_DB.sDbPassword, sPath, false);
 
                         Process processdump = _mysqldump.CreateDumpNoWait(sFileName);
 

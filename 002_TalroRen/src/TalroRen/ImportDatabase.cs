@@ -63,7 +63,7 @@ namespace TalroRen
                     btnCancel.Enabled = false;
                     
 
-                    var frmMySqlImport = new MySqlImport("localhost", Settings.Default.i32DbPort, "talroren", "dbuser", txtDumpFilePath.Text);
+                    var frmMySqlImport = new MySqlImport("localhost", Settings.Default.i32DbPort, "talroren", DEF_DB.sDbPassword, txtDumpFilePath.Text);
 
 
                     // Any result other than OK counts as a failure, including the import dialog

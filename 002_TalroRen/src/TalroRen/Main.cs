@@ -33,7 +33,7 @@ namespace TalroRen
             {
                 _xWithCAA = xWithCAA;
                 // Must run before Load, because UpdateSchemaInfo there queries DbHandler.
-                DbHandler.Instance.Init("localhost", Properties.Settings.Default.i32DbPort, "talroren", "DB_PASSWORD_PLACEHOLDER");
+                DbHandler.Instance.Init("localhost", Properties.Settings.Default.i32DbPort, "talroren", DEF_DB.sDbPassword);
 
                 // The saved schema is used only if the server still has it. Otherwise the
                 // connection stays on the database given to Init, and the settings keep their
