@@ -460,7 +460,8 @@ namespace DevExpress.XtraGrid.Views.Grid {
         all = TypeDescriptor.GetProperties(itemType);
       }
       var fields = new List<PropertyDescriptor>();
-      foreach (PropertyDescriptor p in all) if (p.PropertyType != typeof(IBindingList)) fields.Add(p);  // child relations of a DataView
+      // List-valued fields (a DataView's child relations, collections of a list item) are detail relations, not columns.
+      foreach (PropertyDescriptor p in all) if (!typeof(IList).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(byte[])) fields.Add(p);
       return new PropertyDescriptorCollection(fields.ToArray());
     }
 
