@@ -12,7 +12,11 @@ namespace TalroRen.Tests
     /// </summary>
     internal static class Ui
     {
-        /// <summary>Runs the action; each modal window opened meanwhile goes to answer once.</summary>
+        /// <summary>
+        /// Runs the action; each modal window opened meanwhile goes to answer once. The answer runs
+        /// after the timer's tick, since Mono fires no tick while one is running and a window the
+        /// answer opens would wait for good.
+        /// </summary>
         internal static void Answering(Action<Form> answer, Action action)
         {
             HashSet<Form> seen = new HashSet<Form>();
@@ -23,7 +27,7 @@ namespace TalroRen.Tests
                 {
                     if (form.Modal && form.Visible && seen.Add(form))
                     {
-                        answer(form);
+                        form.BeginInvoke(answer, form);
                     }
                 }
             };

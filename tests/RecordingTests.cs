@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DB;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace TalroRen.Tests
+{
+    /// <summary>
+    /// Managing recordings from the list view's File menu: open, delete, dump export and import.
+    /// </summary>
+    [Collection("Database")]
+    public class RecordingTests
+    {
+        public RecordingTests()
+        {
+            TestDatabase.Init();
+            Properties.Settings.Default.sSchemaName = string.Empty;
+        }
+
+        private static Main ShowMain()
+        {
+            Main main = new Main(false);
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        private static int RowOf(GridView view, string sName)
+        {
+            for (int i = 0; i < view.RowCount; i++)
+            {
+                if ((string)view.GetDataRow(i)["Name"] == sName) return i;
+            }
+            throw new KeyNotFoundException(sName);
+        }
+
+        private static void Press(Form form, string sButton)
+        {
+            Ui.Field<Button>(form, sButton).PerformClick();
+        }
+
+        [Fact]
+        public void OpenSwitchesToTheChosenRecordingAndTheChartView()
+        {
+            string sFirst = TestDatabase.NewSchemaName(), sSecond = TestDatabase.NewSchemaName();
+            TestDatabase.CreateRecording(sFirst);
+            TestDatabase.CreateRecording(sSecond);
+            List<string> messages = new List<string>();
+            try
+            {
+                using (Main main = ShowMain())
+                {
+                    Ui.Answering(f =>
+                    {
+                        if (f is OpenDatabase)
+                        {
+                            GridView view = Ui.Field<GridView>(f, "gridViewFiles");
+                            view.FocusedRowHandle = RowOf(view, sSecond);
+                            Press(f, "btnOk");
+                        }
+                        else
+                        {
+                            messages.Add(Ui.MessageText(f));
+                            f.DialogResult = DialogResult.Yes;
+                        }
+                    }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuFileOpen"));
+
+                    Assert.Equal(new[] { Properties.Resources.SwitchToChart }, messages);
+                    Assert.Equal(sSecond, Properties.Settings.Default.sSchemaName);
+                    Assert.NotNull(Ui.Field<FrmDataControl>(main, "frmDataControl"));
+                    Assert.StartsWith(sSecond + " (", Ui.Field<ToolStripStatusLabel>(main, "tsslblSchema").Text);
+                    main.Close();
+                }
+            }
+            finally
+            {
+                DbHandler.Instance.DeleteDatabase(sFirst);
+                DbHandler.Instance.DeleteDatabase(sSecond);
+            }
+        }
+
+        [Fact]
+        public void DeleteDropsTheChosenRecordingsAfterConfirmation()
+        {
+            string sKept = TestDatabase.NewSchemaName(), sDropped = TestDatabase.NewSchemaName(), sRefused = TestDatabase.NewSchemaName();
+            foreach (string s in new[] { sKept, sDropped, sRefused }) TestDatabase.CreateRecording(s);
+            List<string> questions = new List<string>();
+            try
+            {
+                using (Main main = ShowMain())
+                {
+                    Ui.Answering(f =>
+                    {
+                        if (f is DeleteDatabase)
+                        {
+                            GridView view = Ui.Field<GridView>(f, "gridViewFiles");
+                            view.ClearSelection();
+                            view.SelectRow(RowOf(view, sDropped));
+                            view.SelectRow(RowOf(view, sRefused));
+                            Press(f, "btnOk");
+                        }
+                        else
+                        {
+                            string sText = Ui.MessageText(f);
+                            questions.Add(sText);
+                            f.DialogResult = sText.Contains(sDropped) ? DialogResult.OK : DialogResult.Cancel;
+                        }
+                    }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuFileDelete"));
+                    main.Close();
+                }
+                Assert.Equal(2, questions.Count);
+                List<string> schemas = DbHandler.Instance.GetSchemas();
+                Assert.DoesNotContain(sDropped, schemas);
+                Assert.Contains(sRefused, schemas);
+                Assert.Contains(sKept, schemas);
+            }
+            finally
+            {
+                foreach (string s in new[] { sKept, sDropped, sRefused }) DbHandler.Instance.DeleteDatabase(s);
+            }
+        }
+
+        [Fact]
+        public void DumpExportWritesTheRecordingToAnSqlFile()
+        {
+            string sName = TestDatabase.NewSchemaName();
+            TestDatabase.CreateRecording(sName);
+            string sDump = Path.Combine(Path.GetTempPath(), sName + "_Dump.sql");
+            List<string> messages = new List<string>();
+            try
+            {
+                using (Main main = ShowMain())
+                {
+                    Ui.Answering(f =>
+                    {
+                        if (f is ExportDatabase)
+                        {
+                            GridView view = Ui.Field<GridView>(f, "gridViewFiles");
+                            view.FocusedRowHandle = RowOf(view, sName);
+                            Ui.Field<TextBox>(f, "txtOutputPath").Text = sDump;
+                            Press(f, "btnOk");
+                        }
+                        else
+                        {
+                            messages.Add(Ui.MessageText(f));
+                            f.Close();
+                        }
+                    }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "dumpTalroRenToolStripMenuItem"));
+                    main.Close();
+                }
+                Assert.Equal(new[] { Properties.Resources.ExportSuccessful }, messages);
+                string sText = File.ReadAllText(sDump);
+                Assert.Contains("CREATE DATABASE", sText);
+                Assert.Contains("`" + sName + "`", sText);
+                Assert.Contains("'DB_VERSION','V1.13'", sText);
+            }
+            finally
+            {
+                File.Delete(sDump);
+                DbHandler.Instance.DeleteDatabase(sName);
+            }
+        }
+
+        [Fact]
+        public void DumpImportBringsARecordingBack()
+        {
+            string sName = TestDatabase.NewSchemaName();
+            TestDatabase.CreateRecording(sName);
+            string sDump = Path.Combine(Path.GetTempPath(), sName + "_Dump.sql");
+            List<string> messages = new List<string>();
+            try
+            {
+                Process dump = Process.Start(new ProcessStartInfo("mysqldump",
+                    "--user=talroren --password=" + TestDatabase.sPassword + " --databases --routines --result-file=" + sDump + " " + sName) { UseShellExecute = false });
+                dump.WaitForExit();
+                DbHandler.Instance.DeleteDatabase(sName);
+                Assert.DoesNotContain(sName, DbHandler.Instance.GetSchemas());
+
+                using (Main main = ShowMain())
+                {
+                    Ui.Answering(f =>
+                    {
+                        if (f is ImportDatabase)
+                        {
+                            Ui.Field<TextBox>(f, "txtDumpFilePath").Text = sDump;
+                            Press(f, "btnOk");
+                        }
+                        else if (!(f is MySqlImport))
+                        {
+                            messages.Add(Ui.MessageText(f));
+                            f.Close();
+                        }
+                    }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuFileImportDump"));
+                    main.Close();
+                }
+                Assert.Empty(messages);
+                Assert.Contains(sName, DbHandler.Instance.GetSchemas());
+                Assert.Equal("V1.13", DbHandler.Instance.GetConfigParam(sName, DbHandler.DB_VERSION));
+            }
+            finally
+            {
+                File.Delete(sDump);
+                DbHandler.Instance.DeleteDatabase(sName);
+            }
+        }
+    }
+}
