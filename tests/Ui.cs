@@ -50,6 +50,14 @@ namespace TalroRen.Tests
             return field == null ? null : (string)field.GetValue(form);
         }
 
+        /// <summary>Chooses a file in Mono's open-file dialog, as typing its name and pressing Open does.</summary>
+        internal static void ChooseFile(Form dialog, string sPath)
+        {
+            FileDialog fileDialog = Field<FileDialog>(dialog, "owner");
+            Field<ComboBox>(fileDialog, "fileNameComboBox").Text = sPath;
+            Field<Button>(fileDialog, "openSaveButton").PerformClick();
+        }
+
         internal static T Field<T>(object owner, string sName)
         {
             Type type = owner.GetType();

@@ -5,8 +5,8 @@ namespace Async
 {
     /// <summary>
     /// IAsyncResult for an operation without a result: it keeps the callback and state, signals
-    /// its wait handle when the operation is marked complete and rethrows a stored exception in
-    /// EndInvoke.
+    /// its wait handle once the operation is marked complete and its callback has run, and
+    /// rethrows a stored exception in EndInvoke.
     /// </summary>
     public class AsyncResultNoResult : IAsyncResult
     {
@@ -17,6 +17,7 @@ namespace Async
         private readonly AsyncCallback _asyncCallback;
         private readonly Object _asyncState;
         private Int32 _completedState = c_StatePending;
+        private Int32 _i32Signalled;
         private ManualResetEvent _asyncWaitHandle;
         private Exception _exception;
 
@@ -28,7 +29,8 @@ namespace Async
 
         /// <summary>
         /// Marks the operation complete once; the exception, if any, is rethrown by EndInvoke.
-        /// The wait handle is set before the callback runs.
+        /// The wait handle is set after the callback has run: callers wait on it and then go on
+        /// with what the callback did (DatDBWriter's callback switches to the new schema).
         /// </summary>
         public void SetAsCompleted(Exception exception, Boolean completedSynchronously)
         {
@@ -38,9 +40,10 @@ namespace Async
             if (prevState != c_StatePending)
                 throw new InvalidOperationException("You can set a result only once");
 
-            if (_asyncWaitHandle != null) _asyncWaitHandle.Set();
-
             if (_asyncCallback != null) _asyncCallback(this);
+
+            Thread.VolatileWrite(ref _i32Signalled, 1);
+            if (_asyncWaitHandle != null) _asyncWaitHandle.Set();
         }
 
         public void EndInvoke()
@@ -71,13 +74,13 @@ namespace Async
             {
                 if (_asyncWaitHandle == null)
                 {
-                    Boolean done = IsCompleted;
+                    Boolean done = Thread.VolatileRead(ref _i32Signalled) != 0;
                     ManualResetEvent mre = new ManualResetEvent(done);
                     if (Interlocked.CompareExchange(ref _asyncWaitHandle, mre, null) != null)
                     {
                         mre.Close();
                     }
-                    else if (!done && IsCompleted)
+                    else if (!done && Thread.VolatileRead(ref _i32Signalled) != 0)
                     {
                         _asyncWaitHandle.Set();
                     }
