@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DB;
 using DevExpress.XtraGrid.Views.Grid;
-using MySql.Data.MySqlClient;
 using TalroRen.FileOperation;
 using Xunit;
 
@@ -24,20 +23,12 @@ namespace TalroRen.Tests
             TestDatabase.Init();
         }
 
-        private static object Scalar(string sSql)
-        {
-            using (MySqlConnection conn = new MySqlConnection(DbHandler.Instance.GetConnectionString()))
-            {
-                conn.Open();
-                return new MySqlCommand(sSql, conn).ExecuteScalar();
-            }
-        }
-
         [Fact]
         public void DeviceFileBecomesARecordingWithItsValues()
         {
             string sName = TestDatabase.NewSchemaName();
             List<string> messages = new List<string>();
+            bool xEmptyNameRefused = false;
             try
             {
                 using (Main main = new Main(false))
@@ -57,6 +48,10 @@ namespace TalroRen.Tests
                         }
                         else if (f is SelectDbName)
                         {
+                            // An empty name is refused and the dialog stays.
+                            Ui.Field<TextBox>(f, "txtName").Text = string.Empty;
+                            Ui.Field<Button>(f, "btnOK").PerformClick();
+                            xEmptyNameRefused = f.DialogResult == DialogResult.None;
                             Ui.Field<TextBox>(f, "txtName").Text = sName;
                             Ui.Field<Button>(f, "btnOK").PerformClick();
                         }
@@ -72,15 +67,16 @@ namespace TalroRen.Tests
                     }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuFileNewDeviceFile"));
                     main.Close();
                 }
+                Assert.True(xEmptyNameRefused);
                 Assert.Equal(new[] { Properties.Resources.SwitchToChart }, messages);
                 Assert.Contains(sName, DbHandler.Instance.GetSchemas());
                 Assert.Equal("Compressor room A", DbHandler.Instance.GetConfigParam(sName, DbHandler.DB_COMMENT));
                 Assert.Equal(new DateTime(2024, 3, 12, 8, 0, 0).Ticks.ToString(), DbHandler.Instance.GetConfigParam(sName, DbHandler.DB_TIMESTAMP_FIRST));
                 Assert.Equal(new DateTime(2024, 3, 12, 11, 59, 0).Ticks.ToString(), DbHandler.Instance.GetConfigParam(sName, DbHandler.DB_TIMESTAMP_LAST));
                 Assert.Equal("1", DbHandler.Instance.GetConfigParam(sName, DbHandler.DB_RECORD_ID));
-                Assert.Equal(3L, Scalar("SELECT COUNT(*) FROM `" + sName + "`.value"));
-                Assert.Equal(720L, Scalar("SELECT COUNT(*) FROM `" + sName + "`.data"));
-                Assert.Equal(175.61f, (float)Scalar("SELECT d.value FROM `" + sName + "`.data d JOIN `" + sName + "`.value v ON v.ValueID = d.valueID WHERE v.name = 'Flow' ORDER BY d.timestamp LIMIT 1"));
+                Assert.Equal(3L, TestDatabase.Scalar("SELECT COUNT(*) FROM `" + sName + "`.value"));
+                Assert.Equal(720L, TestDatabase.Scalar("SELECT COUNT(*) FROM `" + sName + "`.data"));
+                Assert.Equal(175.61f, (float)TestDatabase.Scalar("SELECT d.value FROM `" + sName + "`.data d JOIN `" + sName + "`.value v ON v.ValueID = d.valueID WHERE v.name = 'Flow' ORDER BY d.timestamp LIMIT 1"));
             }
             finally
             {
@@ -125,9 +121,9 @@ namespace TalroRen.Tests
                 }
                 Assert.Equal(new[] { "Data imported successfully." }, messages);
                 Assert.Equal("Compressor station old", DbHandler.Instance.GetConfigParam(sName, DbHandler.DB_COMMENT));
-                Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM `" + sName + "`.value"));
-                Assert.Equal(100L, Scalar("SELECT COUNT(*) FROM `" + sName + "`.data"));
-                Assert.Equal(6.707f, (float)Scalar("SELECT d.value FROM `" + sName + "`.data d JOIN `" + sName + "`.value v ON v.ValueID = d.valueID "
+                Assert.Equal(2L, TestDatabase.Scalar("SELECT COUNT(*) FROM `" + sName + "`.value"));
+                Assert.Equal(100L, TestDatabase.Scalar("SELECT COUNT(*) FROM `" + sName + "`.data"));
+                Assert.Equal(6.707f, (float)TestDatabase.Scalar("SELECT d.value FROM `" + sName + "`.data d JOIN `" + sName + "`.value v ON v.ValueID = d.valueID "
                     + "WHERE v.unitnam = 'bar' AND d.timestamp = " + new DateTime(2009, 4, 16, 10, 56, 26, 435).Ticks));
             }
             finally
@@ -195,7 +191,7 @@ namespace TalroRen.Tests
                     main.Close();
                 }
                 Assert.Equal(new[] { "Import raw data need a lot of time. Please wait.", "Import of raw data finished" }, messages);
-                Assert.Equal(10.0, (double)Scalar("SELECT SUM(value) FROM `" + sName + "`.data WHERE valueID = 1"));
+                Assert.Equal(10.0, (double)TestDatabase.Scalar("SELECT SUM(value) FROM `" + sName + "`.data WHERE valueID = 1"));
             }
             finally
             {
@@ -225,7 +221,7 @@ namespace TalroRen.Tests
                     Assert.True(decodeFile.IsFileValid);
                     decodeFile.ShowDialog();
                 }
-                Assert.Equal(3 * 239L, Scalar("SELECT COUNT(*) FROM `" + sName + "`.data"));
+                Assert.Equal(3 * 239L, TestDatabase.Scalar("SELECT COUNT(*) FROM `" + sName + "`.data"));
 
                 Ui.Answering(f =>
                 {

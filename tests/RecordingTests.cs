@@ -209,5 +209,55 @@ namespace TalroRen.Tests
                 DbHandler.Instance.DeleteDatabase(sName);
             }
         }
+        [Fact]
+        public void MergeJoinsTheRecordingsMatchingDevicesAndValues()
+        {
+            string sA = TestDatabase.NewSchemaName(), sB = TestDatabase.NewSchemaName(), sC = TestDatabase.NewSchemaName(), sMerged = TestDatabase.NewSchemaName();
+            DateTime dtDayA = new DateTime(2024, 3, 12), dtDayB = new DateTime(2024, 3, 13);
+            // A and C hold the same device and values; B holds another device.
+            TestDatabase.ImportDeviceFile(sA, "M0001.dat", dtDayA, dtDayA.AddDays(1));
+            TestDatabase.ImportDeviceFile(sB, "M0002.dat", dtDayB, dtDayB.AddDays(1));
+            TestDatabase.ImportDeviceFile(sC, "M0001.dat", dtDayA, dtDayA.AddDays(1));
+            List<string> messages = new List<string>();
+            try
+            {
+                using (Main main = ShowMain())
+                {
+                    Ui.Answering(f =>
+                    {
+                        if (f is MergeDbFilesSelection)
+                        {
+                            GridView view = Ui.Field<GridView>(f, "gridViewMergeFiles");
+                            view.ClearSelection();
+                            view.SelectRow(RowOf(view, sA));
+                            Press(f, "btnOk");
+                            foreach (string s in new[] { sB, sC }) view.SelectRow(RowOf(view, s));
+                            Press(f, "btnOk");
+                        }
+                        else if (f is SelectDbName)
+                        {
+                            Ui.Field<TextBox>(f, "txtName").Text = sMerged;
+                            Press(f, "btnOK");
+                        }
+                        else if (!(f is Database.MergeDatabase))
+                        {
+                            messages.Add(Ui.MessageText(f));
+                            f.DialogResult = DialogResult.No;
+                        }
+                    }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuFileMerge"));
+                    main.Close();
+                }
+                Assert.Equal(new[] { Properties.Resources.SelectFiles, Properties.Resources.SwitchToChart }, messages);
+                Assert.Equal(2, DbHandler.Instance.GetDevice(sMerged).Rows.Count);
+                Assert.Equal(6, DbHandler.Instance.GetValue(sMerged).Rows.Count);
+                Assert.Equal(2 * 720L + 450, TestDatabase.Scalar("SELECT COUNT(*) FROM `" + sMerged + "`.data"));
+                Assert.Equal(dtDayA.Ticks.ToString(), DbHandler.Instance.GetConfigParam(sMerged, DbHandler.DB_TIMESTAMP_FIRST));
+                Assert.Equal(dtDayB.AddDays(1).Ticks.ToString(), DbHandler.Instance.GetConfigParam(sMerged, DbHandler.DB_TIMESTAMP_LAST));
+            }
+            finally
+            {
+                foreach (string s in new[] { sA, sB, sC, sMerged }) DbHandler.Instance.DeleteDatabase(s);
+            }
+        }
     }
 }

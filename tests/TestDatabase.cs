@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using DB;
 using MySql.Data.MySqlClient;
+using TalroRen.FileOperation;
 using Xunit;
 
 namespace TalroRen.Tests
@@ -62,6 +63,16 @@ namespace TalroRen.Tests
             ((AsyncDatabaseScript)result.AsyncState).EndExecuteScript(result);
         }
 
+        /// <summary>A recording made from a sample device file, as File > New > Device file makes it.</summary>
+        internal static void ImportDeviceFile(string sName, string sFile, DateTime start, DateTime end)
+        {
+            DatFileInfo info = new DatFileInfo(1, start, end, sName, sFile);
+            using (decode decodeFile = new decode(info, Path.Combine(sDataFolder, "device"), sFile, sName, true))
+            {
+                decodeFile.ShowDialog();
+            }
+        }
+
         internal static readonly string sDataFolder = Path.Combine(Path.GetDirectoryName(new Uri(typeof(TestDatabase).Assembly.CodeBase).LocalPath), "data");
 
         internal static void RunScript(string sSchema, string sFile)
@@ -71,6 +82,15 @@ namespace TalroRen.Tests
                 conn.Open();
                 conn.ChangeDatabase(sSchema);
                 new MySqlScript(conn, File.ReadAllText(sFile)).Execute();
+            }
+        }
+
+        internal static object Scalar(string sSql)
+        {
+            using (MySqlConnection conn = new MySqlConnection(DbHandler.Instance.GetConnectionString()))
+            {
+                conn.Open();
+                return new MySqlCommand(sSql, conn).ExecuteScalar();
             }
         }
 

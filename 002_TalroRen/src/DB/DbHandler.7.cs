@@ -256,12 +256,10 @@ namespace DB
                         + " WHERE `valueID`=?valueIDSrc;"
                         + "INSERT INTO `" + EscapeIdentifier(sDestDb) + "`.`data` SELECT * FROM `" + EscapeIdentifier(sSourceDb) + "`.`mergedata`;"
                         + "DROP TABLE `" + EscapeIdentifier(sSourceDb) + "`.`mergedata`;";
-                    comm.Prepare();
-                    // Set parameters
+                    // Not prepared: the server can't prepare several statements at once. The
+                    // parameters are sent when the command executes.
                     comm.Parameters.Add("?valueIDDst", MySqlDbType.Int32);
                     comm.Parameters.Add("?valueIDSrc", MySqlDbType.Int32);
-                    // Values are assigned after Prepare. They are sent when the command actually
-                    // executes.
                     comm.Parameters["?valueIDDst"].Value = i32DstValueID;
                     comm.Parameters["?valueIDSrc"].Value = i32SrcValueID;
                     comm.BeginExecuteNonQuery(result, comm);
