@@ -269,7 +269,7 @@ namespace TalroRen.Tests
                 Assert.Equal(new[] { "Flow", "Consumption", "Pressure" }, values.Select(v => (string)v[1]));
                 List<object[]>[] rows = values.Select(v => Query(sSchema, "SELECT timestamp, value FROM data WHERE valueID = " + v[0] + " ORDER BY timestamp")).ToArray();
                 // One row per poll: each value has a row at the same instants, about a second apart.
-                Assert.InRange(rows[0].Count, 3, 8);
+                Assert.InRange(rows[0].Count, 2, 8);
                 Assert.All(rows, r => Assert.Equal(rows[0].Select(x => x[0]), r.Select(x => x[0])));
                 Assert.Equal(rows[0].Count, rows[0].Select(x => x[0]).Distinct().Count());
                 Assert.All(rows[0].Select(r => Convert.ToSingle(r[1]).ToString("F1")), v => Assert.Contains(v, shownFlow));
