@@ -259,5 +259,55 @@ namespace TalroRen.Tests
                 foreach (string s in new[] { sA, sB, sC, sMerged }) DbHandler.Instance.DeleteDatabase(s);
             }
         }
+        [Fact]
+        public void CsvExportWritesTheTickedChannelsOnTheTimeGrid()
+        {
+            string sName = TestDatabase.NewSchemaName();
+            DateTime dtDay = new DateTime(2024, 3, 12);
+            TestDatabase.ImportDeviceFile(sName, "M0001.dat", dtDay, dtDay.AddDays(1));
+            string sCsv = Path.Combine(Path.GetTempPath(), sName + ".csv");
+            try
+            {
+                // Pressure has a gap of more than three grid steps from 8:10 to 8:20.
+                TestDatabase.Execute("DELETE FROM `" + sName + "`.data WHERE valueID = (SELECT ValueID FROM `" + sName + "`.value WHERE name = 'Pressure') AND timestamp > "
+                    + dtDay.AddHours(8).AddMinutes(10).Ticks + " AND timestamp < " + dtDay.AddHours(8).AddMinutes(20).Ticks);
+                DbHandler.Instance.ChangeDatabase(sName);
+                Properties.Settings.Default.sSchemaName = sName;
+                using (Main main = ShowMain())
+                {
+                    Ui.Answering(f =>
+                    {
+                        if (f is ExportDataRaw)
+                        {
+                            GridView view = Ui.Field<GridView>(f, "gridView");
+                            foreach (int i in new[] { 0, 2 }) view.GetDataRow(i)["CheckBox"] = true;
+                            Ui.Field<DevExpress.XtraEditors.DateEdit>(f, "dateTimePickerFrom").DateTime = dtDay.AddHours(8);
+                            Ui.Field<DevExpress.XtraEditors.DateEdit>(f, "dateTimePickerTo").DateTime = dtDay.AddHours(9);
+                            Press(f, "btnExport");
+                            f.Close();
+                        }
+                        else if (f.GetType().Name == "DialogForm")
+                        {
+                            Ui.ChooseFile(f, sCsv);
+                        }
+                    }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "dataAsCsvToolStripMenuItem"));
+                    main.Close();
+                }
+                // Version, time span and header lines, then a row per minute after the start,
+                // each holding the stored values of the ticked channels at that time.
+                string[] asLines = File.ReadAllLines(sCsv, System.Text.Encoding.GetEncoding(1252));
+                Assert.Equal(3 + 60, asLines.Length);
+                Assert.Equal(3, asLines[2].Split(';').Length);
+                Assert.EndsWith("Flow [m³/h]", asLines[2].Split(';')[1]);
+                Assert.Equal(new[] { "181,41", "6,904" }, asLines[3].Split(';').Skip(1));
+                Assert.Equal(new[] { "245,81", "6,509" }, asLines[62].Split(';').Skip(1));
+                Assert.Equal(new[] { "215,26", "NaN" }, asLines[17].Split(';').Skip(1));
+            }
+            finally
+            {
+                File.Delete(sCsv);
+                DbHandler.Instance.DeleteDatabase(sName);
+            }
+        }
     }
 }
