@@ -143,6 +143,8 @@ namespace TalroRen.Tests
                         {
                             GridView view = Ui.Field<GridView>(f, "gridViewFiles");
                             view.FocusedRowHandle = RowOf(view, sName);
+                            Ui.Field<TextBox>(f, "txtOutputPath").Text = string.Empty;
+                            Press(f, "btnOk");
                             Ui.Field<TextBox>(f, "txtOutputPath").Text = sDump;
                             Press(f, "btnOk");
                         }
@@ -154,7 +156,7 @@ namespace TalroRen.Tests
                     }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "dumpTalroRenToolStripMenuItem"));
                     main.Close();
                 }
-                Assert.Equal(new[] { Properties.Resources.ExportSuccessful }, messages);
+                Assert.Equal(new[] { "Please provide a valid directory path.", Properties.Resources.ExportSuccessful }, messages);
                 string sText = File.ReadAllText(sDump);
                 Assert.Contains("CREATE DATABASE", sText);
                 Assert.Contains("`" + sName + "`", sText);
@@ -171,7 +173,7 @@ namespace TalroRen.Tests
         public void DumpImportBringsARecordingBack()
         {
             string sName = TestDatabase.NewSchemaName();
-            TestDatabase.CreateRecording(sName);
+            TestDatabase.ImportDeviceFile(sName, "M0001.dat", new DateTime(2024, 3, 12), new DateTime(2024, 3, 13));
             string sDump = Path.Combine(Path.GetTempPath(), sName + "_Dump.sql");
             List<string> messages = new List<string>();
             try
@@ -188,6 +190,8 @@ namespace TalroRen.Tests
                     {
                         if (f is ImportDatabase)
                         {
+                            Ui.Field<TextBox>(f, "txtDumpFilePath").Text = sDump + ".missing";
+                            Press(f, "btnOk");
                             Ui.Field<TextBox>(f, "txtDumpFilePath").Text = sDump;
                             Press(f, "btnOk");
                         }
@@ -199,9 +203,10 @@ namespace TalroRen.Tests
                     }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuFileImportDump"));
                     main.Close();
                 }
-                Assert.Empty(messages);
+                Assert.Equal(new[] { "Specified File not existing or you do have sufficient permissions to read the specified file." }, messages);
                 Assert.Contains(sName, DbHandler.Instance.GetSchemas());
                 Assert.Equal("V1.13", DbHandler.Instance.GetConfigParam(sName, DbHandler.DB_VERSION));
+                Assert.Equal(720L, TestDatabase.Scalar("SELECT COUNT(*) FROM `" + sName + "`.data"));
             }
             finally
             {
