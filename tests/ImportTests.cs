@@ -163,6 +163,26 @@ namespace TalroRen.Tests
         }
 
         [Fact]
+        public void Ds300CsvInUseIsNotRead()
+        {
+            string sFile = Path.Combine(TestDatabase.sDataFolder, "ds300.csv");
+            List<string> messages = new List<string>();
+            using (FileStream locked = new FileStream(sFile, FileMode.Open, FileAccess.Read, FileShare.None))
+            using (ImportDS300Data form = new ImportDS300Data())
+            {
+                form.Show();
+                Ui.Answering(f =>
+                {
+                    messages.Add(Ui.MessageText(f));
+                    f.Close();
+                }, () => Ui.Field<TextBox>(form, "txtFilename").Text = sFile);
+                Application.DoEvents();
+                Assert.Equal(string.Empty, Ui.Field<TextBox>(form, "txtDescription").Text);
+            }
+            Assert.Equal(new[] { Properties.Resources.FileInUse }, messages);
+        }
+
+        [Fact]
         public void RawDataCsvIsAddedToTheOpenRecording()
         {
             string sName = TestDatabase.NewSchemaName();
