@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DB;
+using DevExpress.XtraCharts;
+using DevExpress.XtraGrid.Views.Grid;
+using Modbus;
+using TalroRen.SerializableForm;
+using Xunit;
+
+namespace TalroRen.Tests
+{
+    /// <summary>
+    /// Consumption analysis (View > Analysis > Consumption): report, .csua setups, prices and shifts,
+    /// on a recording with one device whose channels A1 and A2 count 10 and 5 m³ an hour from
+    /// Monday 2024-03-04 00:00 to Wednesday 00:00 (a sample every hour).
+    /// </summary>
+    [Collection("Database")]
+    public class AnalysisTests : IDisposable
+    {
+        private static readonly DateTime dtMonday = new DateTime(2024, 3, 4);
+        private readonly string _sSchema = TestDatabase.NewSchemaName();
+        private readonly List<string> _messages = new List<string>();
+
+        public AnalysisTests()
+        {
+            TestDatabase.Init();
+            TestDatabase.CreateRecording(_sSchema);
+            DbHandler.Instance.ChangeDatabase(_sSchema);
+            int i32Area = DbHandler.Instance.InsertArea("Hall", "description");
+            int i32Device = DbHandler.Instance.InsertDevice(0, 1, "Logger", "description", i32Area, E_DEV_TYP.DS500, 1, "1", "1");
+            AddChannel(i32Device, E_CHANNEL_TYPE_DS500.CH_A1, 10);
+            AddChannel(i32Device, E_CHANNEL_TYPE_DS500.CH_A2, 5);
+            Properties.Settings.Default.sSchemaName = _sSchema;
+            Properties.Settings.Default.AnalysisLastFileSaveLocation = string.Empty;
+            Properties.ExtendedSettings.Settings.SerializedAnalysis = null;
+            Properties.ExtendedSettings.Settings.SerializedAnalysisTrees = null;
+        }
+
+        public void Dispose()
+        {
+            Properties.Settings.Default.sSchemaName = string.Empty;
+            DbHandler.Instance.DeleteDatabase(_sSchema);
+        }
+
+        private static void AddChannel(int i32Device, E_CHANNEL_TYPE_DS500 eChannel, float fPerHour)
+        {
+            int i32Counter = DbHandler.Instance.InsertValue("Consumption", i32Device, 1, (byte)E_UNIT_IDX.UNIT_IDX_QUBICMETRE, "m³", 0, 2, 0, 0, (byte)eChannel, "Line");
+            int i32Flow = DbHandler.Instance.InsertValue("Flow", i32Device, 2, (byte)E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR, "m³/h", 0, 2, 0, 0, (byte)eChannel, "Line");
+            foreach (int i32Value in new[] { i32Counter, i32Flow })
+            {
+                DbHandler.Instance.InsertSeriesProperties(i32Value, DashStyle.Solid, 0, MarkerKind.Square, 2, E_DB_VALUE_KIND.None, true, false, 100, false);
+            }
+            for (int h = 0; h <= 48; h++)
+            {
+                DbHandler.Instance.InsertData(i32Counter, dtMonday.AddHours(h), fPerHour * h, fPerHour * h, fPerHour * h);
+                DbHandler.Instance.InsertData(i32Flow, dtMonday.AddHours(h), fPerHour, fPerHour, fPerHour);
+            }
+        }
+
+        /// <summary>
+        /// Opens the analysis from the list view's View menu and runs work in it; other windows go to
+        /// answer, message boxes are noted and closed. The analysis is closed afterwards.
+        /// </summary>
+        private void InAnalysis(Action<Analysis> work, Action<Form> answer)
+        {
+            Exception failure = null;
+            using (Main main = new Main(false))
+            {
+                main.Show();
+                Application.DoEvents();
+                Ui.Answering(f =>
+                {
+                    if (f is Analysis analysis)
+                    {
+                        try { work(analysis); }
+                        catch (Exception ex) { failure = ex; }
+                        finally { analysis.Close(); }
+                    }
+                    else if (Ui.MessageText(f) != null)
+                    {
+                        _messages.Add(Ui.MessageText(f));
+                        f.Close();
+                    }
+                    else
+                    {
+                        answer(f);
+                    }
+                }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewAnalysisConsumption"));
+                main.Close();
+            }
+            if (failure != null) throw new Exception("in the analysis", failure);
+        }
+
+        private static void Press(Form form, string sButton)
+        {
+            Ui.Field<Button>(form, sButton).PerformClick();
+        }
+
+        /// <summary>Moves every area of the source tree to the report tree with the → button.</summary>
+        private static void MoveAll(Analysis analysis)
+        {
+            TreeView src = Ui.Field<TreeView>(analysis, "treeViewSrc");
+            while (src.Nodes.Count > 0)
+            {
+                src.SelectedNode = src.Nodes[0];
+                Press(analysis, "btnRight");
+            }
+        }
+
+        /// <summary>Prices: dual tariff (06:00-20:00 at 2, the rest of the day at 1) for each usage value.</summary>
+        private static void DualTariff(Form config)
+        {
+            GridView view = Ui.Field<GridView>(config, "gridView");
+            for (int i = 0; i < view.RowCount; i++)
+            {
+                view.SetRowCellValue(i, "DUAL_TARIFF", true);
+                view.SetRowCellValue(i, "TARIFF1_PRICE_PER_UNIT", 2f);
+                view.SetRowCellValue(i, "TARIFF2_PRICE_PER_UNIT", 1f);
+            }
+            Press(config, "btnOK");
+        }
+
+        /// <summary>Shifts: the given (start, end) pairs, the first one counted to the day it starts.</summary>
+        private static Action<Form> Shifts(params TimeSpan[] aTimes)
+        {
+            return config =>
+            {
+                Ui.Field<NumericUpDown>(config, "numericUpDownShift").Value = aTimes.Length / 2;
+                GridView view = Ui.Field<GridView>(config, "gridView");
+                for (int i = 0; i < aTimes.Length / 2; i++)
+                {
+                    view.SetRowCellValue(i, "SHIFT_START", aTimes[2 * i]);
+                    view.SetRowCellValue(i, "SHIFT_END", aTimes[2 * i + 1]);
+                }
+                Press(config, "btnOK");
+            };
+        }
+
+        private static readonly TimeSpan[] aTwoShifts = { new TimeSpan(6, 0, 0), new TimeSpan(14, 0, 0), new TimeSpan(14, 0, 0), new TimeSpan(22, 0, 0) };
+
+        private static string PreviewText(string sReport)
+        {
+            Form preview = Application.OpenForms.Cast<Form>().Last(f => f.Text == sReport);
+            string sText = preview.Controls.OfType<TextBox>().Single().Text;
+            preview.Close();
+            return sText;
+        }
+
+        [Fact]
+        public void WeekReportPerShiftShowsConsumptionAndDualTariffCostOfEachChannel()
+        {
+            string sPreview = null;
+            InAnalysis(analysis =>
+            {
+                MoveAll(analysis);
+                Ui.Click(analysis, "mnuExtrasConfigPrice");
+                Ui.Click(analysis, "mnuExtrasConfigShift");
+                Ui.Field<CheckBox>(analysis, "cbShiftReport").Checked = true;
+                Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeekYear").Value = 2024;
+                Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeek").Value = DateTimeUtil.GetWeekOfYear(dtMonday);
+                Ui.Field<TextBox>(analysis, "txtCurrency").Text = "EUR";
+                Press(analysis, "btnReport");
+                sPreview = PreviewText("XtraReportAnalysisWeekShift");
+            }, f =>
+            {
+                if (f is ConfigPrice) DualTariff(f);
+                else if (f is ConfigShift) Shifts(aTwoShifts)(f);
+                else if (f is Note)
+                {
+                    Ui.Field<TextBox>(f, "txtNote").Text = "Line test";
+                    Press(f, "btnOK");
+                }
+            });
+            Assert.Empty(_messages);
+            Assert.Contains("Line test", sPreview);
+            int i32Slot = (dtMonday - DateTimeUtil.GetFirstDateOfWeek(2024, DateTimeUtil.GetWeekOfYear(dtMonday))).Days;
+            string[] aUsage = Rows(sPreview, "Consumption"), aCost = Rows(sPreview, "Cost");
+            // Rows: A1 early, A1 late, A2 early, A2 late; the early shift lies in tariff 1 (06-14),
+            // the late one in tariff 1 till 20:00, then in tariff 2 till 22:00.
+            Assert.Equal(4, aUsage.Length);
+            Assert.Equal(new[] { "80", "80", "40", "40" }, aUsage.Select(r => Cell(r, i32Slot)));
+            Assert.Equal(new[] { "160.00", "140.00", "80.00", "70.00" }, aCost.Select(r => Cell(r, i32Slot)));
+        }
+
+        /// <summary>The rows of the report that start with a label.</summary>
+        private static string[] Rows(string sPreview, string sLabel)
+        {
+            return sPreview.Split(new[] { "\r\n" }, StringSplitOptions.None).Where(l => l.StartsWith(sLabel + " |")).ToArray();
+        }
+
+        /// <summary>The value of a day's column in a report row: label | unit | day 1 … day 7 | total.</summary>
+        private static string Cell(string sRow, int i32Slot)
+        {
+            return sRow.Split('|').Select(s => s.Trim()).ElementAt(2 + i32Slot);
+        }
+        [Fact]
+        public void SavedSetupOpensBackWithItsTreesPricesAndShifts()
+        {
+            string sFile = Path.Combine(Path.GetTempPath(), _sSchema + ".csua");
+            File.WriteAllText(sFile, string.Empty);
+            Properties.Settings.Default.AnalysisLastFileSaveLocation = sFile;
+            try
+            {
+                InAnalysis(analysis =>
+                {
+                    TreeView src = Ui.Field<TreeView>(analysis, "treeViewSrc");
+                    src.SelectedNode = src.Nodes[0].Nodes[0].Nodes[1];
+                    Press(analysis, "btnRight");
+                    Ui.Click(analysis, "mnuExtrasConfigPrice");
+                    Ui.Click(analysis, "mnuExtrasConfigShift");
+                    Ui.Click(analysis, "mnuSave");
+
+                    Ui.Click(analysis, "mnuFileNew");
+                    Assert.Empty(Ui.Field<TreeView>(analysis, "treeViewTarget").Nodes);
+                    Ui.Click(analysis, "mnuOpen");
+
+                    Assert.Equal(new[] { "Hall/Logger/A1 Line" }, Paths(src));
+                    Assert.Equal(new[] { "Hall/Logger/A2 Line" }, Paths(Ui.Field<TreeView>(analysis, "treeViewTarget")));
+                    PriceDefinitionOfValue[] aPrices = Ui.Field<PriceDefinitionOfValue[]>(analysis, "_aPriceDef");
+                    Assert.Equal(2, aPrices.Length);
+                    Assert.All(aPrices, p => Assert.True(p.xDualTariff && p.fPricePerUnit_Tariff1 == 2f && p.fPricePerUnit_Tariff2 == 1f));
+                    List<ShiftDefinition> shifts = Ui.Field<List<ShiftDefinition>>(analysis, "_aShiftDef");
+                    Assert.Equal(new[] { new TimeSpan(6, 0, 0), new TimeSpan(14, 0, 0) }, shifts.Select(d => d.tsStart));
+                    Assert.True(Ui.Field<CheckBox>(analysis, "cbShiftReport").Enabled);
+                }, f =>
+                {
+                    if (f is ConfigPrice) DualTariff(f);
+                    else if (f is ConfigShift) Shifts(aTwoShifts)(f);
+                    else OpenFile(f, sFile);
+                });
+                Assert.Empty(_messages);
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        /// <summary>Answers the file dialog with a path typed as its file name.</summary>
+        private static void OpenFile(Form dialog, string sPath)
+        {
+            dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = sPath;
+            dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+        }
+
+        /// <summary>Area/device/channel of each channel node.</summary>
+        private static string[] Paths(TreeView tree)
+        {
+            return tree.Nodes.Cast<TreeNode>().SelectMany(a => a.Nodes.Cast<TreeNode>().SelectMany(d => d.Nodes.Cast<TreeNode>()
+                .Select(c => a.Text + "/" + d.Text + "/" + c.Text))).ToArray();
+        }
+    }
+}
