@@ -178,6 +178,7 @@ namespace TalroRen.Tests
             });
             Assert.Empty(_messages);
             Assert.Contains("Line test", sPreview);
+            Assert.Equal(new[] { "A1 Line", "A1 Line", "A2 Line", "A2 Line" }, Rows(sPreview, "Hall").Select(r => r.Split('|')[2].Trim()));
             int i32Slot = (dtMonday - DateTimeUtil.GetFirstDateOfWeek(2024, DateTimeUtil.GetWeekOfYear(dtMonday))).Days;
             string[] aUsage = Rows(sPreview, "Consumption"), aCost = Rows(sPreview, "Cost");
             // Rows: A1 early, A1 late, A2 early, A2 late; the early shift lies in tariff 1 (06-14),
@@ -193,7 +194,7 @@ namespace TalroRen.Tests
             return sPreview.Split(new[] { "\r\n" }, StringSplitOptions.None).Where(l => l.StartsWith(sLabel + " |")).ToArray();
         }
 
-        /// <summary>The value of a day's column in a report row: label | unit | day 1 … day 7 | total.</summary>
+        /// <summary>The value of a slot's column (day, week or month) in a report row: label | unit | slots | total.</summary>
         private static string Cell(string sRow, int i32Slot)
         {
             return sRow.Split('|').Select(s => s.Trim()).ElementAt(2 + i32Slot);
@@ -253,6 +254,54 @@ namespace TalroRen.Tests
         {
             return tree.Nodes.Cast<TreeNode>().SelectMany(a => a.Nodes.Cast<TreeNode>().SelectMany(d => d.Nodes.Cast<TreeNode>()
                 .Select(c => a.Text + "/" + d.Text + "/" + c.Text))).ToArray();
+        }
+        [Fact]
+        public void MonthAndYearReportsAskForMissingPricesUntilTheyAreGiven()
+        {
+            int i32PriceDialogs = 0;
+            string sMonth = null, sYear = null;
+            InAnalysis(analysis =>
+            {
+                MoveAll(analysis);
+                Ui.Field<TabControl>(analysis, "tabControlTimeSpan").SelectedIndex = 1;
+                Ui.Field<NumericUpDown>(analysis, "numericUpDownMonthYear").Value = 2024;
+                Ui.Field<ComboBox>(analysis, "cbMonth").SelectedIndex = 2;
+                Press(analysis, "btnReport");
+                sMonth = PreviewText("XtraReportAnalysisMonthShift");
+                Ui.Field<TabControl>(analysis, "tabControlTimeSpan").SelectedIndex = 2;
+                Ui.Field<NumericUpDown>(analysis, "numericUpDownYYear").Value = 2024;
+                Press(analysis, "btnReport");
+                sYear = PreviewText("XtraReportAnalysisYearShift");
+            }, f =>
+            {
+                if (f is ConfigPrice)
+                {
+                    // The same dialog comes back, so the second showing is watched for here.
+                    i32PriceDialogs++;
+                    Timer timer = new Timer { Interval = 50 };
+                    timer.Tick += (s, e) =>
+                    {
+                        if (!f.Visible) return;
+                        timer.Stop();
+                        i32PriceDialogs++;
+                        f.BeginInvoke((Action<Form>)DualTariff, f);
+                    };
+                    Press(f, "btnCancel");
+                    timer.Start();
+                }
+                else if (f is Note) Press(f, "btnOK");
+            });
+            Assert.Empty(_messages);
+            Assert.Equal(2, i32PriceDialogs);
+            // A whole day: tariff 1 06:00-20:00, tariff 2 20:00:01-05:59:59; Monday and Tuesday
+            // have data, Wednesday only its first sample.
+            double dfTariff2 = 2 * (21599 + 14398) / 3600.0;
+            string[] aCost = { (10 * (2 * 28 + dfTariff2)).ToString("0.00"), (5 * (2 * 28 + dfTariff2)).ToString("0.00") };
+            int i32Week = DateTimeUtil.GetWeekOfYear(dtMonday) - DateTimeUtil.GetWeekOfYear(new DateTime(2024, 3, 1));
+            Assert.Equal(new[] { "480", "240" }, Rows(sMonth, "Consumption").Select(r => Cell(r, i32Week)));
+            Assert.Equal(aCost, Rows(sMonth, "Cost").Select(r => Cell(r, i32Week)));
+            Assert.Equal(new[] { "480", "240" }, Rows(sYear, "Consumption").Select(r => Cell(r, 2)));
+            Assert.Equal(aCost, Rows(sYear, "Cost").Select(r => Cell(r, 2)));
         }
     }
 }

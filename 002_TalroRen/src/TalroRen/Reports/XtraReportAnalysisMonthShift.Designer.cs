@@ -180,6 +180,7 @@ namespace TalroRen
             new DevExpress.XtraReports.UI.XRBinding("Text", null, "chname")});
             resources.ApplyResources(this.xrChannel, "xrChannel");
             this.xrChannel.Name = "xrChannel";
+            this.xrChannel.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.xrChannel_BeforePrint);
             this.xrChannel.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrChannel.Weight = 2.2399999999999998D;
             // 

@@ -3,6 +3,7 @@ using System.Data;
 using System.Globalization;
 using System.Threading;
 using DevExpress.XtraReports.UI;
+using Modbus;
 
 namespace TalroRen
 {
@@ -256,6 +257,16 @@ namespace TalroRen
                 dfResult = dfResult.Value / i32Count;
             }
             return dfResult;
+        }
+
+        /// <summary>The channel as the analysis trees show it: its label (A1 …) and its name.</summary>
+        private void xrChannel_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
+        {
+            object oChannel = GetCurrentColumnValue("channel");
+            if (oChannel != null && !(oChannel is DBNull))
+            {
+                xrChannel.Text = ((E_CHANNEL_TYPE_DS500)Convert.ToByte(oChannel)).ToDescription() + " " + GetCurrentColumnValue("chname");
+            }
         }
 
         private void xrUsage_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
