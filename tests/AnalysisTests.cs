@@ -84,7 +84,7 @@ namespace TalroRen.Tests
                     else if (Ui.MessageText(f) != null)
                     {
                         _messages.Add(Ui.MessageText(f));
-                        f.Close();
+                        f.DialogResult = DialogResult.OK;
                     }
                     else
                     {
@@ -235,6 +235,15 @@ namespace TalroRen.Tests
                     else OpenFile(f, sFile);
                 });
                 Assert.Empty(_messages);
+
+                // Closing kept the state; it comes back after the settings are read anew.
+                Properties.ExtendedSettings.Settings.Reload();
+                InAnalysis(analysis =>
+                {
+                    Assert.Equal(new[] { "Hall/Logger/A2 Line" }, Paths(Ui.Field<TreeView>(analysis, "treeViewTarget")));
+                    Assert.Equal(2, Ui.Field<PriceDefinitionOfValue[]>(analysis, "_aPriceDef").Length);
+                    Assert.Equal(2, Ui.Field<List<ShiftDefinition>>(analysis, "_aShiftDef").Count);
+                }, f => { });
             }
             finally
             {
@@ -302,6 +311,82 @@ namespace TalroRen.Tests
             Assert.Equal(aCost, Rows(sMonth, "Cost").Select(r => Cell(r, i32Week)));
             Assert.Equal(new[] { "480", "240" }, Rows(sYear, "Consumption").Select(r => Cell(r, 2)));
             Assert.Equal(aCost, Rows(sYear, "Cost").Select(r => Cell(r, 2)));
+        }
+        [Fact]
+        public void ReportWithoutValuesInTheTargetTreeAsksForOne()
+        {
+            InAnalysis(analysis => Press(analysis, "btnReport"), f => { });
+            Assert.Equal(new[] { Properties.Resources.PleaseSelectAtLeastOneDeviceForReport }, _messages);
+        }
+
+        [Fact]
+        public void PricesAreKeptPerUsageValueAndShownAgain()
+        {
+            List<object[]> shown = new List<object[]>();
+            InAnalysis(analysis =>
+            {
+                Ui.Click(analysis, "mnuExtrasConfigPrice");
+                Ui.Click(analysis, "mnuExtrasConfigPrice");
+            }, f =>
+            {
+                if (shown.Count == 0)
+                {
+                    DualTariff(f);
+                    shown.Add(null);
+                    return;
+                }
+                GridView view = Ui.Field<GridView>(f, "gridView");
+                for (int i = 0; i < view.RowCount; i++)
+                {
+                    shown.Add(new[] { view.GetRowCellValue(i, "DUAL_TARIFF"), view.GetRowCellValue(i, "TARIFF1_PRICE_PER_UNIT"), view.GetRowCellValue(i, "TARIFF2_PRICE_PER_UNIT"),
+                        view.GetRowCellValue(i, "TARIFF1_START"), view.GetRowCellValue(i, "TARIFF2_END") });
+                }
+                Press(f, "btnCancel");
+            });
+            Assert.Equal(3, shown.Count);
+            Assert.All(shown.Skip(1), r => Assert.Equal(new object[] { true, 2f, 1f, new TimeSpan(6, 0, 0), new TimeSpan(5, 59, 59) }, r));
+        }
+
+        [Fact]
+        public void PriceIsValidOnlyWithThePricesItsTariffsNeed()
+        {
+            TimeSpan ts = TimeSpan.Zero;
+            PriceDefinitionOfValue[] aDefs =
+            {
+                new PriceDefinitionOfValue(1, false, 2f, float.NaN, ts, ts, ts, ts),
+                new PriceDefinitionOfValue(2, true, 2f, float.NaN, ts, ts, ts, ts),
+                new PriceDefinitionOfValue(3, false, float.NaN, 1f, ts, ts, ts, ts),
+            };
+            using (ConfigPrice config = new ConfigPrice(aDefs, "EUR"))
+            {
+                Assert.Equal(new[] { true, false, false, false }, new[] { 1, 2, 3, 4 }.Select(config.IsValid));
+            }
+        }
+
+        [Fact]
+        public void OverlappingShiftsAreRefusedAndTheDialogStaysOpen()
+        {
+            List<ShiftDefinition> shifts = null;
+            InAnalysis(analysis =>
+            {
+                Ui.Click(analysis, "mnuExtrasConfigShift");
+                shifts = Ui.Field<List<ShiftDefinition>>(analysis, "_aShiftDef");
+                Assert.True(Ui.Field<CheckBox>(analysis, "cbShiftReport").Enabled);
+            }, f =>
+            {
+                Shifts(new TimeSpan(6, 0, 0), new TimeSpan(14, 0, 0), new TimeSpan(12, 0, 0), new TimeSpan(20, 0, 0))(f);
+                // The refusal comes when the dialog tries to close; then the second shift is moved.
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    if (_messages.Count == 0 || !f.Visible) return;
+                    timer.Stop();
+                    f.BeginInvoke((Action<Form>)Shifts(new TimeSpan(6, 0, 0), new TimeSpan(14, 0, 0), new TimeSpan(14, 0, 0), new TimeSpan(22, 0, 0)), f);
+                };
+                timer.Start();
+            });
+            Assert.Equal(new[] { Properties.Resources.InvalidShiftDef }, _messages);
+            Assert.Equal(new[] { new TimeSpan(14, 0, 0), new TimeSpan(22, 0, 0) }, new[] { shifts[1].tsStart, shifts[1].tsEnd });
         }
     }
 }

@@ -246,9 +246,9 @@ namespace TalroRen
         }
 
         /// <summary>
-        /// Runs before FormClosing, because the OK button's DialogResult only closes the dialog
-        /// after this handler returns. This rebuilds _aShiftDefs as a new list from the grid rows,
-        /// and IsDataValid then checks that new list.
+        /// Runs before FormClosing: the dialog result is set only at its end (a button's own
+        /// DialogResult closes the dialog before its Click handler under Mono). This rebuilds
+        /// _aShiftDefs as a new list from the grid rows, and IsDataValid then checks that new list.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -316,6 +316,7 @@ namespace TalroRen
 
                     tsMinTime = ShiftDef.tsEnd;
                 }
+                DialogResult = DialogResult.OK;
             }
             catch (Exception err)
             {
@@ -623,7 +624,6 @@ namespace TalroRen
             // btnOK
             // 
             resources.ApplyResources(this.btnOK, "btnOK");
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Name = "btnOK";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
