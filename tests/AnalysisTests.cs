@@ -388,5 +388,32 @@ namespace TalroRen.Tests
             Assert.Equal(new[] { Properties.Resources.InvalidShiftDef }, _messages);
             Assert.Equal(new[] { new TimeSpan(14, 0, 0), new TimeSpan(22, 0, 0) }, new[] { shifts[1].tsStart, shifts[1].tsEnd });
         }
+        [Fact]
+        public void NightShiftCountsToTheDayItStartsAndRunsPastMidnight()
+        {
+            List<ShiftDefinition> shifts = null;
+            string sPreview = null;
+            InAnalysis(analysis =>
+            {
+                MoveAll(analysis);
+                Ui.Click(analysis, "mnuExtrasConfigShift");
+                shifts = Ui.Field<List<ShiftDefinition>>(analysis, "_aShiftDef");
+                Ui.Field<CheckBox>(analysis, "cbShiftReport").Checked = true;
+                Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeekYear").Value = 2024;
+                Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeek").Value = DateTimeUtil.GetWeekOfYear(dtMonday);
+                Press(analysis, "btnReport");
+                sPreview = PreviewText("XtraReportAnalysisWeekShift");
+            }, f =>
+            {
+                if (f is ConfigShift) Shifts(new TimeSpan(6, 0, 0), new TimeSpan(14, 0, 0), new TimeSpan(14, 0, 0), new TimeSpan(22, 0, 0), new TimeSpan(22, 0, 0), new TimeSpan(6, 0, 0))(f);
+                else Press(f, "btnOK");
+            });
+            Assert.Empty(_messages);
+            Assert.Equal(new[] { "0/0", "0/0", "0/1" }, shifts.Select(d => d.i16DayDiffStart + "/" + d.i16DayDiffEnd));
+            int i32Slot = (dtMonday - DateTimeUtil.GetFirstDateOfWeek(2024, DateTimeUtil.GetWeekOfYear(dtMonday))).Days;
+            // Channel A1, one price for the whole day: the night shift runs from Monday 22:00 to Tuesday 06:00.
+            Assert.Equal(new[] { "80", "80", "80" }, Rows(sPreview, "Consumption").Take(3).Select(r => Cell(r, i32Slot)));
+            Assert.Equal(new[] { "80.00", "80.00", "80.00" }, Rows(sPreview, "Cost").Take(3).Select(r => Cell(r, i32Slot)));
+        }
     }
 }
