@@ -64,7 +64,7 @@ namespace TalroRen.Tests
 
         /// <summary>
         /// Opens the analysis from the list view's View menu and runs work in it; other windows go to
-        /// answer, message boxes are noted and closed. The analysis is closed afterwards.
+        /// answer, message boxes are noted and answered OK. The analysis is closed afterwards.
         /// </summary>
         private void InAnalysis(Action<Analysis> work, Action<Form> answer)
         {
