@@ -229,7 +229,7 @@ namespace TalroRen {
 					else
 						_dashStylePreviewChart.Size = _dashStylePreviewChart.Legend.MarkerSize;
 
-					bitmaps[i] = new Bitmap( _dashStylePreviewChart.Size.Width, _dashStylePreviewChart.Size.Height, System.Drawing.Imaging.PixelFormat.Format64bppArgb );
+					bitmaps[i] = new Bitmap( _dashStylePreviewChart.Size.Width, _dashStylePreviewChart.Size.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb );
 					_dashStylePreviewChart.DrawToBitmap( bitmaps[i], new Rectangle( Point.Empty, bitmaps[i].Size ) );
 				}
 			}
@@ -264,7 +264,7 @@ namespace TalroRen {
 					else
 						_markerKindPreviewChart.Size = _markerKindPreviewChart.Legend.MarkerSize;
 
-					bitmaps[i] = new Bitmap( _markerKindPreviewChart.Size.Width, _markerKindPreviewChart.Size.Height, System.Drawing.Imaging.PixelFormat.Format64bppArgb );
+					bitmaps[i] = new Bitmap( _markerKindPreviewChart.Size.Width, _markerKindPreviewChart.Size.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb );
 					_markerKindPreviewChart.DrawToBitmap( bitmaps[i], new Rectangle( Point.Empty, bitmaps[i].Size ) );
 				}
 			}
