@@ -94,6 +94,8 @@ namespace TalroRen
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter xSerializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 
+                        // A settings file begins with the version object SaveSettings writes before the header.
+                        xSerializer.Deserialize(fs);
                         Charting.SerializeHeaderInfo[] xLoadedHeader = xSerializer.Deserialize(fs) as Charting.SerializeHeaderInfo[];
 
                         fs.Close();

@@ -307,21 +307,15 @@ namespace TalroRen
 
 			if (_tableRaw != null)
 			{
-				var x = from r in _tableRaw.AsEnumerable()
-						where r.Field<int>("Value ID") != i32ValueID
-						select r;
 				// The table is rebuilt without the rows and then rebound, so existing views do not
-				// keep the removed rows.
-				_tableRaw = x.AsDataView().ToTable();
+				// keep the removed rows. (A plain DataView filter: Mono has no LINQ AsDataView.)
+				_tableRaw = new DataView(_tableRaw, "[Value ID] <> " + i32ValueID, null, DataViewRowState.CurrentRows).ToTable();
 				SetTabularRawDatasource(true);
 			}
 			SetTabularGridDatasource(true);
 			if (_tableStatistic != null)
 			{
-				var x = from r in _tableStatistic.AsEnumerable()
-						where r.Field<int>("Value ID") != i32ValueID
-						select r;
-				_tableStatistic = x.AsDataView().ToTable();
+				_tableStatistic = new DataView(_tableStatistic, "[Value ID] <> " + i32ValueID, null, DataViewRowState.CurrentRows).ToTable();
 				UpdateStatisticData();
 			}
 		}

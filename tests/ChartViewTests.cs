@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DB;
+using DevExpress.XtraCharts;
+using Xunit;
+
+namespace TalroRen.Tests
+{
+    /// <summary>
+    /// The chart view (FrmDataControl) of a recording with two values and three days of hourly data:
+    /// picking series, the time range, line and axis settings, moving average, view modes, printing
+    /// and setting presets.
+    /// </summary>
+    [Collection("Database")]
+    public class ChartViewTests
+    {
+        private static readonly DateTime dtFirst = new DateTime(2026, 3, 2);
+        private const int i32Hours = 72;
+
+        public ChartViewTests()
+        {
+            TestDatabase.Init();
+        }
+
+        /// <summary>Value of the temperature (index 0) and pressure (index 1) at hour h.</summary>
+        internal static float Stored(int i32Value, int h)
+        {
+            return i32Value == 0 ? 20f + h % 24 : 5f + (h % 10) / 10f;
+        }
+
+        /// <summary>A recording made through DbHandler as the program makes one: area, device, two values, hourly data.</summary>
+        internal static int[] MakeRecording(string sName)
+        {
+            TestDatabase.CreateRecording(sName);
+            DbHandler.Instance.ChangeDatabase(sName);
+            int i32Area = DbHandler.Instance.InsertArea("Hall 1", "description");
+            int i32Device = DbHandler.Instance.InsertDevice(0, 1, "Logger", "description", i32Area, Modbus.E_DEV_TYP.DS500, 1234, "1.0", "1.0");
+            int[] aValueID = new int[2];
+            aValueID[0] = DbHandler.Instance.InsertValue("Temperature", i32Device, 1, (byte)Modbus.E_UNIT_IDX.UNIT_IDX_CENTIGRADE, "°C", 0, 1, 0, 0, 0, "Sensor A");
+            aValueID[1] = DbHandler.Instance.InsertValue("Pressure", i32Device, 2, (byte)Modbus.E_UNIT_IDX.UNIT_IDX_BAR, "bar", 0, 2, 0, 0, 0, "Sensor A");
+            for (int v = 0; v < 2; v++)
+            {
+                DbHandler.Instance.InsertSeriesProperties(aValueID[v], DashStyle.Empty, v == 0 ? 0xFF0000 : 0x0000FF, MarkerKind.Square, 2, E_DB_VALUE_KIND.None, true, false, 100, false);
+                for (int h = 0; h < i32Hours; h++)
+                {
+                    DbHandler.Instance.InsertData(aValueID[v], dtFirst.AddHours(h), Stored(v, h), Stored(v, h), Stored(v, h));
+                }
+            }
+            DbHandler.Instance.UpdateConfigParam("DB_TIMESTAMP_FIRST", dtFirst.Ticks.ToString());
+            DbHandler.Instance.UpdateConfigParam("DB_TIMESTAMP_LAST", dtFirst.AddHours(i32Hours - 1).Ticks.ToString());
+            return aValueID;
+        }
+
+        private static Main ShowChart(string sName)
+        {
+            Properties.Settings.Default.sSchemaName = sName;
+            Properties.Settings.Default.i32TimeSpanTabIndex = 3;
+            Properties.Settings.Default.dtCustomStart = dtFirst;
+            Properties.Settings.Default.dtCustomEnd = dtFirst.AddDays(3);
+            Main main = new Main(false);
+            main.Show();
+            Application.DoEvents();
+            Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewData");
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>Makes a recording, shows its chart view, runs the test and drops the recording.</summary>
+        private static void WithChart(Action<Main, FrmDataControl, int[]> test)
+        {
+            string sName = TestDatabase.NewSchemaName();
+            try
+            {
+                int[] aValueID = MakeRecording(sName);
+                using (Main main = ShowChart(sName))
+                {
+                    test(main, Ui.Field<FrmDataControl>(main, "frmDataControl"), aValueID);
+                    main.Close();
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default.sSchemaName = string.Empty;
+                DbHandler.Instance.DeleteDatabase(sName);
+            }
+        }
+
+        private static TreeNode ValueNode(FrmDataControl chart, int i32Index)
+        {
+            return Ui.Field<TreeView>(chart, "treeView").Nodes[0].Nodes[0].Nodes[i32Index];
+        }
+
+        private static T Field<T>(object owner, string sName)
+        {
+            return Ui.Field<T>(owner, sName);
+        }
+
+        /// <summary>Clicks a menu item with the given node selected; dialogs go to answer, message box texts to the list returned.</summary>
+        private static List<string> Click(FrmDataControl chart, TreeNode node, string sItem, Action<Form> answer = null)
+        {
+            List<string> messages = new List<string>();
+            if (node != null) Field<TreeView>(chart, "treeView").SelectedNode = node;
+            Ui.Answering(f =>
+            {
+                string sText = Ui.MessageText(f);
+                if (sText != null) { messages.Add(sText); System.IO.File.AppendAllText("/tmp/h8msg.txt", sText + "\n----\n"); f.Close(); }
+                else if (answer != null) answer(f);
+                else f.Close();
+            }, () => Ui.Click(chart, sItem));
+            return messages;
+        }
+
+        private static void Ok(Form form, string sButton)
+        {
+            Field<Button>(form, sButton).PerformClick();
+        }
+
+        private static List<string> AddSeries(FrmDataControl chart, int i32Index, Action<ChartLineSettings> settings = null)
+        {
+            return Click(chart, ValueNode(chart, i32Index), "toolStripMenuItemAddSeries", f =>
+            {
+                settings?.Invoke((ChartLineSettings)f);
+                Ok(f, "btnAddSeries");
+            });
+        }
+
+        private static ChartControl Control(FrmDataControl chart)
+        {
+            return Field<ChartControl>(chart, "chartControl");
+        }
+
+        private static Series SeriesOf(FrmDataControl chart, int i32ValueID)
+        {
+            return Control(chart).Series.Cast<Series>().Single(s => ((Charting.SeriesProperties)s.Tag).i32ValueID == i32ValueID);
+        }
+
+        private static List<int> HoursOf(Series series)
+        {
+            return series.Points.Cast<SeriesPoint>().Select(p => (int)(p.DateTimeArgument - dtFirst).TotalHours).ToList();
+        }
+
+        private static void Apply(FrmDataControl chart, string sButton, List<string> messages = null)
+        {
+            Ui.Answering(f => { messages?.Add(Ui.MessageText(f)); f.Close(); }, () => Field<Button>(chart, sButton).PerformClick());
+        }
+
+        [Fact]
+        public void PickedSeriesShowTheStoredValuesTheirStatisticsAndRows()
+        {
+            WithChart((main, chart, aValueID) =>
+            {
+                Assert.Empty(AddSeries(chart, 0));
+                Assert.Empty(AddSeries(chart, 1));
+
+                Series temperature = SeriesOf(chart, aValueID[0]);
+                Assert.Equal(Enumerable.Range(0, i32Hours).ToList(), HoursOf(temperature));
+                Assert.Equal(Enumerable.Range(0, i32Hours).Select(h => (double)Stored(0, h)), temperature.Points.Cast<SeriesPoint>().Select(p => p.Values[0]));
+                Assert.Equal(i32Hours, SeriesOf(chart, aValueID[1]).Points.Count);
+
+                DataTable statistic = Field<DataTable>(chart, "_tableStatistic");
+                DataRow row = statistic.AsEnumerable().Single(r => Convert.ToInt32(r["Value ID"]) == aValueID[0]);
+                Assert.Equal(31.5, Convert.ToDouble(row["Avg_Value"]), 3);
+                Assert.Equal(20.0, Convert.ToDouble(row["Min Value"]), 3);
+                Assert.Equal(43.0, Convert.ToDouble(row["Max Value"]), 3);
+                Assert.Equal(2 * i32Hours, Field<DataTable>(chart, "_tableRaw").Rows.Count);
+
+                Assert.Empty(Click(chart, ValueNode(chart, 1), "toolStripMenuItemTemoveSeries"));
+                Assert.Equal(new[] { aValueID[0] }, Control(chart).Series.Cast<Series>().Select(s => ((Charting.SeriesProperties)s.Tag).i32ValueID));
+                Assert.Equal(DashStyle.Empty, DbHandler.Instance.GetSeriesProperties(aValueID[1]).dashStyle);
+
+                TreeNode device = ValueNode(chart, 0).Parent;
+                Click(chart, device, "tsmiRemoveAll");
+                Assert.Empty(Control(chart).Series);
+                Click(chart, device, "tsmiAddAll", f => Ok(f, "btnAddSeries"));
+                Assert.Equal(2, Control(chart).Series.Count);
+            });
+        }
+    }
+}
