@@ -123,6 +123,8 @@ namespace TalroRen.Tests
         {
             return Click(chart, ValueNode(chart, i32Index), "toolStripMenuItemAddSeries", f =>
             {
+                // The recording stores its values hidden (dash style Empty); the user picks a line.
+                Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)DashStyle.Solid - 1;
                 settings?.Invoke((ChartLineSettings)f);
                 Ok(f, "btnAddSeries");
             });
@@ -145,7 +147,7 @@ namespace TalroRen.Tests
 
         private static void Apply(FrmDataControl chart, string sButton, List<string> messages = null)
         {
-            Ui.Answering(f => { messages?.Add(Ui.MessageText(f)); f.Close(); }, () => Field<Button>(chart, sButton).PerformClick());
+            Ui.Answering(f => { messages?.Add(Ui.MessageText(f)); System.IO.File.AppendAllText("/tmp/h8msg.txt", sButton + ": " + Ui.MessageText(f) + "\n----\n"); f.Close(); }, () => Field<Button>(chart, sButton).PerformClick());
         }
 
         [Fact]
@@ -175,8 +177,71 @@ namespace TalroRen.Tests
                 TreeNode device = ValueNode(chart, 0).Parent;
                 Click(chart, device, "tsmiRemoveAll");
                 Assert.Empty(Control(chart).Series);
-                Click(chart, device, "tsmiAddAll", f => Ok(f, "btnAddSeries"));
+                Click(chart, device, "tsmiAddAll", f =>
+                {
+                    Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)DashStyle.Dot - 1;
+                    Ok(f, "btnAddSeries");
+                });
                 Assert.Equal(2, Control(chart).Series.Count);
+            });
+        }
+
+        [Fact]
+        public void TimeRangeTabsShowTheirSpanAndStepOn()
+        {
+            WithChart((main, chart, aValueID) =>
+            {
+                AddSeries(chart, 0);
+                TabControl tabs = Field<TabControl>(chart, "tabControlTimeSpan");
+                List<string> messages = new List<string>();
+                tabs.SelectedTab = Field<TabPage>(chart, "tabPageDay");
+                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerDay").DateTime = dtFirst.AddDays(1);
+                Apply(chart, "btnApplyRange", messages);
+                Assert.Equal(Enumerable.Range(24, 24).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
+                Apply(chart, "btnNextDay", messages);
+                Assert.Equal(Enumerable.Range(48, 24).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
+
+                // 2026-03-02 is the Monday of calendar week 10; the recording ends within it.
+                tabs.SelectedTab = Field<TabPage>(chart, "tabPageCalendarWeek");
+                Field<NumericUpDown>(chart, "numericUpDownCalendarWeekYear").Value = 2026;
+                Field<NumericUpDown>(chart, "numericUpDownCalendarWeek").Value = 9;
+                Apply(chart, "btnNextCalendarWeek", messages);
+                Assert.Equal(i32Hours, SeriesOf(chart, aValueID[0]).Points.Count);
+
+                tabs.SelectedTab = Field<TabPage>(chart, "tabPageMonth");
+                Field<NumericUpDown>(chart, "numericUpDownMonthYear").Value = 2026;
+                Field<ComboBox>(chart, "cbMonth").SelectedIndex = 3;
+                Apply(chart, "btnPreviousMonth", messages);
+                Assert.Equal(i32Hours, SeriesOf(chart, aValueID[0]).Points.Count);
+
+                tabs.SelectedTab = Field<TabPage>(chart, "tabPageCustom");
+                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime = dtFirst.AddHours(10);
+                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = dtFirst.AddHours(19);
+                Apply(chart, "btnNextCustomTimespan", messages);
+                Assert.Equal(Enumerable.Range(19, 10).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
+                Assert.Empty(messages);
+
+                Apply(chart, "btnDefault", messages);
+                Assert.Equal(Enumerable.Range(0, i32Hours).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
+
+                // The visible part of the chart (as after zooming) becomes the custom span.
+                ChartControl control = Control(chart);
+                ((XYDiagram)control.Diagram).AxisX.Range.SetMinMaxValues(dtFirst.AddHours(5), dtFirst.AddHours(7));
+                Assert.Empty(Click(chart, null, "applyCurrentTimespanChartToolStripMenuItem"));
+                Assert.Equal(new List<int> { 5, 6, 7 }, HoursOf(SeriesOf(chart, aValueID[0])));
+
+                // So do the times of the rows selected in the table.
+                Field<TabControl>(chart, "tabControlDisplayStyle").SelectedTab = Field<TabPage>(chart, "tabPageTabularViewRaw");
+                DevExpress.XtraGrid.Views.Grid.GridView raw = Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gridViewTabularRaw");
+                raw.ClearSelection();
+                raw.SelectRow(0);
+                raw.SelectRow(1);
+                Assert.Empty(Click(chart, null, "applyCurrentTimespanTabularToolStripMenuItem"));
+                Assert.Equal(new List<int> { 5, 6 }, HoursOf(SeriesOf(chart, aValueID[0])));
+
+                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime;
+                Apply(chart, "btnApplyRange", messages);
+                Assert.Equal(new[] { Properties.Resources.SelectTimeSpan }, messages);
             });
         }
     }
