@@ -244,5 +244,53 @@ namespace TalroRen.Tests
                 Assert.Equal(new[] { Properties.Resources.SelectTimeSpan }, messages);
             });
         }
+
+        [Fact]
+        public void LineSettingsAreStoredAndKeptWhenTheChartIsRebuilt()
+        {
+            WithChart((main, chart, aValueID) =>
+            {
+                AddSeries(chart, 0);
+                Assert.Empty(Click(chart, ValueNode(chart, 0), "toolStripMenuItemLineSettings", f =>
+                {
+                    Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)DashStyle.Dash - 1;
+                    Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditMarker").SelectedIndex = (int)MarkerKind.Diamond;
+                    Field<NumericUpDown>(f, "numericUpDownThickness").Value = 5;
+                    Field<PictureBox>(f, "pbColorIndicator").BackColor = System.Drawing.Color.Green;
+                    Ok(f, "btnAddSeries");
+                }));
+
+                Charting.SeriesProperties stored = DbHandler.Instance.GetSeriesProperties(aValueID[0]);
+                Assert.Equal(new object[] { DashStyle.Dash, MarkerKind.Diamond, 5, System.Drawing.Color.Green.ToArgb() },
+                    new object[] { stored.dashStyle, stored.markerKind, stored.i32Thickness, stored.color.ToArgb() });
+
+                Apply(chart, "btnApplyRange");
+                LineSeriesView view = (LineSeriesView)SeriesOf(chart, aValueID[0]).View;
+                Assert.Equal(new object[] { DashStyle.Dash, MarkerKind.Diamond, 5, System.Drawing.Color.Green.ToArgb() },
+                    new object[] { view.LineStyle.DashStyle, view.LineMarkerOptions.Kind, view.LineStyle.Thickness, view.Color.ToArgb() });
+            });
+        }
+
+        [Fact]
+        public void StackedAreaOfASecondUnitIsRefused()
+        {
+            WithChart((main, chart, aValueID) =>
+            {
+                AddSeries(chart, 1, f => Field<CheckBox>(f, "chkShowStackedArea").Checked = true);
+                Assert.True(DbHandler.Instance.GetSeriesProperties(aValueID[1]).xShowStackedArea);
+                Assert.IsType<StackedAreaSeriesView>(SeriesOf(chart, aValueID[1]).View);
+
+                bool xTicked = true;
+                List<string> messages = AddSeries(chart, 0, f =>
+                {
+                    CheckBox box = Field<CheckBox>(f, "chkShowStackedArea");
+                    box.Checked = true;
+                    xTicked = box.Checked;
+                });
+                Assert.Equal(new[] { Properties.Resources.StackedAreaAlreadySet + " [bar] ." }, messages);
+                Assert.False(xTicked);
+                Assert.False(DbHandler.Instance.GetSeriesProperties(aValueID[0]).xShowStackedArea);
+            });
+        }
     }
 }
