@@ -292,5 +292,38 @@ namespace TalroRen.Tests
                 Assert.False(DbHandler.Instance.GetSeriesProperties(aValueID[0]).xShowStackedArea);
             });
         }
+
+        private static Axis2D AxisOf(Series series)
+        {
+            return (Axis2D)((IXYSeriesView2D)series.View).AxisY;
+        }
+
+        [Fact]
+        public void AxisRangeIsStoredKeptAndResetToAuto()
+        {
+            WithChart((main, chart, aValueID) =>
+            {
+                AddSeries(chart, 0);
+                AddSeries(chart, 1);
+                Assert.Empty(Click(chart, ValueNode(chart, 0), "toolStripMenuItemAxisYSettings", f =>
+                {
+                    Field<CheckBox>(f, "chkAuto").Checked = false;
+                    Field<NumericUpDown>(f, "numMin").Value = 10;
+                    Field<NumericUpDown>(f, "numMax").Value = 50;
+                    Ok(f, "btnOK");
+                }));
+                Charting.AxisProperties stored = DbHandler.Instance.GetAxisProperties(Modbus.E_UNIT_IDX.UNIT_IDX_CENTIGRADE);
+                Assert.Equal(new object[] { false, 10.0, 50.0 }, new object[] { stored.xRangeAuto, stored.dfRangeMin, stored.dfRangeMax });
+
+                Apply(chart, "btnApplyRange");
+                Axis2D axis = AxisOf(SeriesOf(chart, aValueID[0]));
+                Assert.Equal(new object[] { false, 10.0, 50.0 }, new object[] { axis.Range.Auto, Convert.ToDouble(axis.Range.MinValue), Convert.ToDouble(axis.Range.MaxValue) });
+                Assert.True(AxisOf(SeriesOf(chart, aValueID[1])).Range.Auto);
+
+                Ui.Click(chart, "mnuEditResetYAxScale");
+                Assert.All(DbHandler.Instance.GetAxisProperties(), a => Assert.True(a.xRangeAuto));
+                Assert.True(AxisOf(SeriesOf(chart, aValueID[0])).Range.Auto);
+            });
+        }
     }
 }
