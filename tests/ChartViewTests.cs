@@ -325,5 +325,80 @@ namespace TalroRen.Tests
                 Assert.True(AxisOf(SeriesOf(chart, aValueID[0])).Range.Auto);
             });
         }
+
+        [Fact]
+        public void ZoomAndScrollOptionsAreKeptInTheSettings()
+        {
+            Properties.Settings.Default.xXAxisZooming = Properties.Settings.Default.xYAxisZooming = true;
+            Properties.Settings.Default.xXAxisScrolling = Properties.Settings.Default.xYAxisScrolling = true;
+            try
+            {
+                ZoomAndScroll();
+            }
+            finally
+            {
+                Properties.Settings.Default.xYAxisZooming = Properties.Settings.Default.xXAxisScrolling = true;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        private static void ZoomAndScroll()
+        {
+            WithChart((main, chart, aValueID) =>
+            {
+                AddSeries(chart, 0);
+                Field<ToolStripMenuItem>(chart, "yaxisZoomingToolStripMenuItem").PerformClick();
+                Field<CheckBox>(chart, "chkEnableAxisXScrolling").Checked = false;
+                Assert.Equal(new[] { true, false, false, true }, new[] { Properties.Settings.Default.xXAxisZooming, Properties.Settings.Default.xYAxisZooming,
+                    Properties.Settings.Default.xXAxisScrolling, Properties.Settings.Default.xYAxisScrolling });
+
+                Apply(chart, "btnApplyRange");
+                XYDiagram2D diagram = (XYDiagram2D)Control(chart).Diagram;
+                Assert.Equal(new[] { true, false, false, true }, new[] { diagram.EnableAxisXZooming, diagram.EnableAxisYZooming, diagram.EnableAxisXScrolling, diagram.EnableAxisYScrolling });
+
+                Ui.Click(chart, "mnuViewOverview");
+                Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewData");
+                FrmDataControl again = Ui.Field<FrmDataControl>(main, "frmDataControl");
+                Assert.False(Field<CheckBox>(again, "chkEnableAxisYZooming").Checked);
+                Assert.False(Field<ToolStripMenuItem>(again, "xaxisScrollingToolStripMenuItem").Checked);
+            });
+        }
+
+        private static List<MovingAverage> IndicatorsOf(Series series)
+        {
+            return ((LineSeriesView)series.View).Indicators.OfType<MovingAverage>().ToList();
+        }
+
+        [Fact]
+        public void MovingAverageIsShownAndItsPropertiesKept()
+        {
+            WithChart((main, chart, aValueID) =>
+            {
+                AddSeries(chart, 0);
+                AddSeries(chart, 1);
+                Ui.Click(chart, "mnuEditMovAvgShow");
+                Assert.All(Control(chart).Series.Cast<Series>(), s => Assert.Single(IndicatorsOf(s)));
+
+                Assert.Empty(Click(chart, null, "mnuEditMovAvgProperties", f =>
+                {
+                    Field<ComboBox>(f, "cbType").SelectedIndex = 1;
+                    Field<NumericUpDown>(f, "numPoints").Value = 5;
+                    Ok(f, "btnOK");
+                }));
+                bool xValid;
+                Charting.MovingAverageProperties stored = DbHandler.Instance.GetMovingAverageProperties(out xValid);
+                Assert.Equal(new object[] { true, true, Charting.E_MOVING_AVERAGE_TYP.EXPONENTIAL_MOVING_AVERAGE, 5 },
+                    new object[] { xValid, stored.xActive, stored.eMovingAverageType, stored.i32PointsCnt });
+
+                Apply(chart, "btnApplyRange");
+                MovingAverage indicator = Assert.Single(IndicatorsOf(SeriesOf(chart, aValueID[0])));
+                Assert.IsType<ExponentialMovingAverage>(indicator);
+                Assert.Equal(5, indicator.PointsCount);
+
+                Ui.Click(chart, "mnuEditMovAvgShow");
+                Assert.Empty(IndicatorsOf(SeriesOf(chart, aValueID[0])));
+                Assert.False(DbHandler.Instance.GetMovingAverageProperties(out xValid).xActive);
+            });
+        }
     }
 }
