@@ -400,5 +400,38 @@ namespace TalroRen.Tests
                 Assert.False(DbHandler.Instance.GetMovingAverageProperties(out xValid).xActive);
             });
         }
+
+        private static string PrintedText(object printControl)
+        {
+            return Field<TextBox>(printControl, "_box").Text;
+        }
+
+        [Fact]
+        public void ViewModesShowStatisticsTableAndRawTable()
+        {
+            WithChart((main, chart, aValueID) =>
+            {
+                AddSeries(chart, 0);
+                AddSeries(chart, 1);
+                TabControl tabs = Field<TabControl>(chart, "tabControlDisplayStyle");
+                List<string> messages = new List<string>();
+                Ui.Answering(f => { messages.Add(Ui.MessageText(f)); f.Close(); }, () => tabs.SelectedTab = Field<TabPage>(chart, "tabPageStatistic"));
+                Assert.Empty(messages);
+                string sText = PrintedText(Field<DevExpress.XtraPrinting.Control.PrintControl>(chart, "printControlStatistic"));
+                Assert.Contains("Sensor A Temperature | °C | 31.5 | 20 | " + dtFirst.ToShortDateString() + " " + dtFirst.ToLongTimeString() + " | 43 | ", sText);
+                Assert.Contains("Sensor A Pressure | bar | 5.44 | 5 | ", sText);
+
+                Ui.Click(chart, "switchToTableToolStripMenuItem");
+                Assert.Same(Field<TabPage>(chart, "tabPageTabularView"), tabs.SelectedTab);
+                // The table shows the series on an even time grid, between the points interpolated.
+                DataTable table = (DataTable)Field<DevExpress.XtraGrid.GridControl>(chart, "gridControlTabular").DataSource;
+                DataRow row = table.AsEnumerable().Single(r => Convert.ToDateTime(r[0]) == dtFirst.AddHours(5));
+                Assert.Equal(new[] { (double)Stored(0, 5), Stored(1, 5) }, new[] { Convert.ToDouble(row[1]), Math.Round(Convert.ToDouble(row[2]), 4) });
+                tabs.SelectedTab = Field<TabPage>(chart, "tabPageTabularViewRaw");
+                Assert.Equal(2 * i32Hours, Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gridViewTabularRaw").RowCount);
+                Ui.Click(chart, "switchToChartToolStripMenuItem");
+                Assert.Same(Field<TabPage>(chart, "tabPageChartView"), tabs.SelectedTab);
+            });
+        }
     }
 }
