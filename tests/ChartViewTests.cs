@@ -433,5 +433,56 @@ namespace TalroRen.Tests
                 Assert.Same(Field<TabPage>(chart, "tabPageChartView"), tabs.SelectedTab);
             });
         }
+
+        /// <summary>The text of the preview windows opened meanwhile (the preview is not modal), which are closed.</summary>
+        private static List<string> Previews(Action action)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            action();
+            List<Form> opened = Application.OpenForms.Cast<Form>().Except(before).ToList();
+            List<string> texts = opened.Select(f => f.Text + "\n" + string.Join("\n", f.Controls.OfType<TextBox>().Select(t => t.Text))).ToList();
+            opened.ForEach(f => f.Close());
+            return texts;
+        }
+
+        [Fact]
+        public void ChartStatisticsAndTablesArePrinted()
+        {
+            WithChart((main, chart, aValueID) =>
+            {
+                AddSeries(chart, 0);
+                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime = dtFirst.AddHours(10);
+                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = dtFirst.AddHours(13);
+                Apply(chart, "btnApplyRange");
+                List<string> previews = Previews(() => Assert.Empty(Click(chart, null, "exportToolStripMenuItem", f =>
+                {
+                    Field<RadioButton>(f, "rbHour").Checked = true;
+                    Ok(f, "btnOK");
+                })));
+                string sChart = Assert.Single(previews);
+                // One chart per hour, each page with its time span.
+                Assert.Equal(3, sChart.Split(new[] { "[Chart]" }, StringSplitOptions.None).Length - 1);
+                for (int h = 10; h < 13; h++)
+                {
+                    Assert.Contains(string.Format("[Chart]\r\nTime span | {0:g} - {1:g}\r\nPage {2} of 3", dtFirst.AddHours(h), dtFirst.AddHours(h + 1), h - 9), sChart);
+                }
+
+                // The statistics, with the chart, from File > Print on the statistics tab.
+                TabControl tabs = Field<TabControl>(chart, "tabControlDisplayStyle");
+                tabs.SelectedTab = Field<TabPage>(chart, "tabPageStatistic");
+                List<string> messages = new List<string>();
+                previews = Previews(() => Ui.Answering(f => { messages.Add(Ui.MessageText(f)); System.IO.File.AppendAllText("/tmp/h8msg.txt", Ui.MessageText(f) + "\n---\n"); f.DialogResult = DialogResult.Yes; },
+                    () => Ui.Click(chart, "mnuFilePrint")));
+                Assert.Equal(new[] { Properties.Resources.ExportWithChart }, messages);
+                Assert.Contains("[Chart]", Assert.Single(previews));
+                Assert.Contains("Sensor A Temperature | °C | 31.5 | 30 | ", previews[0]);
+
+                // The tables in a modal preview.
+                tabs.SelectedTab = Field<TabPage>(chart, "tabPageTabularViewRaw");
+                List<string> titles = new List<string>();
+                Ui.Answering(f => { titles.Add(f.Text); f.Close(); }, () => Ui.Click(chart, "exportToPDFToolStripMenuItem1"));
+                Assert.Equal(new[] { "gridControlTabularRaw" }, titles);
+            });
+        }
     }
 }

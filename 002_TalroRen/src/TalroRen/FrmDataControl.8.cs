@@ -53,8 +53,9 @@ namespace TalroRen
 
                     int width = report.PageWidth - report.Margins.Left - report.Margins.Right;
                     // The chart fills the page width inside the margins and the page height left
-                    // after the top margin, report header and bottom margin bands.
-                    int height = report.PageHeight - Convert.ToInt32(report.Bands[BandKind.TopMargin].HeightF) - Convert.ToInt32(report.Bands[BandKind.ReportHeader].HeightF) - Convert.ToInt32(report.Bands[BandKind.BottomMargin].HeightF);
+                    // after the top margin, page header and bottom margin bands (the statistics
+                    // report has a page header, no report header).
+                    int height = report.PageHeight - Convert.ToInt32(report.Bands[BandKind.TopMargin].HeightF) - Convert.ToInt32(report.Bands[BandKind.PageHeader].HeightF) - Convert.ToInt32(report.Bands[BandKind.BottomMargin].HeightF);
 
                     chart.SizeF = new Size(width, height);
                     report.Bands[BandKind.Detail].Controls.Add(chart);
