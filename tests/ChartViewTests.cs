@@ -484,5 +484,125 @@ namespace TalroRen.Tests
                 Assert.Equal(new[] { "gridControlTabularRaw" }, titles);
             });
         }
+
+        private static readonly string sPresetFolder = Path.Combine(DEF.SETTINGS_DATA, "settings");
+
+        private static List<string> Listed(Form form)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFiles");
+            return Enumerable.Range(0, view.RowCount).Select(i => { object row = view.GetRow(i); return (string)row.GetType().GetProperty("sName").GetValue(row); }).ToList();
+        }
+
+        private static void Focus(Form form, string sFile)
+        {
+            Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFiles").FocusedRowHandle = Listed(form).IndexOf(sFile);
+        }
+
+        private static void SetStyle(FrmDataControl chart, DashStyle dashStyle)
+        {
+            Click(chart, ValueNode(chart, 0), "toolStripMenuItemLineSettings", f =>
+            {
+                Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)dashStyle - 1;
+                Ok(f, "btnAddSeries");
+            });
+        }
+
+        [Fact]
+        public void PresetsAreSavedLoadedAndDeleted()
+        {
+            string sPreset = "preset_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string sFile = Path.Combine(sPresetFolder, sPreset + ".csset");
+            try
+            {
+                WithChart((main, chart, aValueID) =>
+                {
+                    AddSeries(chart, 0);
+                    SetStyle(chart, DashStyle.Dash);
+                    Assert.Empty(Click(chart, null, "mnuExtrasSettingsSave", f =>
+                    {
+                        Field<TextBox>(f, "txtFilename").Text = sPreset;
+                        Ok(f, "btnOK");
+                    }));
+                    Assert.True(File.Exists(sFile));
+
+                    // Saving under the same name asks; No keeps the dialog open for another name.
+                    List<string> messages = new List<string>();
+                    Form save = null;
+                    bool xStillOpen = false;
+                    Timer cancel = new Timer { Interval = 100 };
+                    cancel.Tick += (o, e) =>
+                    {
+                        if (Application.OpenForms.Cast<Form>().Any(f => Ui.MessageText(f) != null)) return;
+                        cancel.Stop();
+                        xStillOpen = save.Visible;
+                        save.DialogResult = DialogResult.Cancel;
+                    };
+                    Ui.Answering(f =>
+                    {
+                        if (f is SaveSettings)
+                        {
+                            save = f;
+                            Field<TextBox>(f, "txtFilename").Text = sPreset;
+                            Ok(f, "btnOK");
+                        }
+                        else
+                        {
+                            messages.Add(Ui.MessageText(f));
+                            f.DialogResult = DialogResult.No;
+                            cancel.Start();
+                        }
+                    }, () => Ui.Click(chart, "mnuExtrasSettingsSave"));
+                    cancel.Dispose();
+                    Assert.Equal(new[] { Properties.Resources.FileAlwaysExistsOverwrite }, messages);
+                    Assert.True(xStillOpen);
+
+                    SetStyle(chart, DashStyle.Dot);
+                    Assert.Equal(DashStyle.Dot, DbHandler.Instance.GetSeriesProperties(aValueID[0]).dashStyle);
+
+                    messages.Clear();
+                    Ui.Answering(f =>
+                    {
+                        if (f is LoadSetting)
+                        {
+                            Assert.Contains(sPreset + ".csset", Listed(f));
+                            Focus(f, sPreset + ".csset");
+                            Ok(f, "btnOk");
+                        }
+                        else
+                        {
+                            messages.Add(Ui.MessageText(f));
+                            f.DialogResult = DialogResult.No;
+                        }
+                    }, () => Ui.Click(chart, "mnuExtrasSettingsLoad"));
+                    Assert.Equal(new[] { Properties.Resources.SaveActualSettings }, messages);
+                    Assert.Equal(DashStyle.Dash, DbHandler.Instance.GetSeriesProperties(aValueID[0]).dashStyle);
+                    FrmDataControl rebuilt = Ui.Field<FrmDataControl>(main, "frmDataControl");
+                    Assert.NotSame(chart, rebuilt);
+                    Assert.Equal(DashStyle.Dash, ((Charting.SeriesProperties)ValueNode(rebuilt, 0).Tag).dashStyle);
+
+                    messages.Clear();
+                    Ui.Answering(f =>
+                    {
+                        if (f is DeleteSettings)
+                        {
+                            Assert.Contains(sPreset + ".csset", Listed(f));
+                            Focus(f, sPreset + ".csset");
+                            Ok(f, "btnOk");
+                        }
+                        else
+                        {
+                            messages.Add(Ui.MessageText(f));
+                            f.DialogResult = DialogResult.Yes;
+                        }
+                    }, () => Ui.Click(rebuilt, "mnuExtrasSettingsDelete"));
+                    Assert.Equal(new[] { string.Format(Properties.Resources.DeleteFile, sPreset + ".csset") }, messages);
+                    Assert.False(File.Exists(sFile));
+                });
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
     }
 }
