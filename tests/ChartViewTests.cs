@@ -107,7 +107,7 @@ namespace TalroRen.Tests
             Ui.Answering(f =>
             {
                 string sText = Ui.MessageText(f);
-                if (sText != null) { messages.Add(sText); System.IO.File.AppendAllText("/tmp/h8msg.txt", sText + "\n----\n"); f.Close(); }
+                if (sText != null) { messages.Add(sText); f.Close(); }
                 else if (answer != null) answer(f);
                 else f.Close();
             }, () => Ui.Click(chart, sItem));
@@ -147,7 +147,7 @@ namespace TalroRen.Tests
 
         private static void Apply(FrmDataControl chart, string sButton, List<string> messages = null)
         {
-            Ui.Answering(f => { messages?.Add(Ui.MessageText(f)); System.IO.File.AppendAllText("/tmp/h8msg.txt", sButton + ": " + Ui.MessageText(f) + "\n----\n"); f.Close(); }, () => Field<Button>(chart, sButton).PerformClick());
+            Ui.Answering(f => { messages?.Add(Ui.MessageText(f)); f.Close(); }, () => Field<Button>(chart, sButton).PerformClick());
         }
 
         [Fact]
@@ -201,7 +201,7 @@ namespace TalroRen.Tests
                 Apply(chart, "btnNextDay", messages);
                 Assert.Equal(Enumerable.Range(48, 24).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
 
-                // 2026-03-02 is the Monday of calendar week 10; the recording ends within it.
+                // Calendar week 10 of 2026 holds the whole recording.
                 tabs.SelectedTab = Field<TabPage>(chart, "tabPageCalendarWeek");
                 Field<NumericUpDown>(chart, "numericUpDownCalendarWeekYear").Value = 2026;
                 Field<NumericUpDown>(chart, "numericUpDownCalendarWeek").Value = 9;
@@ -471,7 +471,7 @@ namespace TalroRen.Tests
                 TabControl tabs = Field<TabControl>(chart, "tabControlDisplayStyle");
                 tabs.SelectedTab = Field<TabPage>(chart, "tabPageStatistic");
                 List<string> messages = new List<string>();
-                previews = Previews(() => Ui.Answering(f => { messages.Add(Ui.MessageText(f)); System.IO.File.AppendAllText("/tmp/h8msg.txt", Ui.MessageText(f) + "\n---\n"); f.DialogResult = DialogResult.Yes; },
+                previews = Previews(() => Ui.Answering(f => { messages.Add(Ui.MessageText(f)); f.DialogResult = DialogResult.Yes; },
                     () => Ui.Click(chart, "mnuFilePrint")));
                 Assert.Equal(new[] { Properties.Resources.ExportWithChart }, messages);
                 Assert.Contains("[Chart]", Assert.Single(previews));
@@ -602,6 +602,105 @@ namespace TalroRen.Tests
             finally
             {
                 File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void CalendarWeeksFollowTheCultureAndCrossTheYear()
+        {
+            System.Globalization.CultureInfo ui = System.Threading.Thread.CurrentThread.CurrentUICulture, culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                // German weeks begin on Monday; week 1 is the first with four days of the new year.
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.Equal(new DateTime(2026, 3, 2), DateTimeUtil.GetFirstDateOfWeek(2026, 10));
+                Assert.Equal(new DateTime(2021, 1, 4), DateTimeUtil.GetFirstDateOfWeek(2021, 1));
+                Assert.Equal(new DateTime(2020, 12, 28), DateTimeUtil.GetFirstDateOfWeek(2020, 53));
+                Assert.Equal(new[] { 53, 52 }, new[] { DateTimeUtil.GetMaximumCalendarWeek(2020), DateTimeUtil.GetMaximumCalendarWeek(2021) });
+                Assert.Equal(10, DateTimeUtil.GetWeekOfYear(dtFirst.AddDays(6)));
+
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                Assert.Equal(new DateTime(2026, 3, 1), DateTimeUtil.GetFirstDateOfWeek(2026, 10));
+                Assert.Equal(new DateTime(2026, 1, 1), DateTimeUtil.GetFirstDateOfWeek(2026, 1));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = ui;
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void DataRangeIsReducedToTheChartWidth()
+        {
+            string sName = TestDatabase.NewSchemaName();
+            try
+            {
+                int[] aValueID = MakeRecording(sName);
+                DateTime dtEnd = dtFirst.AddHours(i32Hours);
+                bool xGrouped;
+
+                // No more rows than pixels: the stored rows as they are.
+                DataTable raw = DbHandler.Instance.GetDataRange(aValueID[0], dtFirst, dtEnd, 100, new Charting.SeriesProperties(), out xGrouped);
+                Assert.False(xGrouped);
+                Assert.Equal(Enumerable.Range(0, i32Hours).Select(h => Stored(0, h)), raw.AsEnumerable().Select(r => Convert.ToSingle(r["Value"])));
+
+                // Averages of equal time slices, each within its minimum and maximum.
+                DataTable average = DbHandler.Instance.GetDataRange(aValueID[0], dtFirst, dtEnd, 12, new Charting.SeriesProperties(), out xGrouped);
+                Assert.True(xGrouped);
+                Assert.InRange(average.Rows.Count, 12, 13);
+                Assert.All(average.AsEnumerable(), r => Assert.InRange(Convert.ToDouble(r["Value"]), Convert.ToDouble(r["Min Value"]), Convert.ToDouble(r["Max Value"])));
+                Assert.Equal(new[] { 20.0, 43.0 }, new[] { average.AsEnumerable().Min(r => Convert.ToDouble(r["Min Value"])), average.AsEnumerable().Max(r => Convert.ToDouble(r["Max Value"])) });
+                Assert.Equal(Enumerable.Range(0, i32Hours).Average(h => Stored(0, h)), average.AsEnumerable().Average(r => Convert.ToDouble(r["Value"])), 0);
+
+                // Minimum and maximum: the stored extremes of each slice, so the peaks stay.
+                DataTable minMax = DbHandler.Instance.GetDataRange(aValueID[0], dtFirst, dtEnd, 12, new Charting.SeriesProperties { xShowMinMax = true }, out xGrouped);
+                Assert.True(xGrouped);
+                List<float> values = minMax.AsEnumerable().Select(r => Convert.ToSingle(r["Value"])).ToList();
+                Assert.Subset(new HashSet<float>(Enumerable.Range(0, i32Hours).Select(h => Stored(0, h))), new HashSet<float>(values));
+                Assert.Equal(new[] { 20f, 43f }, new[] { values.Min(), values.Max() });
+                Assert.InRange(values.Count, 12, 2 * 13);
+            }
+            finally
+            {
+                DbHandler.Instance.DeleteDatabase(sName);
+            }
+        }
+
+        [Fact]
+        public void PresetIsListedOnlyForARecordingWithAsManyValues()
+        {
+            string sPreset = "preset_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string sFile = Path.Combine(sPresetFolder, sPreset + ".csset");
+            string sSame = TestDatabase.NewSchemaName(), sOther = TestDatabase.NewSchemaName();
+            try
+            {
+                WithChart((main, chart, aValueID) => Click(chart, null, "mnuExtrasSettingsSave", f =>
+                {
+                    Field<TextBox>(f, "txtFilename").Text = sPreset;
+                    Ok(f, "btnOK");
+                }));
+                MakeRecording(sSame);
+                MakeRecording(sOther);
+                DbHandler.Instance.InsertValue("Flow", DbHandler.Instance.GetSerializeHeader()[0].i32DeviceID, 3, 0, "m3/h", 0, 1, 0, 0, 0, "Sensor B");
+
+                Dictionary<string, bool> listed = new Dictionary<string, bool>();
+                foreach (string sSchema in new[] { sSame, sOther })
+                {
+                    DbHandler.Instance.ChangeDatabase(sSchema);
+                    using (LoadSetting load = new LoadSetting { Directory = sPresetFolder })
+                    {
+                        Ui.Answering(f => { listed[sSchema] = Listed(f).Contains(sPreset + ".csset"); f.Close(); }, () => load.ShowDialog());
+                    }
+                }
+                Assert.True(listed[sSame]);
+                Assert.False(listed[sOther]);
+            }
+            finally
+            {
+                File.Delete(sFile);
+                DbHandler.Instance.DeleteDatabase(sSame);
+                DbHandler.Instance.DeleteDatabase(sOther);
             }
         }
     }
