@@ -65,7 +65,14 @@ namespace TalroRen.Tests
             main.Show();
             Application.DoEvents();
             Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewData");
-            Application.DoEvents();
+            // The view applies its time range once from a timer after loading; that is let run first.
+            Timer timer = Ui.Field<Timer>(Ui.Field<FrmDataControl>(main, "frmDataControl"), "Timer");
+            DateTime dtLimit = DateTime.Now.AddSeconds(10);
+            while (timer.Enabled && DateTime.Now < dtLimit)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
             return main;
         }
 
@@ -200,6 +207,9 @@ namespace TalroRen.Tests
                 Assert.Equal(Enumerable.Range(24, 24).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
                 Apply(chart, "btnNextDay", messages);
                 Assert.Equal(Enumerable.Range(48, 24).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
+                // A day after the recording: an empty chart.
+                Apply(chart, "btnNextDay", messages);
+                Assert.Empty(Control(chart).Series);
 
                 // Calendar week 10 of 2026 holds the whole recording.
                 tabs.SelectedTab = Field<TabPage>(chart, "tabPageCalendarWeek");

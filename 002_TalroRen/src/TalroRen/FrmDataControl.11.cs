@@ -23,11 +23,14 @@ namespace TalroRen
         /// </summary>
         private void AddSeries(SeriesProperties SeriesProperties, DataTable dataRaw, ViewType viewType, DB.E_DB_VALUE_KIND[] valueKinds)
         {
-            if (dataRaw.Rows.Count > 0)
+            // A value without rows in the span gets no series: the Y axis is fitted to the
+            // value's rows in the raw table (ResizeValuesToChart), so each series needs some.
+            if (dataRaw.Rows.Count == 0)
             {
-                AddRawColumns(dataRaw);
-                AddDataToTableRaw(dataRaw);
+                return;
             }
+            AddRawColumns(dataRaw);
+            AddDataToTableRaw(dataRaw);
 
             string sUnit;
             E_UNIT_IDX unit = GetSeriesUnit(SeriesProperties, out sUnit);
