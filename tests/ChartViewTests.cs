@@ -65,7 +65,13 @@ namespace TalroRen.Tests
             main.Show();
             Application.DoEvents();
             Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewData");
-            // The view applies its time range once from a timer after loading; that is let run first.
+            WaitForRange(main);
+            return main;
+        }
+
+        /// <summary>The view applies its time range once from a timer after loading; that is let run first.</summary>
+        private static void WaitForRange(Main main)
+        {
             Timer timer = Ui.Field<Timer>(Ui.Field<FrmDataControl>(main, "frmDataControl"), "Timer");
             DateTime dtLimit = DateTime.Now.AddSeconds(10);
             while (timer.Enabled && DateTime.Now < dtLimit)
@@ -73,7 +79,15 @@ namespace TalroRen.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
-            return main;
+        }
+
+        /// <summary>Goes to the list view and back: the chart view is built anew from the recording.</summary>
+        private static FrmDataControl Reopen(Main main)
+        {
+            Ui.Click(Ui.Field<FrmDataControl>(main, "frmDataControl"), "mnuViewOverview");
+            Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewData");
+            WaitForRange(main);
+            return Ui.Field<FrmDataControl>(main, "frmDataControl");
         }
 
         /// <summary>Makes a recording, shows its chart view, runs the test and drops the recording.</summary>
@@ -207,6 +221,7 @@ namespace TalroRen.Tests
                 Assert.Equal(Enumerable.Range(24, 24).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
                 Apply(chart, "btnNextDay", messages);
                 Assert.Equal(Enumerable.Range(48, 24).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
+                Assert.Equal(new object[] { 0, dtFirst.AddDays(2) }, new object[] { Properties.Settings.Default.i32TimeSpanTabIndex, Properties.Settings.Default.dtDayDay });
                 // A day after the recording: an empty chart.
                 Apply(chart, "btnNextDay", messages);
                 Assert.Empty(Control(chart).Series);
@@ -274,8 +289,7 @@ namespace TalroRen.Tests
                 Assert.Equal(new object[] { DashStyle.Dash, MarkerKind.Diamond, 5, System.Drawing.Color.Green.ToArgb() },
                     new object[] { stored.dashStyle, stored.markerKind, stored.i32Thickness, stored.color.ToArgb() });
 
-                Apply(chart, "btnApplyRange");
-                LineSeriesView view = (LineSeriesView)SeriesOf(chart, aValueID[0]).View;
+                LineSeriesView view = (LineSeriesView)SeriesOf(Reopen(main), aValueID[0]).View;
                 Assert.Equal(new object[] { DashStyle.Dash, MarkerKind.Diamond, 5, System.Drawing.Color.Green.ToArgb() },
                     new object[] { view.LineStyle.DashStyle, view.LineMarkerOptions.Kind, view.LineStyle.Thickness, view.Color.ToArgb() });
             });
@@ -325,7 +339,7 @@ namespace TalroRen.Tests
                 Charting.AxisProperties stored = DbHandler.Instance.GetAxisProperties(Modbus.E_UNIT_IDX.UNIT_IDX_CENTIGRADE);
                 Assert.Equal(new object[] { false, 10.0, 50.0 }, new object[] { stored.xRangeAuto, stored.dfRangeMin, stored.dfRangeMax });
 
-                Apply(chart, "btnApplyRange");
+                chart = Reopen(main);
                 Axis2D axis = AxisOf(SeriesOf(chart, aValueID[0]));
                 Assert.Equal(new object[] { false, 10.0, 50.0 }, new object[] { axis.Range.Auto, Convert.ToDouble(axis.Range.MinValue), Convert.ToDouble(axis.Range.MaxValue) });
                 Assert.True(AxisOf(SeriesOf(chart, aValueID[1])).Range.Auto);
@@ -400,7 +414,8 @@ namespace TalroRen.Tests
                 Assert.Equal(new object[] { true, true, Charting.E_MOVING_AVERAGE_TYP.EXPONENTIAL_MOVING_AVERAGE, 5 },
                     new object[] { xValid, stored.xActive, stored.eMovingAverageType, stored.i32PointsCnt });
 
-                Apply(chart, "btnApplyRange");
+                chart = Reopen(main);
+                Assert.True(Field<ToolStripMenuItem>(chart, "mnuEditMovAvgShow").Checked);
                 MovingAverage indicator = Assert.Single(IndicatorsOf(SeriesOf(chart, aValueID[0])));
                 Assert.IsType<ExponentialMovingAverage>(indicator);
                 Assert.Equal(5, indicator.PointsCount);
