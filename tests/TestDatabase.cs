@@ -26,7 +26,8 @@ namespace TalroRen.Tests
             if (_xInstalled) return;
             string sSource = Path.GetDirectoryName(new Uri(typeof(ProgramFiles).Assembly.CodeBase).LocalPath);
             string sTarget = Path.GetDirectoryName(Application.ExecutablePath);
-            foreach (string sName in new[] { "CreateTorsaRix.sql", "XML/settings.xml", "Logo/logo.ico", "Logo/logo.png" })
+            foreach (string sName in new[] { "CreateTorsaRix.sql", "XML/settings.xml", "Logo/logo.ico", "Logo/logo.png",
+                "CDB/screw.xml", "CDB/piston.xml", "CDB/varspeed.xml", "CDB/screw.xsd", "CDB/piston.xsd", "CDB/varspeed.xsd" })
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(sTarget, sName)));
                 File.Copy(Path.Combine(sSource, sName), Path.Combine(sTarget, sName), true);
