@@ -1004,8 +1004,8 @@ namespace TalroRen
                             dflLoadEnergy,
                             dfLoadCosPhi,
                             dfUnloadCosPhi,
-                            dfStopLoadCosPhi,
-                            dfStopLoadEnergy
+                            dfStopLoadEnergy,
+                            dfStopLoadCosPhi
                         });
                         break;
                     case E_CAA_TYPE.Piston:
