@@ -110,6 +110,89 @@ namespace TalroRen.Tests
         }
 
         [Fact]
+        public void CompressorFromTheCatalogueGetsItsVirtualChannels()
+        {
+            ClearCatalogue();
+            string sName = TestDatabase.NewSchemaName();
+            TestDatabase.ImportDeviceFile(sName, "M0001.dat", new DateTime(2024, 3, 12), new DateTime(2024, 3, 13));
+            try
+            {
+                DbHandler.Instance.ChangeDatabase(sName);
+                Properties.Settings.Default.sSchemaName = sName;
+                // A power channel on the logger: load (35 kW) and stop (8 kW) every quarter hour.
+                DataRow flow = DbHandler.Instance.GetValuesCAA_Flow().Rows[0];
+                int i32DeviceID = Convert.ToInt32(flow["deviceID"]);
+                int i32FlowID = Convert.ToInt32(flow["valueID"]);
+                int i32PowerID = DbHandler.Instance.InsertValue("Power", i32DeviceID, 0, (byte)Modbus.E_UNIT_IDX.UNIT_IDX_KILOWATT, "kW", 0, 0, 0, 0, 9, "P1");
+                DbHandler.Instance.InsertSeriesProperties(i32PowerID, DevExpress.XtraCharts.DashStyle.Solid, 0xFF0000, DevExpress.XtraCharts.MarkerKind.Square, 2, E_DB_VALUE_KIND.None, true, false, 100, false);
+                for (int i = 0; i < 8; i++)
+                {
+                    float fPower = i % 2 == 0 ? 35f : 8f;
+                    DbHandler.Instance.InsertData(i32PowerID, new DateTime(2024, 3, 12, 8, 0, 0).AddMinutes(15 * i), fPower, fPower, fPower);
+                }
+                List<string> messages = new List<string>();
+                DataRow added = null;
+                DataTable dtCurrent = null;
+                int i32Left = -1;
+                using (AnalysisCAA frm = new AnalysisCAA(sName))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Ui.Answering(f =>
+                    {
+                        if (f is ConfigCAACompressor)
+                        {
+                            ComboBox cbPower = Ui.Field<ComboBox>(f, "cbType1Pwr");
+                            cbPower.SelectedValue = i32PowerID;
+                            Ui.Field<Button>(f, "btnAddType1").PerformClick();
+                            cbPower.SelectedValue = i32PowerID;
+                            Ui.Field<Button>(f, "btnAcceptType1").PerformClick();
+                            DevExpress.XtraGrid.Views.Grid.GridView view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewType1");
+                            added = view.GetFocusedDataRow();
+                            dtCurrent = DbHandler.Instance.GetData(Convert.ToInt32(added[(int)E_CAA_TYPE1.CurrentID]));
+                            Ui.Field<Button>(f, "btnDeleteType1").PerformClick();
+                            i32Left = view.RowCount;
+                            f.Close();
+                        }
+                        else if (f is ComprDB)
+                        {
+                            Ui.Field<Button>(f, "btnOk").PerformClick();
+                        }
+                        else
+                        {
+                            messages.Add(Ui.MessageText(f));
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    }, () => Ui.Click(frm, "mnuExtrasConfigCompressor"));
+                    frm.Close();
+                }
+
+                // The warning before the catalogue, then the question before the delete.
+                Assert.Equal(2, messages.Count);
+                Assert.Equal(Properties.Resources.AddComprXML, messages[0]);
+                Assert.True(added != null, string.Join(" / ", messages));
+                Assert.Equal("Example", added[(int)E_CAA_TYPE1.Manufact]);
+                Assert.Equal("Screw 30 kW", added[(int)E_CAA_TYPE1.ManufactDescr]);
+                Assert.Equal(i32PowerID, Convert.ToInt32(added[(int)E_CAA_TYPE1.EnergyID]));
+                Assert.Equal(8, dtCurrent.Rows.Count);
+                // 35 kW at 400 V and cos phi 0.86 on three phases: 58.7 A; 8 kW at cos phi 0.4: 28.9 A.
+                Assert.Equal(58.7, Convert.ToDouble(dtCurrent.Rows[0]["value"]), 1);
+                Assert.Equal(28.9, Convert.ToDouble(dtCurrent.Rows[1]["value"]), 1);
+                // The logger's flow channel is taken over as the compressor's flow.
+                Assert.Equal(i32FlowID, Convert.ToInt32(added[(int)E_CAA_TYPE1.FlowID]));
+                // Deleted with its virtual channels; the logger's power channel stays.
+                Assert.Equal(0, i32Left);
+                Assert.Empty(DbHandler.Instance.GetData(Convert.ToInt32(added[(int)E_CAA_TYPE1.CurrentID])).Rows);
+                Assert.Equal(8, DbHandler.Instance.GetData(i32PowerID).Rows.Count);
+            }
+            finally
+            {
+                ClearCatalogue();
+                TestDatabase.Execute("DROP DATABASE IF EXISTS " + sName);
+            }
+        }
+
+        [Fact]
         public void InvalidCatalogueIsRefusedWithItsErrorsLogged()
         {
             ClearCatalogue();
