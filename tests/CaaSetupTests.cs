@@ -193,6 +193,84 @@ namespace TalroRen.Tests
         }
 
         [Fact]
+        public void CatalogueEntryAddedCopiedDeletedAndImported()
+        {
+            ClearCatalogue();
+            string sImport = Path.Combine(Path.GetTempPath(), TestDatabase.NewSchemaName() + ".xml");
+            try
+            {
+                List<string> messages = new List<string>();
+                using (ComprDB frm = new ComprDB(E_CAA_TYPE.FullLoad))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    DevExpress.XtraGrid.GridControl grid = Ui.Field<DevExpress.XtraGrid.GridControl>(frm, "gridControlCompr");
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gridViewCompr");
+                    Func<DataTable> rows = () => (DataTable)grid.DataSource;
+                    Ui.Answering(f =>
+                    {
+                        if (f is Compressor.ComprDBAddComp1)
+                        {
+                            // Without a manufacturer the entry is refused and the dialog stays.
+                            Ui.Field<Button>(f, "btnAcceptType1").PerformClick();
+                            Ui.Field<TextBox>(f, "txtType1Manufact").Text = "Acme";
+                            Ui.Field<TextBox>(f, "txtType1ManufactDescr").Text = "Acme 22";
+                            Ui.Field<NumericUpDown>(f, "nudType1ComprFlow").Value = 3.7m;
+                            Ui.Field<Button>(f, "btnAcceptType1").PerformClick();
+                            // Mono raises FormClosing as the button sets the result, before the click handler has
+                            // stored the entry; Windows closes after the handler. The close is finished as there.
+                            f.DialogResult = DialogResult.OK;
+                        }
+                        else if (Ui.MessageText(f) != null)
+                        {
+                            messages.Add(Ui.MessageText(f));
+                            f.DialogResult = DialogResult.OK;
+                        }
+                        else
+                        {
+                            Ui.ChooseFile(f, sImport);
+                        }
+                    }, () =>
+                    {
+                        Ui.Click(frm, "mnuEditAdd");
+                        Assert.Equal(3, rows().Rows.Count);
+                        Assert.Equal("3", rows().Rows[2]["Index"].ToString());
+                        Assert.Equal("Acme 22", rows().Rows[2]["ManufactorDescr"]);
+                        Assert.Equal(3.7, Convert.ToDouble(rows().Rows[2]["Delivery"]));
+
+                        view.FocusedRowHandle = 2;
+                        Ui.Click(frm, "mnuEditCopy");
+                        Assert.Equal(4, rows().Rows.Count);
+                        Assert.Equal("4", rows().Rows[3]["Index"].ToString());
+                        Assert.Equal("Acme 22", rows().Rows[3]["ManufactorDescr"]);
+
+                        view.FocusedRowHandle = 0;
+                        Ui.Click(frm, "mnuEditDelete");
+                        Assert.Equal(3, rows().Rows.Count);
+                        Assert.Equal("Screw 55 kW", rows().Rows[0]["ManufactorDescr"]);
+
+                        // A piston catalogue is refused for the screw compressors.
+                        File.Copy(DEF.CDB_PISTON_DEFAULT, sImport);
+                        Ui.Click(frm, "mnuFileImport");
+                        Assert.Equal(3, rows().Rows.Count);
+                    });
+                    frm.Close();
+                }
+
+                Assert.Equal(Properties.Resources.AddManufacturer, messages[0]);
+                Assert.StartsWith(Properties.Resources.DeleteCompressor, messages[1]);
+                Assert.Equal(Properties.Resources.NoValidComprType, messages[2]);
+                Assert.Equal(3, messages.Count);
+                Assert.Contains("Acme 22", File.ReadAllText(DEF.CDB_SCREW));
+            }
+            finally
+            {
+                ClearCatalogue();
+                File.Delete(sImport);
+            }
+        }
+
+        [Fact]
         public void InvalidCatalogueIsRefusedWithItsErrorsLogged()
         {
             ClearCatalogue();
