@@ -318,15 +318,15 @@ namespace TalroRen
                             // or kW) is filled, and the radio buttons are switched to match.
                             if (eValueTyp == E_VALUE_TYP.E_VALUE_IN_A)
                             {
-                                nudType2CurrentFull.Value = Convert.ToDecimal(db.dfLoadEnergy);
                                 rbAType2.Checked = true;
                                 rbKwType2.Checked = false;
+                                nudType2CurrentFull.Value = Convert.ToDecimal(db.dfLoadEnergy);
                             }
                             else if (eValueTyp == E_VALUE_TYP.E_VALUE_IN_KW)
                             {
-                                nudType2EnergyFull.Value = Convert.ToDecimal(db.dfLoadEnergy);
                                 rbAType2.Checked = false;
                                 rbKwType2.Checked = true;
+                                nudType2EnergyFull.Value = Convert.ToDecimal(db.dfLoadEnergy);
                             }                                
                         }
                     }
