@@ -110,7 +110,7 @@ namespace TalroRen.Tests
         }
 
         [Fact]
-        public void CompressorFromTheCatalogueGetsItsVirtualChannels()
+        public void CompressorsFromTheCatalogueGetTheirVirtualChannels()
         {
             ClearCatalogue();
             string sName = TestDatabase.NewSchemaName();
@@ -130,9 +130,17 @@ namespace TalroRen.Tests
                     float fPower = i % 2 == 0 ? 35f : 8f;
                     DbHandler.Instance.InsertData(i32PowerID, new DateTime(2024, 3, 12, 8, 0, 0).AddMinutes(15 * i), fPower, fPower, fPower);
                 }
+                // A second compressor of another type on its own power channel: 20 kW and 3 kW.
+                int i32Power2ID = DbHandler.Instance.InsertValue("Power 2", i32DeviceID, 0, (byte)Modbus.E_UNIT_IDX.UNIT_IDX_KILOWATT, "kW", 0, 0, 0, 0, 10, "P2");
+                DbHandler.Instance.InsertSeriesProperties(i32Power2ID, DevExpress.XtraCharts.DashStyle.Solid, 0x00FF00, DevExpress.XtraCharts.MarkerKind.Square, 2, E_DB_VALUE_KIND.None, true, false, 100, false);
+                for (int i = 0; i < 8; i++)
+                {
+                    float fPower = i % 2 == 0 ? 20f : 3f;
+                    DbHandler.Instance.InsertData(i32Power2ID, new DateTime(2024, 3, 12, 8, 0, 0).AddMinutes(15 * i), fPower, fPower, fPower);
+                }
                 List<string> messages = new List<string>();
-                DataRow added = null;
-                DataTable dtCurrent = null;
+                DataRow added = null, added2 = null;
+                DataTable dtCurrent = null, dtCurrent2 = null;
                 int i32Left = -1;
                 using (AnalysisCAA frm = new AnalysisCAA(sName))
                 {
@@ -150,6 +158,18 @@ namespace TalroRen.Tests
                             DevExpress.XtraGrid.Views.Grid.GridView view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewType1");
                             added = view.GetFocusedDataRow();
                             dtCurrent = DbHandler.Instance.GetData(Convert.ToInt32(added[(int)E_CAA_TYPE1.CurrentID]));
+
+                            Ui.Field<TabControl>(f, "tabTypeOfCompressor").SelectedIndex = 1;
+                            Application.DoEvents();
+                            ComboBox cbPower2 = Ui.Field<ComboBox>(f, "cbType2Pwr");
+                            cbPower2.SelectedValue = i32Power2ID;
+                            Ui.Field<Button>(f, "btnAddType2").PerformClick();
+                            cbPower2.SelectedValue = i32Power2ID;
+                            Ui.Field<Button>(f, "btnAcceptType2").PerformClick();
+                            added2 = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewType2").GetFocusedDataRow();
+                            if (added2 != null) dtCurrent2 = DbHandler.Instance.GetData(Convert.ToInt32(added2[(int)E_CAA_TYPE2.CurrentID]));
+                            Ui.Field<TabControl>(f, "tabTypeOfCompressor").SelectedIndex = 0;
+                            Application.DoEvents();
                             Ui.Field<Button>(f, "btnDeleteType1").PerformClick();
                             i32Left = view.RowCount;
                             f.Close();
@@ -167,8 +187,8 @@ namespace TalroRen.Tests
                     frm.Close();
                 }
 
-                // The warning before the catalogue, then the question before the delete.
-                Assert.Equal(2, messages.Count);
+                // The warnings before each catalogue, then the question before the delete.
+                Assert.Equal(3, messages.Count);
                 Assert.Equal(Properties.Resources.AddComprXML, messages[0]);
                 Assert.True(added != null, string.Join(" / ", messages));
                 Assert.Equal("Example", added[(int)E_CAA_TYPE1.Manufact]);
@@ -180,6 +200,13 @@ namespace TalroRen.Tests
                 Assert.Equal(28.9, Convert.ToDouble(dtCurrent.Rows[1]["value"]), 1);
                 // The logger's flow channel is taken over as the compressor's flow.
                 Assert.Equal(i32FlowID, Convert.ToInt32(added[(int)E_CAA_TYPE1.FlowID]));
+                // The piston compressor keeps the catalogue's load power (8.2 kW) and gets its current only under load:
+                // 20 kW at 400 V and cos phi 0.83 on three phases: 34.8 A.
+                Assert.Equal("Piston 7.5 kW", added2[(int)E_CAA_TYPE2.ManufactDescr]);
+                Assert.Equal(8.2, Convert.ToDouble(added2[(int)E_CAA_TYPE2.FkW]), 2);
+                Assert.Equal(8, dtCurrent2.Rows.Count);
+                Assert.Equal(34.8, Convert.ToDouble(dtCurrent2.Rows[0]["value"]), 1);
+                Assert.Equal(0.0, Convert.ToDouble(dtCurrent2.Rows[1]["value"]));
                 // Deleted with its virtual channels; the logger's power channel stays.
                 Assert.Equal(0, i32Left);
                 Assert.Empty(DbHandler.Instance.GetData(Convert.ToInt32(added[(int)E_CAA_TYPE1.CurrentID])).Rows);
