@@ -297,6 +297,66 @@ namespace TalroRen.Tests
             }
         }
 
+        /// <summary>Runs the action on a shown catalogue; each entry dialog gets a name, the field changes and Accept.</summary>
+        private static DataTable EditCatalogue(E_CAA_TYPE eType, string sPrefix, string sAccept, Action<Form> change, Action<ComprDB> action, List<string> messages)
+        {
+            using (ComprDB frm = new ComprDB(eType))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Ui.Answering(f =>
+                {
+                    if (Ui.MessageText(f) != null)
+                    {
+                        messages.Add(Ui.MessageText(f));
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                    Ui.Field<TextBox>(f, "txt" + sPrefix + "Manufact").Text = "Acme";
+                    change(f);
+                    Ui.Field<Button>(f, sAccept).PerformClick();
+                    // Mono closes before the click handler has stored the entry (see above).
+                    f.DialogResult = DialogResult.OK;
+                }, () => action(frm));
+                DataTable dtRows = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(frm, "gridControlCompr").DataSource;
+                frm.Close();
+                return dtRows;
+            }
+        }
+
+        [Fact]
+        public void CatalogueEntriesOfEachTypeAreAddedAndEdited()
+        {
+            ClearCatalogue();
+            try
+            {
+                List<string> messages = new List<string>();
+                DataTable dtPiston = EditCatalogue(E_CAA_TYPE.Piston, "Type2", "btnAcceptType2",
+                    f => Ui.Field<TextBox>(f, "txtType2ManufactDescr").Text = "Acme P", frm => Ui.Click(frm, "mnuEditAdd"), messages);
+                DataTable dtVarSpeed = EditCatalogue(E_CAA_TYPE.VariableSpeed, "Type3", "btnAcceptType3Charac",
+                    f => { Ui.Field<TextBox>(f, "txtType3ManufactDescr").Text = "Acme V"; Ui.Field<NumericUpDown>(f, "nudType3MaxFlow").Value = 7.5m; },
+                    frm => Ui.Click(frm, "mnuEditAdd"), messages);
+                DataTable dtScrew = EditCatalogue(E_CAA_TYPE.FullLoad, "Type1", "btnAcceptType1",
+                    f => Ui.Field<NumericUpDown>(f, "nudType1ComprFlow").Value = 6.1m, frm => Ui.Click(frm, "mnuEditEdit"), messages);
+
+                Assert.Empty(messages);
+                Assert.Equal(3, dtPiston.Rows.Count);
+                Assert.Equal("Acme P", dtPiston.Rows[2]["ManufactorDescr"]);
+                Assert.Equal(2, dtVarSpeed.Rows.Count);
+                Assert.Equal("Acme V", dtVarSpeed.Rows[1]["ManufactorDescr"]);
+                Assert.Equal(7.5, Convert.ToDouble(dtVarSpeed.Rows[1]["Max_Delivery"]));
+                // The first screw entry is changed in place and keeps its index.
+                Assert.Equal(2, dtScrew.Rows.Count);
+                Assert.Equal("1", dtScrew.Rows[0]["Index"].ToString());
+                Assert.Equal("Acme", dtScrew.Rows[0]["Manufactor"]);
+                Assert.Equal(6.1, Convert.ToDouble(dtScrew.Rows[0]["Delivery"]));
+            }
+            finally
+            {
+                ClearCatalogue();
+            }
+        }
+
         [Fact]
         public void InvalidCatalogueIsRefusedWithItsErrorsLogged()
         {
