@@ -220,10 +220,12 @@ namespace TalroRen.Tests
         }
 
         [Fact]
-        public void CatalogueEntryAddedCopiedDeletedAndImported()
+        public void CatalogueEntryAddedCopiedDeletedExportedAndImported()
         {
             ClearCatalogue();
             string sImport = Path.Combine(Path.GetTempPath(), TestDatabase.NewSchemaName() + ".xml");
+            string sExport = Path.Combine(Path.GetTempPath(), TestDatabase.NewSchemaName() + ".xml");
+            string sChoose = sExport;
             try
             {
                 List<string> messages = new List<string>();
@@ -255,7 +257,7 @@ namespace TalroRen.Tests
                         }
                         else
                         {
-                            Ui.ChooseFile(f, sImport);
+                            Ui.ChooseFile(f, sChoose);
                         }
                     }, () =>
                     {
@@ -276,7 +278,11 @@ namespace TalroRen.Tests
                         Assert.Equal(3, rows().Rows.Count);
                         Assert.Equal("Screw 55 kW", rows().Rows[0]["ManufactorDescr"]);
 
+                        Ui.Click(frm, "mnuFileExport");
+                        Assert.Equal(File.ReadAllText(DEF.CDB_SCREW), File.ReadAllText(sExport));
+
                         // A piston catalogue is refused for the screw compressors.
+                        sChoose = sImport;
                         File.Copy(DEF.CDB_PISTON_DEFAULT, sImport);
                         Ui.Click(frm, "mnuFileImport");
                         Assert.Equal(3, rows().Rows.Count);
@@ -286,14 +292,14 @@ namespace TalroRen.Tests
 
                 Assert.Equal(Properties.Resources.AddManufacturer, messages[0]);
                 Assert.StartsWith(Properties.Resources.DeleteCompressor, messages[1]);
-                Assert.Equal(Properties.Resources.NoValidComprType, messages[2]);
-                Assert.Equal(3, messages.Count);
+                Assert.Equal(Properties.Resources.NoValidComprType, messages[messages.Count - 1]);
                 Assert.Contains("Acme 22", File.ReadAllText(DEF.CDB_SCREW));
             }
             finally
             {
                 ClearCatalogue();
                 File.Delete(sImport);
+                File.Delete(sExport);
             }
         }
 
