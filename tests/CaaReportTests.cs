@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DB;
+using DevExpress.XtraCharts;
+using DevExpress.XtraGrid.Views.Grid;
+using Modbus;
+using Xunit;
+
+namespace TalroRen.Tests
+{
+    /// <summary>
+    /// Compressed-air analysis: cost and energy report, cover, load limits and leakage limit, on a
+    /// recording made from the sample device file M0001 (flow and consumption on 2024-03-12
+    /// 08:00-12:00) with two compressors added as ConfigCAACompressor stores them: a kW channel
+    /// sampled each quarter hour from 2024-03-11 to 2024-03-14 and its virtual kWh counter.
+    /// Compressor 1 (full/idle load, limits 30 and 10 kW) runs each day at 0 kW till 05:00, 20 kW at
+    /// 06:00, 40 kW 07:00-13:00, 20 kW 14:00-16:00, 0 kW from 17:00, straight between the hours:
+    /// full load 06:30-13:30 (275 kWh), idle 05:30-06:30 and 13:30-16:30 (80 kWh), stopped
+    /// otherwise (5 kWh). Compressor 2 (piston, limit 25 kW) runs 50 kW 08:00-19:00 and 0 kW
+    /// otherwise: full load 07:30-19:30 (587.5 kWh), stopped otherwise (12.5 kWh).
+    /// </summary>
+    [Collection("Database")]
+    public class CaaReportTests : IDisposable
+    {
+        private static readonly DateTime dtStart = new DateTime(2024, 3, 11);
+        private const int i32Hours = 72;
+        private readonly string _sSchema = TestDatabase.NewSchemaName();
+        private readonly List<string> _messages = new List<string>();
+        private readonly int _i32Flow;
+        private readonly int _i32Consumption;
+        private readonly int[] _ai32Power = new int[2];
+        private readonly int[] _ai32Compr = new int[2];
+
+        public CaaReportTests()
+        {
+            TestDatabase.Init();
+            TestDatabase.ImportDeviceFile(_sSchema, "M0001.dat", new DateTime(2024, 3, 12), new DateTime(2024, 3, 13));
+            DbHandler.Instance.ChangeDatabase(_sSchema);
+            Properties.Settings.Default.sSchemaName = _sSchema;
+            _i32Flow = ValueID(DbHandler.Instance.GetValuesCAA_Flow(), "Flow");
+            _i32Consumption = ValueID(DbHandler.Instance.GetValuesCAA_Consumption(), "Consumption");
+            int i32Device = Convert.ToInt32(TestDatabase.Scalar("SELECT MIN(`deviceID`) FROM `" + _sSchema + "`.`device`"));
+            _ai32Power[0] = AddPower(i32Device, 2, Screw);
+            _ai32Power[1] = AddPower(i32Device, 3, Piston);
+            _ai32Compr[0] = AddCompressor(E_CAA_TYPE.FullLoad, "Screw 1", _ai32Power[0], 30, 10);
+            _ai32Compr[1] = AddCompressor(E_CAA_TYPE.Piston, "Piston 2", _ai32Power[1], 25, 0);
+        }
+
+        private static readonly float[] afScrew = { 0f, 0, 0, 0, 0, 0, 20, 40, 40, 40, 40, 40, 40, 40, 20, 20, 20, 0, 0, 0, 0, 0, 0, 0 };
+
+        /// <summary>Compressor 1's power at a quarter hour: straight lines between the hourly values.</summary>
+        private static float Screw(int q)
+        {
+            return (afScrew[q / 4 % 24] * (4 - q % 4) + afScrew[(q / 4 + 1) % 24] * (q % 4)) / 4;
+        }
+
+        private static float Piston(int q)
+        {
+            Func<int, float> hourly = h => h % 24 >= 8 && h % 24 <= 19 ? 50f : 0f;
+            return (hourly(q / 4) * (4 - q % 4) + hourly(q / 4 + 1) * (q % 4)) / 4;
+        }
+
+        public void Dispose()
+        {
+            Properties.Settings.Default.sSchemaName = string.Empty;
+            DbHandler.Instance.DeleteDatabase(_sSchema);
+        }
+
+        private static int ValueID(DataTable dt, string sName)
+        {
+            return Convert.ToInt32(dt.Select("name = '" + sName + "'").Single()["valueID"]);
+        }
+
+        /// <summary>A kW channel of the device with a value each quarter hour.</summary>
+        private static int AddPower(int i32Device, byte u8Channel, Func<int, float> power)
+        {
+            int i32Value = DbHandler.Instance.InsertValue("Power", i32Device, 0, (byte)E_UNIT_IDX.UNIT_IDX_KILOWATT, "kW", 0, 2, 0, 0, u8Channel, "Power" + u8Channel);
+            DbHandler.Instance.InsertSeriesProperties(i32Value, DashStyle.Solid, 0, MarkerKind.Square, 2, E_DB_VALUE_KIND.None, true, false, 100, false);
+            for (int q = 0; q <= 4 * i32Hours; q++)
+            {
+                DbHandler.Instance.InsertData(i32Value, dtStart.AddMinutes(15 * q), power(q), power(q), power(q));
+            }
+            return i32Value;
+        }
+
+        /// <summary>
+        /// A compressor on a kW channel as ConfigCAACompressor's Accept stores it: the compressor and
+        /// its parameters, then the virtual kWh counter (value file through InsertData), the
+        /// compressor's channels and the virtual channel's series properties.
+        /// </summary>
+        private int AddCompressor(E_CAA_TYPE eType, string sName, int i32Power, double dfFullKw, double dfStopKw)
+        {
+            int i32Compr = DbHandler.Instance.InsertCompr((int)eType, sName, "Maker", "Model", 7.5, i32Power, _i32Flow, _i32Consumption,
+                (int)E_UNIT_IDX.UNIT_IDX_BAR, (int)E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR, false, out int i32Sort);
+            if (eType == E_CAA_TYPE.FullLoad)
+                DbHandler.Instance.InsertCompr_ParamType1(i32Compr, 400, 6, 60, 0.85, dfFullKw, 0.5, 0, 0.1, dfStopKw);
+            else
+                DbHandler.Instance.InsertCompr_ParamType2(i32Compr, 400, 5, 50, 0.85, dfFullKw, 0.1);
+            int i32Counter = DbHandler.Instance.InsertValue("Virtual power", -1, 0, (byte)E_UNIT_IDX.UNIT_IDX_KILOWATTS_HOUR, "kWh", 0, 0, 0, 0, 0, "");
+            string sFile = Path.Combine(Path.GetTempPath(), _sSchema + "_counter.csv");
+            DataTable dt = DbHandler.Instance.GetData(i32Power);
+            double dfSum = 0;
+            StringBuilder sb = new StringBuilder();
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                if (i > 0)
+                    dfSum += Utils.CalcFlowHour(Convert.ToInt64(dt.Rows[i - 1]["timestamp"]), Convert.ToInt64(dt.Rows[i]["timestamp"]),
+                        Convert.ToDouble(dt.Rows[i - 1]["value"]), Convert.ToDouble(dt.Rows[i]["value"]));
+                string sValue = dfSum.ToString(CultureInfo.InvariantCulture);
+                sb.Append(dt.Rows[i]["timestamp"]).Append(';').Append(i32Counter).Append(';').Append(sValue).Append(';').Append(sValue).Append(';').Append(sValue).Append(";\n");
+            }
+            File.WriteAllText(sFile, sb.ToString());
+            DbHandler.Instance.InsertData(sFile);
+            File.Delete(sFile);
+            DbHandler.Instance.UpdateCompressorDB(i32Compr, (int)eType, sName, "Maker", "Model", 7.5, 0, i32Power, i32Counter, _i32Flow, _i32Consumption,
+                i32Sort, (int)E_UNIT_IDX.UNIT_IDX_BAR, (int)E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR, false);
+            DbHandler.Instance.InsertSeriesProperties(i32Counter, 0, 0x2040A0, 0, 2, E_DB_VALUE_KIND.None, false, false, 100, false);
+            return i32Compr;
+        }
+
+        private static void Press(Form form, string sButton)
+        {
+            Ui.Field<Button>(form, sButton).PerformClick();
+        }
+
+        /// <summary>
+        /// Shows the limit window of compressor 1's kW channel, as the compressor form's "Limit
+        /// values" button does, and runs work in it.
+        /// </summary>
+        private static decimal[] InLimitWindow(LimitValueParameter para, Action<ConfigCAALimitValues> work)
+        {
+            decimal[] adLimits = null;
+            Ui.Answering(f =>
+            {
+                if (f is ConfigCAALimitValues limits) work(limits);
+                else f.Close();
+            }, () =>
+            {
+                using (ConfigCAALimitValues limits = new ConfigCAALimitValues(para))
+                {
+                    if (limits.ShowDialog() == DialogResult.OK) adLimits = new[] { limits.dLowerLimit, limits.dUpperLimit };
+                }
+            });
+            return adLimits;
+        }
+
+        /// <summary>
+        /// Opens View > Analysis > Compressed air from the list view of a main window made with the
+        /// compressed-air licence and runs work in it; other windows go to answer, message boxes are
+        /// noted and closed. The analysis is closed afterwards.
+        /// </summary>
+        private void InAnalysis(Action<AnalysisCAA> work, Action<Form> answer)
+        {
+            Exception failure = null;
+            using (Main main = new Main(true))
+            {
+                main.Show();
+                Application.DoEvents();
+                Ui.Answering(f =>
+                {
+                    if (f is AnalysisCAA analysis)
+                    {
+                        try { work(analysis); }
+                        catch (Exception ex) { failure = ex; }
+                        finally { analysis.Close(); }
+                    }
+                    else if (Ui.MessageText(f) != null)
+                    {
+                        _messages.Add(Ui.MessageText(f));
+                        f.Close();
+                    }
+                    else
+                    {
+                        answer(f);
+                    }
+                }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewAnalysisCAA"));
+                main.Close();
+            }
+            if (failure != null) throw new Exception("in the analysis", failure);
+        }
+
+        /// <summary>The three days, both compressors ticked, the report parts given; returns the preview's text.</summary>
+        private static string Report(AnalysisCAA analysis, params string[] asParts)
+        {
+            Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerFrom").DateTime = dtStart;
+            Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerTo").DateTime = dtStart.AddHours(i32Hours);
+            Ui.Field<RadioButton>(analysis, "rbSumCompr").Checked = true;
+            foreach (string sPart in new[] { "chkCover", "chkParam", "chkCum", "chkLoad", "chkJournal", "chkChart", "chkLeakage" })
+                Ui.Field<CheckBox>(analysis, sPart).Checked = asParts.Contains(sPart);
+            GridView view = Ui.Field<GridView>(analysis, "gridView");
+            for (int i = 0; i < view.RowCount; i++) view.SetRowCellValue(i, "CheckBox", true);
+            int i32Before = Application.OpenForms.Count;
+            Press(analysis, "btnReport");
+            Form preview = Application.OpenForms.Cast<Form>().Skip(i32Before).LastOrDefault(f => !(f is AnalysisCAA));
+            if (preview == null) return null;
+            string sText = preview.Controls.OfType<TextBox>().Single().Text;
+            preview.Close();
+            return sText;
+        }
+
+        /// <summary>Extras > Config > Common, answered by Tariff: a single tariff of 0.20 EUR per kWh.</summary>
+        private static void ConfigCommon(AnalysisCAA analysis)
+        {
+            Ui.Click(analysis, "mnuExtrasConfigCommon");
+            // The common settings reach the recording when their SettingsDb is finalized.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        private static void Tariff(Form config)
+        {
+            Ui.Field<TextBox>(config, "txtCurrency").Text = "EUR";
+            Ui.Field<NumericUpDown>(config, "numericUpDownTariff1PricePerUnit").Value = 0.2m;
+            Press(config, "btnOK");
+        }
+
+        /// <summary>The lines of the calculation page that follow a compressor's name.</summary>
+        private static string[] Rows(string sPreview, string sCompressor, int i32Count)
+        {
+            List<string> lines = sPreview.Split(new[] { "\r\n" }, StringSplitOptions.None).ToList();
+            return lines.Skip(lines.IndexOf(sCompressor) + 1).Take(i32Count).ToArray();
+        }
+
+        [Fact]
+        public void ReportOfTwoCompressorsShowsTheirLoadTimesEnergiesCostsAndDelivery()
+        {
+            string sPreview = null;
+            InAnalysis(analysis =>
+            {
+                ConfigCommon(analysis);
+                sPreview = Report(analysis, "chkParam", "chkCum", "chkLoad", "chkJournal");
+            }, f =>
+            {
+                if (f is ConfigCAACommon) Tariff(f);
+                else f.Close();
+            });
+            Assert.Empty(_messages);
+            // Delivery: average and maximum of the flow channel, consumption over its samples.
+            DataRow minMaxAvg = DbHandler.Instance.GetDataMinMaxAvg(_i32Flow, dtStart, dtStart.AddHours(i32Hours)).Rows[0];
+            DataTable dtConsumption = DbHandler.Instance.GetData(_i32Consumption);
+            string sDelivery = string.Format("{0:0.00} | {1:0.00} | {2:0.00}", minMaxAvg["AVG(`value`)"], minMaxAvg["MAX(`value`)"],
+                Convert.ToDouble(dtConsumption.Rows[dtConsumption.Rows.Count - 1]["value"]) - Convert.ToDouble(dtConsumption.Rows[0]["value"]));
+            // Rows: load/idle/stop hours, their shares, starts and loads, energies, their shares,
+            // specific powers, delivery, cost per m³, costs.
+            string[] asScrew = Rows(sPreview, "C1:  Screw 1", 9);
+            Assert.Equal("21.0 | 12.0 | 39.0", asScrew[0]);
+            Assert.Equal("4 | 3", asScrew[2]);
+            Assert.Equal("825.00 | 240.00 | 15.00 | 1080.00", asScrew[3]);
+            Assert.Equal(sDelivery, asScrew[6]);
+            Assert.Equal("165.00 | 48.00 | 3.00 | 216.00", asScrew[8]);
+            string[] asPiston = Rows(sPreview, "C2:  Piston 2", 9);
+            Assert.Equal("36.0 | 0.0 | 36.0", asPiston[0]);
+            Assert.Equal("4 | 3", asPiston[2]);
+            Assert.Equal("1762.50 | 0.00 | 37.50 | 1800.00", asPiston[3]);
+            Assert.Equal("352.50 | 0.00 | 7.50 | 360.00", asPiston[8]);
+            // The parameter pages, the cumulated page, the load pages and a journal page follow.
+            Assert.Contains("Compressor parameters: piston compressor", sPreview);
+            Assert.Contains("Compressed air analysis: cumulated over a year", sPreview);
+            Assert.Contains("Load distribution", sPreview);
+            Assert.Contains("Daily journal", sPreview);
+        }
+
+        [Fact]
+        public void LimitWindowShowsTheChannelAndGivesBackTheLimitsSet()
+        {
+            LimitValueParameter para = new LimitValueParameter("Power2", false, "kW", _ai32Power[0], 10, 30, E_CAA_TYPE.FullLoad,
+                E_UNIT_IDX.UNIT_IDX_KILOWATT, 400, 1, 0.85, 0.5, 0.1);
+            List<double> values = null;
+            double[] adLines = null;
+            decimal[] adLimits = InLimitWindow(para, f =>
+            {
+                ChartControl chart = Ui.Field<ChartControl>(f, "chartControl");
+                values = chart.Series[0].Points.Cast<SeriesPoint>().Select(p => p.Values[0]).ToList();
+                SwiftPlotDiagram diagram = (SwiftPlotDiagram)chart.Diagram;
+                adLines = diagram.AxisY.ConstantLines.Cast<ConstantLine>().Select(l => Convert.ToDouble(l.AxisValue)).ToArray();
+                Ui.Field<NumericUpDown>(f, "nudUpper").Value = 35;
+                Press(f, "btnOK");
+            });
+            // The window opens on the recording's first day.
+            Assert.Equal(Enumerable.Range(96, 97).Select(q => (double)Screw(q)), values);
+            Assert.Equal(new[] { 30d, 10d }, adLines);
+            Assert.Equal(new[] { 10m, 35m }, adLimits);
+        }
+    }
+}
