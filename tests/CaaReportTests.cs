@@ -36,6 +36,8 @@ namespace TalroRen.Tests
         private readonly int _i32Consumption;
         private readonly int[] _ai32Power = new int[2];
         private readonly int[] _ai32Compr = new int[2];
+        private readonly int[] _ai32Counter = new int[2];
+        private readonly int[] _ai32Sort = new int[2];
 
         public CaaReportTests()
         {
@@ -48,8 +50,8 @@ namespace TalroRen.Tests
             int i32Device = Convert.ToInt32(TestDatabase.Scalar("SELECT MIN(`deviceID`) FROM `" + _sSchema + "`.`device`"));
             _ai32Power[0] = AddPower(i32Device, 2, Screw);
             _ai32Power[1] = AddPower(i32Device, 3, Piston);
-            _ai32Compr[0] = AddCompressor(E_CAA_TYPE.FullLoad, "Screw 1", _ai32Power[0], 30, 10);
-            _ai32Compr[1] = AddCompressor(E_CAA_TYPE.Piston, "Piston 2", _ai32Power[1], 25, 0);
+            _ai32Compr[0] = AddCompressor(0, E_CAA_TYPE.FullLoad, "Screw 1", 30, 10);
+            _ai32Compr[1] = AddCompressor(1, E_CAA_TYPE.Piston, "Piston 2", 25, 0);
         }
 
         private static readonly float[] afScrew = { 0f, 0, 0, 0, 0, 0, 20, 40, 40, 40, 40, 40, 40, 40, 20, 20, 20, 0, 0, 0, 0, 0, 0, 0 };
@@ -94,15 +96,16 @@ namespace TalroRen.Tests
         /// its parameters, then the virtual kWh counter (value file through InsertData), the
         /// compressor's channels and the virtual channel's series properties.
         /// </summary>
-        private int AddCompressor(E_CAA_TYPE eType, string sName, int i32Power, double dfFullKw, double dfStopKw)
+        private int AddCompressor(int i32Idx, E_CAA_TYPE eType, string sName, double dfFullKw, double dfStopKw)
         {
+            int i32Power = _ai32Power[i32Idx];
             int i32Compr = DbHandler.Instance.InsertCompr((int)eType, sName, "Maker", "Model", 7.5, i32Power, _i32Flow, _i32Consumption,
-                (int)E_UNIT_IDX.UNIT_IDX_BAR, (int)E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR, false, out int i32Sort);
+                (int)E_UNIT_IDX.UNIT_IDX_BAR, (int)E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR, false, out _ai32Sort[i32Idx]);
             if (eType == E_CAA_TYPE.FullLoad)
                 DbHandler.Instance.InsertCompr_ParamType1(i32Compr, 400, 6, 60, 0.85, dfFullKw, 0.5, 0, 0.1, dfStopKw);
             else
                 DbHandler.Instance.InsertCompr_ParamType2(i32Compr, 400, 5, 50, 0.85, dfFullKw, 0.1);
-            int i32Counter = DbHandler.Instance.InsertValue("Virtual power", -1, 0, (byte)E_UNIT_IDX.UNIT_IDX_KILOWATTS_HOUR, "kWh", 0, 0, 0, 0, 0, "");
+            int i32Counter = _ai32Counter[i32Idx] = DbHandler.Instance.InsertValue("Virtual power", -1, 0, (byte)E_UNIT_IDX.UNIT_IDX_KILOWATTS_HOUR, "kWh", 0, 0, 0, 0, 0, "");
             string sFile = Path.Combine(Path.GetTempPath(), _sSchema + "_counter.csv");
             DataTable dt = DbHandler.Instance.GetData(i32Power);
             double dfSum = 0;
@@ -119,7 +122,7 @@ namespace TalroRen.Tests
             DbHandler.Instance.InsertData(sFile);
             File.Delete(sFile);
             DbHandler.Instance.UpdateCompressorDB(i32Compr, (int)eType, sName, "Maker", "Model", 7.5, 0, i32Power, i32Counter, _i32Flow, _i32Consumption,
-                i32Sort, (int)E_UNIT_IDX.UNIT_IDX_BAR, (int)E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR, false);
+                _ai32Sort[i32Idx], (int)E_UNIT_IDX.UNIT_IDX_BAR, (int)E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR, false);
             DbHandler.Instance.InsertSeriesProperties(i32Counter, 0, 0x2040A0, 0, 2, E_DB_VALUE_KIND.None, false, false, 100, false);
             return i32Compr;
         }
@@ -185,16 +188,22 @@ namespace TalroRen.Tests
             if (failure != null) throw new Exception("in the analysis", failure);
         }
 
+        /// <summary>The period and the compressors ticked, flow as the sum of the compressors.</summary>
+        private static void Select(AnalysisCAA analysis, DateTime dtFrom, DateTime dtTo, bool xTicked)
+        {
+            Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerFrom").DateTime = dtFrom;
+            Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerTo").DateTime = dtTo;
+            Ui.Field<RadioButton>(analysis, "rbSumCompr").Checked = true;
+            GridView view = Ui.Field<GridView>(analysis, "gridView");
+            for (int i = 0; i < view.RowCount; i++) view.SetRowCellValue(i, "CheckBox", xTicked);
+        }
+
         /// <summary>The three days, both compressors ticked, the report parts given; returns the preview's text.</summary>
         private static string Report(AnalysisCAA analysis, params string[] asParts)
         {
-            Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerFrom").DateTime = dtStart;
-            Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerTo").DateTime = dtStart.AddHours(i32Hours);
-            Ui.Field<RadioButton>(analysis, "rbSumCompr").Checked = true;
+            Select(analysis, dtStart, dtStart.AddHours(i32Hours), true);
             foreach (string sPart in new[] { "chkCover", "chkParam", "chkCum", "chkLoad", "chkJournal", "chkChart", "chkLeakage" })
                 Ui.Field<CheckBox>(analysis, sPart).Checked = asParts.Contains(sPart);
-            GridView view = Ui.Field<GridView>(analysis, "gridView");
-            for (int i = 0; i < view.RowCount; i++) view.SetRowCellValue(i, "CheckBox", true);
             int i32Before = Application.OpenForms.Count;
             Press(analysis, "btnReport");
             Form preview = Application.OpenForms.Cast<Form>().Skip(i32Before).LastOrDefault(f => !(f is AnalysisCAA));
@@ -267,7 +276,77 @@ namespace TalroRen.Tests
         }
 
         [Fact]
-        public void LimitWindowShowsTheChannelAndGivesBackTheLimitsSet()
+        public void CoverDetailsGoOnTheCoverAndAreOfferedAgainNextTime()
+        {
+            List<string> offered = new List<string>();
+            string sPreview = null;
+            InAnalysis(analysis =>
+            {
+                sPreview = Report(analysis, "chkCover");
+                Report(analysis, "chkCover");
+            }, f =>
+            {
+                if (!(f is ImportDS300)) { f.Close(); return; }
+                offered.Add(Ui.Field<TextBox>(f, "txtCustomerName").Text);
+                Ui.Field<TextBox>(f, "txtCustomerName").Text = "Acme Air";
+                Ui.Field<TextBox>(f, "txtProjectName1").Text = "Hall 3 audit";
+                Ui.Field<TextBox>(f, "txtCompanyLogo").Text = "/nonexistent/logo.png";
+                Press(f, "btnOK");
+            });
+            Assert.Equal("Acme Air", offered[1]);
+            Assert.Contains("Acme Air", sPreview);
+            Assert.Contains("Hall 3 audit", sPreview);
+            Assert.Equal("Acme Air", DbHandler.Instance.GetCaaCoverParam(DbHandler.CAA_CST_NAME));
+            // A logo that does not exist is refused and cleared, each time.
+            Assert.Equal(2, _messages.Count);
+            Assert.All(_messages, m => Assert.Equal(Properties.Resources.ImageNotExists + ": /nonexistent/logo.png", m));
+            Assert.Equal(string.Empty, DbHandler.Instance.GetCaaCoverParam(DbHandler.CAA_SRV_LOGO));
+        }
+
+        [Fact]
+        public void LeakageSetOnTheChartIsPricedInTheReport()
+        {
+            List<double> points = new List<double>();
+            string sPreview = null;
+            decimal dLeakage = 0;
+            InAnalysis(analysis =>
+            {
+                Select(analysis, dtStart, dtStart.AddHours(i32Hours), true);
+                Press(analysis, "btn_setLeakage");
+                dLeakage = Ui.Field<NumericUpDown>(analysis, "nudLeakage").Value;
+                sPreview = Report(analysis, "chkLeakage");
+            }, f =>
+            {
+                if (!(f is ConfigCAALimitValues)) { f.Close(); return; }
+                points.AddRange(Ui.Field<ChartControl>(f, "chartControl").Series[0].Points.Cast<SeriesPoint>().Select(p => p.Values[0]));
+                Ui.Field<NumericUpDown>(f, "nudLeakage").Value = 50;
+                Press(f, "btnOK");
+            });
+            Assert.Empty(_messages);
+            // The chart sums the compressors' flow channels (here the same channel twice).
+            double dfFlowMax = Convert.ToDouble(DbHandler.Instance.GetDataMinMaxAvg(_i32Flow, dtStart, dtStart.AddHours(i32Hours)).Rows[0]["MAX(`value`)"]);
+            Assert.InRange(points.Max(), 1.5 * dfFlowMax, 2 * dfFlowMax + 0.01);
+            Assert.Equal(50m, dLeakage);
+            // 50 m³/h over 72 hours, priced at the average cost per m³ of the compressors.
+            string sSummary = sPreview.Split(new[] { "\r\n" }, StringSplitOptions.None).SkipWhile(l => l != "Summary").ElementAt(2);
+            Assert.StartsWith("0 | 0 | 0.000 | 50.00 | 3600.00 | ", sSummary);
+        }
+
+        [Fact]
+        public void ReportRefusesAnEndBeforeTheStartAndNoCompressorTicked()
+        {
+            InAnalysis(analysis =>
+            {
+                Select(analysis, dtStart.AddHours(i32Hours), dtStart, true);
+                Press(analysis, "btnReport");
+                Select(analysis, dtStart, dtStart.AddHours(i32Hours), false);
+                Press(analysis, "btnReport");
+            }, f => f.Close());
+            Assert.Equal(new[] { Properties.Resources.SelectTimeSpan, Properties.Resources.NoCompressorInTableSelected }, _messages);
+        }
+
+        [Fact]
+        public void LimitChangedOnTheChartIsUsedByTheNextReport()
         {
             LimitValueParameter para = new LimitValueParameter("Power2", false, "kW", _ai32Power[0], 10, 30, E_CAA_TYPE.FullLoad,
                 E_UNIT_IDX.UNIT_IDX_KILOWATT, 400, 1, 0.85, 0.5, 0.1);
@@ -282,10 +361,21 @@ namespace TalroRen.Tests
                 Ui.Field<NumericUpDown>(f, "nudUpper").Value = 35;
                 Press(f, "btnOK");
             });
-            // The window opens on the recording's first day.
+            // The window opens on the recording's first day with the limits as lines.
             Assert.Equal(Enumerable.Range(96, 97).Select(q => (double)Screw(q)), values);
             Assert.Equal(new[] { 30d, 10d }, adLines);
             Assert.Equal(new[] { 10m, 35m }, adLimits);
+
+            // Accept of the compressor form: the parameters, then the channels again.
+            DbHandler.Instance.UpdateCompressorType1(_ai32Compr[0], (int)E_CAA_TYPE.FullLoad, "Screw 1", "Maker", "Model", 7.5, _ai32Power[0], 0, 0,
+                _i32Flow, _i32Consumption, (int)E_UNIT_IDX.UNIT_IDX_BAR, (int)E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR,
+                400, 6, 60, 0.85, (double)adLimits[1], 0.5, 0, 0.1, (double)adLimits[0]);
+            DbHandler.Instance.UpdateCompressorDB(_ai32Compr[0], (int)E_CAA_TYPE.FullLoad, "Screw 1", "Maker", "Model", 7.5, 0, _ai32Power[0], _ai32Counter[0],
+                _i32Flow, _i32Consumption, _ai32Sort[0], (int)E_UNIT_IDX.UNIT_IDX_BAR, (int)E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR, false);
+            string sPreview = null;
+            InAnalysis(analysis => sPreview = Report(analysis), f => f.Close());
+            // Above 35 kW from 06:45 to 13:15 each day.
+            Assert.Equal("19.5 | 13.5 | 39.0", Rows(sPreview, "C1:  Screw 1", 1)[0]);
         }
     }
 }
