@@ -32,7 +32,9 @@ namespace TalroRen.Tests
         /// <summary>The user's catalogue folder emptied, so the catalogue starts from the copies shipped with the program.</summary>
         private static void ClearCatalogue()
         {
-            if (Directory.Exists(DEF.PATH_CDB)) Directory.Delete(DEF.PATH_CDB, true);
+            // The folder stays: Mono's file dialogs remember the last folder they showed, and a missing one stops them.
+            Directory.CreateDirectory(DEF.PATH_CDB);
+            foreach (string sFile in Directory.GetFiles(DEF.PATH_CDB)) File.Delete(sFile);
         }
 
         private static DataTable ShowCatalogue(E_CAA_TYPE eType, List<string> messages)
