@@ -141,8 +141,8 @@ namespace TalroRen.Tests
                     DbHandler.Instance.InsertData(i32Power2ID, new DateTime(2024, 3, 12, 8, 0, 0).AddMinutes(15 * i), fPower, fPower, fPower);
                 }
                 List<string> messages = new List<string>();
-                DataRow added = null, added2 = null;
-                DataTable dtCurrent = null, dtCurrent2 = null;
+                DataRow added = null, added2 = null, added3 = null;
+                DataTable dtCurrent = null, dtCurrent2 = null, dtCurrent3 = null;
                 int i32Left = -1;
                 using (AnalysisCAA frm = new AnalysisCAA(sName))
                 {
@@ -170,6 +170,16 @@ namespace TalroRen.Tests
                             Ui.Field<Button>(f, "btnAcceptType2").PerformClick();
                             added2 = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewType2").GetFocusedDataRow();
                             if (added2 != null) dtCurrent2 = DbHandler.Instance.GetData(Convert.ToInt32(added2[(int)E_CAA_TYPE2.CurrentID]));
+
+                            Ui.Field<TabControl>(f, "tabTypeOfCompressor").SelectedIndex = 2;
+                            Application.DoEvents();
+                            ComboBox cbPower3 = Ui.Field<ComboBox>(f, "cbType3Pwr");
+                            cbPower3.SelectedValue = i32Power2ID;
+                            Ui.Field<Button>(f, "btnAddType3").PerformClick();
+                            cbPower3.SelectedValue = i32Power2ID;
+                            Ui.Field<Button>(f, "btnAcceptType3Charac").PerformClick();
+                            added3 = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewType3").GetFocusedDataRow();
+                            if (added3 != null) dtCurrent3 = DbHandler.Instance.GetData(Convert.ToInt32(added3[(int)E_CAA_TYPE3.CurrentID]));
                             Ui.Field<TabControl>(f, "tabTypeOfCompressor").SelectedIndex = 0;
                             Application.DoEvents();
                             Ui.Field<Button>(f, "btnDeleteType1").PerformClick();
@@ -190,7 +200,7 @@ namespace TalroRen.Tests
                 }
 
                 // The warnings before each catalogue, then the question before the delete.
-                Assert.Equal(3, messages.Count);
+                Assert.Equal(4, messages.Count);
                 Assert.Equal(Properties.Resources.AddComprXML, messages[0]);
                 Assert.True(added != null, string.Join(" / ", messages));
                 Assert.Equal("Example", added[(int)E_CAA_TYPE1.Manufact]);
@@ -209,6 +219,10 @@ namespace TalroRen.Tests
                 Assert.Equal(8, dtCurrent2.Rows.Count);
                 Assert.Equal(34.8, Convert.ToDouble(dtCurrent2.Rows[0]["value"]), 1);
                 Assert.Equal(0.0, Convert.ToDouble(dtCurrent2.Rows[1]["value"]));
+                // The variable-speed compressor on the same power channel gets its own virtual current.
+                Assert.True(added3 != null, string.Join(" / ", messages));
+                Assert.Equal("Variable speed 37 kW", added3[(int)E_CAA_TYPE3.ManufactDescr]);
+                Assert.Equal(8, dtCurrent3.Rows.Count);
                 // Deleted with its virtual channels; the logger's power channel stays.
                 Assert.Equal(0, i32Left);
                 Assert.Empty(DbHandler.Instance.GetData(Convert.ToInt32(added[(int)E_CAA_TYPE1.CurrentID])).Rows);
