@@ -96,11 +96,6 @@ namespace TalroRen.Tests
             if (failure != null) throw new Exception("in the analysis", failure);
         }
 
-        private static void Press(Form form, string sButton)
-        {
-            Ui.Field<Button>(form, sButton).PerformClick();
-        }
-
         /// <summary>Moves every area of the source tree to the report tree with the → button.</summary>
         private static void MoveAll(Analysis analysis)
         {
@@ -108,7 +103,7 @@ namespace TalroRen.Tests
             while (src.Nodes.Count > 0)
             {
                 src.SelectedNode = src.Nodes[0];
-                Press(analysis, "btnRight");
+                Ui.Press(analysis, "btnRight");
             }
         }
 
@@ -122,7 +117,7 @@ namespace TalroRen.Tests
                 view.SetRowCellValue(i, "TARIFF1_PRICE_PER_UNIT", 2f);
                 view.SetRowCellValue(i, "TARIFF2_PRICE_PER_UNIT", 1f);
             }
-            Press(config, "btnOK");
+            Ui.Press(config, "btnOK");
         }
 
         /// <summary>Shifts: the given (start, end) pairs, the first one counted to the day it starts.</summary>
@@ -137,7 +132,7 @@ namespace TalroRen.Tests
                     view.SetRowCellValue(i, "SHIFT_START", aTimes[2 * i]);
                     view.SetRowCellValue(i, "SHIFT_END", aTimes[2 * i + 1]);
                 }
-                Press(config, "btnOK");
+                Ui.Press(config, "btnOK");
             };
         }
 
@@ -164,7 +159,7 @@ namespace TalroRen.Tests
                 Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeekYear").Value = 2024;
                 Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeek").Value = DateTimeUtil.GetWeekOfYear(dtMonday);
                 Ui.Field<TextBox>(analysis, "txtCurrency").Text = "EUR";
-                Press(analysis, "btnReport");
+                Ui.Press(analysis, "btnReport");
                 sPreview = PreviewText("XtraReportAnalysisWeekShift");
             }, f =>
             {
@@ -173,7 +168,7 @@ namespace TalroRen.Tests
                 else if (f is Note)
                 {
                     Ui.Field<TextBox>(f, "txtNote").Text = "Line test";
-                    Press(f, "btnOK");
+                    Ui.Press(f, "btnOK");
                 }
             });
             Assert.Empty(_messages);
@@ -211,7 +206,7 @@ namespace TalroRen.Tests
                 {
                     TreeView src = Ui.Field<TreeView>(analysis, "treeViewSrc");
                     src.SelectedNode = src.Nodes[0].Nodes[0].Nodes[1];
-                    Press(analysis, "btnRight");
+                    Ui.Press(analysis, "btnRight");
                     Ui.Click(analysis, "mnuExtrasConfigPrice");
                     Ui.Click(analysis, "mnuExtrasConfigShift");
                     Ui.Click(analysis, "mnuSave");
@@ -232,7 +227,7 @@ namespace TalroRen.Tests
                 {
                     if (f is ConfigPrice) DualTariff(f);
                     else if (f is ConfigShift) Shifts(aTwoShifts)(f);
-                    else OpenFile(f, sFile);
+                    else Ui.ChooseFile(f, sFile);
                 });
                 Assert.Empty(_messages);
 
@@ -249,13 +244,6 @@ namespace TalroRen.Tests
             {
                 File.Delete(sFile);
             }
-        }
-
-        /// <summary>Answers the file dialog with a path typed as its file name.</summary>
-        private static void OpenFile(Form dialog, string sPath)
-        {
-            dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = sPath;
-            dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
         }
 
         /// <summary>Area/device/channel of each channel node.</summary>
@@ -275,11 +263,11 @@ namespace TalroRen.Tests
                 Ui.Field<TabControl>(analysis, "tabControlTimeSpan").SelectedIndex = 1;
                 Ui.Field<NumericUpDown>(analysis, "numericUpDownMonthYear").Value = 2024;
                 Ui.Field<ComboBox>(analysis, "cbMonth").SelectedIndex = 2;
-                Press(analysis, "btnReport");
+                Ui.Press(analysis, "btnReport");
                 sMonth = PreviewText("XtraReportAnalysisMonthShift");
                 Ui.Field<TabControl>(analysis, "tabControlTimeSpan").SelectedIndex = 2;
                 Ui.Field<NumericUpDown>(analysis, "numericUpDownYYear").Value = 2024;
-                Press(analysis, "btnReport");
+                Ui.Press(analysis, "btnReport");
                 sYear = PreviewText("XtraReportAnalysisYearShift");
             }, f =>
             {
@@ -295,10 +283,10 @@ namespace TalroRen.Tests
                         i32PriceDialogs++;
                         f.BeginInvoke((Action<Form>)DualTariff, f);
                     };
-                    Press(f, "btnCancel");
+                    Ui.Press(f, "btnCancel");
                     timer.Start();
                 }
-                else if (f is Note) Press(f, "btnOK");
+                else if (f is Note) Ui.Press(f, "btnOK");
             });
             Assert.Empty(_messages);
             Assert.Equal(2, i32PriceDialogs);
@@ -315,7 +303,7 @@ namespace TalroRen.Tests
         [Fact]
         public void ReportWithoutValuesInTheTargetTreeAsksForOne()
         {
-            InAnalysis(analysis => Press(analysis, "btnReport"), f => { });
+            InAnalysis(analysis => Ui.Press(analysis, "btnReport"), f => { });
             Assert.Equal(new[] { Properties.Resources.PleaseSelectAtLeastOneDeviceForReport }, _messages);
         }
 
@@ -341,7 +329,7 @@ namespace TalroRen.Tests
                     shown.Add(new[] { view.GetRowCellValue(i, "DUAL_TARIFF"), view.GetRowCellValue(i, "TARIFF1_PRICE_PER_UNIT"), view.GetRowCellValue(i, "TARIFF2_PRICE_PER_UNIT"),
                         view.GetRowCellValue(i, "TARIFF1_START"), view.GetRowCellValue(i, "TARIFF2_END") });
                 }
-                Press(f, "btnCancel");
+                Ui.Press(f, "btnCancel");
             });
             Assert.Equal(3, shown.Count);
             Assert.All(shown.Skip(1), r => Assert.Equal(new object[] { true, 2f, 1f, new TimeSpan(6, 0, 0), new TimeSpan(5, 59, 59) }, r));
@@ -401,12 +389,12 @@ namespace TalroRen.Tests
                 Ui.Field<CheckBox>(analysis, "cbShiftReport").Checked = true;
                 Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeekYear").Value = 2024;
                 Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeek").Value = DateTimeUtil.GetWeekOfYear(dtMonday);
-                Press(analysis, "btnReport");
+                Ui.Press(analysis, "btnReport");
                 sPreview = PreviewText("XtraReportAnalysisWeekShift");
             }, f =>
             {
                 if (f is ConfigShift) Shifts(new TimeSpan(6, 0, 0), new TimeSpan(14, 0, 0), new TimeSpan(14, 0, 0), new TimeSpan(22, 0, 0), new TimeSpan(22, 0, 0), new TimeSpan(6, 0, 0))(f);
-                else Press(f, "btnOK");
+                else Ui.Press(f, "btnOK");
             });
             Assert.Empty(_messages);
             Assert.Equal(new[] { "0/0", "0/0", "0/1" }, shifts.Select(d => d.i16DayDiffStart + "/" + d.i16DayDiffEnd));

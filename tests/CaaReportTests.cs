@@ -127,11 +127,6 @@ namespace TalroRen.Tests
             return i32Compr;
         }
 
-        private static void Press(Form form, string sButton)
-        {
-            Ui.Field<Button>(form, sButton).PerformClick();
-        }
-
         /// <summary>
         /// Shows the limit window of compressor 1's kW channel, as the compressor form's "Limit
         /// values" button does, and runs work in it.
@@ -205,7 +200,7 @@ namespace TalroRen.Tests
             foreach (string sPart in new[] { "chkCover", "chkParam", "chkCum", "chkLoad", "chkJournal", "chkChart", "chkLeakage" })
                 Ui.Field<CheckBox>(analysis, sPart).Checked = asParts.Contains(sPart);
             int i32Before = Application.OpenForms.Count;
-            Press(analysis, "btnReport");
+            Ui.Press(analysis, "btnReport");
             Form preview = Application.OpenForms.Cast<Form>().Skip(i32Before).LastOrDefault(f => !(f is AnalysisCAA));
             if (preview == null) return null;
             string sText = preview.Controls.OfType<TextBox>().Single().Text;
@@ -226,7 +221,7 @@ namespace TalroRen.Tests
         {
             Ui.Field<TextBox>(config, "txtCurrency").Text = "EUR";
             Ui.Field<NumericUpDown>(config, "numericUpDownTariff1PricePerUnit").Value = 0.2m;
-            Press(config, "btnOK");
+            Ui.Press(config, "btnOK");
         }
 
         /// <summary>The lines of the calculation page that follow a compressor's name.</summary>
@@ -291,7 +286,7 @@ namespace TalroRen.Tests
                 Ui.Field<TextBox>(f, "txtCustomerName").Text = "Acme Air";
                 Ui.Field<TextBox>(f, "txtProjectName1").Text = "Hall 3 audit";
                 Ui.Field<TextBox>(f, "txtCompanyLogo").Text = "/nonexistent/logo.png";
-                Press(f, "btnOK");
+                Ui.Press(f, "btnOK");
             });
             Assert.Equal("Acme Air", offered[1]);
             Assert.Contains("Acme Air", sPreview);
@@ -312,7 +307,7 @@ namespace TalroRen.Tests
             InAnalysis(analysis =>
             {
                 Select(analysis, dtStart, dtStart.AddHours(i32Hours), true);
-                Press(analysis, "btn_setLeakage");
+                Ui.Press(analysis, "btn_setLeakage");
                 dLeakage = Ui.Field<NumericUpDown>(analysis, "nudLeakage").Value;
                 sPreview = Report(analysis, "chkLeakage");
             }, f =>
@@ -320,7 +315,7 @@ namespace TalroRen.Tests
                 if (!(f is ConfigCAALimitValues)) { f.Close(); return; }
                 points.AddRange(Ui.Field<ChartControl>(f, "chartControl").Series[0].Points.Cast<SeriesPoint>().Select(p => p.Values[0]));
                 Ui.Field<NumericUpDown>(f, "nudLeakage").Value = 50;
-                Press(f, "btnOK");
+                Ui.Press(f, "btnOK");
             });
             Assert.Empty(_messages);
             // The chart sums the compressors' flow channels (here the same channel twice).
@@ -338,9 +333,9 @@ namespace TalroRen.Tests
             InAnalysis(analysis =>
             {
                 Select(analysis, dtStart.AddHours(i32Hours), dtStart, true);
-                Press(analysis, "btnReport");
+                Ui.Press(analysis, "btnReport");
                 Select(analysis, dtStart, dtStart.AddHours(i32Hours), false);
-                Press(analysis, "btnReport");
+                Ui.Press(analysis, "btnReport");
             }, f => f.Close());
             Assert.Equal(new[] { Properties.Resources.SelectTimeSpan, Properties.Resources.NoCompressorInTableSelected }, _messages);
         }
@@ -359,7 +354,7 @@ namespace TalroRen.Tests
                 SwiftPlotDiagram diagram = (SwiftPlotDiagram)chart.Diagram;
                 adLines = diagram.AxisY.ConstantLines.Cast<ConstantLine>().Select(l => Convert.ToDouble(l.AxisValue)).ToArray();
                 Ui.Field<NumericUpDown>(f, "nudUpper").Value = 35;
-                Press(f, "btnOK");
+                Ui.Press(f, "btnOK");
             });
             // The window opens on the recording's first day with the limits as lines.
             Assert.Equal(Enumerable.Range(96, 97).Select(q => (double)Screw(q)), values);

@@ -115,16 +115,11 @@ namespace TalroRen.Tests
             return Ui.Field<TreeView>(chart, "treeView").Nodes[0].Nodes[0].Nodes[i32Index];
         }
 
-        private static T Field<T>(object owner, string sName)
-        {
-            return Ui.Field<T>(owner, sName);
-        }
-
         /// <summary>Clicks a menu item with the given node selected; dialogs go to answer, message box texts to the list returned.</summary>
         private static List<string> Click(FrmDataControl chart, TreeNode node, string sItem, Action<Form> answer = null)
         {
             List<string> messages = new List<string>();
-            if (node != null) Field<TreeView>(chart, "treeView").SelectedNode = node;
+            if (node != null) Ui.Field<TreeView>(chart, "treeView").SelectedNode = node;
             Ui.Answering(f =>
             {
                 string sText = Ui.MessageText(f);
@@ -135,25 +130,20 @@ namespace TalroRen.Tests
             return messages;
         }
 
-        private static void Ok(Form form, string sButton)
-        {
-            Field<Button>(form, sButton).PerformClick();
-        }
-
         private static List<string> AddSeries(FrmDataControl chart, int i32Index, Action<ChartLineSettings> settings = null)
         {
             return Click(chart, ValueNode(chart, i32Index), "toolStripMenuItemAddSeries", f =>
             {
                 // The recording stores its values hidden (dash style Empty); the user picks a line.
-                Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)DashStyle.Solid - 1;
+                Ui.Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)DashStyle.Solid - 1;
                 settings?.Invoke((ChartLineSettings)f);
-                Ok(f, "btnAddSeries");
+                Ui.Press(f, "btnAddSeries");
             });
         }
 
         private static ChartControl Control(FrmDataControl chart)
         {
-            return Field<ChartControl>(chart, "chartControl");
+            return Ui.Field<ChartControl>(chart, "chartControl");
         }
 
         private static Series SeriesOf(FrmDataControl chart, int i32ValueID)
@@ -168,7 +158,7 @@ namespace TalroRen.Tests
 
         private static void Apply(FrmDataControl chart, string sButton, List<string> messages = null)
         {
-            Ui.Answering(f => { messages?.Add(Ui.MessageText(f)); f.Close(); }, () => Field<Button>(chart, sButton).PerformClick());
+            Ui.Answering(f => { messages?.Add(Ui.MessageText(f)); f.Close(); }, () => Ui.Field<Button>(chart, sButton).PerformClick());
         }
 
         [Fact]
@@ -184,12 +174,12 @@ namespace TalroRen.Tests
                 Assert.Equal(Enumerable.Range(0, i32Hours).Select(h => (double)Stored(0, h)), temperature.Points.Cast<SeriesPoint>().Select(p => p.Values[0]));
                 Assert.Equal(i32Hours, SeriesOf(chart, aValueID[1]).Points.Count);
 
-                DataTable statistic = Field<DataTable>(chart, "_tableStatistic");
+                DataTable statistic = Ui.Field<DataTable>(chart, "_tableStatistic");
                 DataRow row = statistic.AsEnumerable().Single(r => Convert.ToInt32(r["Value ID"]) == aValueID[0]);
                 Assert.Equal(31.5, Convert.ToDouble(row["Avg_Value"]), 3);
                 Assert.Equal(20.0, Convert.ToDouble(row["Min Value"]), 3);
                 Assert.Equal(43.0, Convert.ToDouble(row["Max Value"]), 3);
-                Assert.Equal(2 * i32Hours, Field<DataTable>(chart, "_tableRaw").Rows.Count);
+                Assert.Equal(2 * i32Hours, Ui.Field<DataTable>(chart, "_tableRaw").Rows.Count);
 
                 Assert.Empty(Click(chart, ValueNode(chart, 1), "toolStripMenuItemTemoveSeries"));
                 Assert.Equal(new[] { aValueID[0] }, Control(chart).Series.Cast<Series>().Select(s => ((Charting.SeriesProperties)s.Tag).i32ValueID));
@@ -200,8 +190,8 @@ namespace TalroRen.Tests
                 Assert.Empty(Control(chart).Series);
                 Click(chart, device, "tsmiAddAll", f =>
                 {
-                    Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)DashStyle.Dot - 1;
-                    Ok(f, "btnAddSeries");
+                    Ui.Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)DashStyle.Dot - 1;
+                    Ui.Press(f, "btnAddSeries");
                 });
                 Assert.Equal(2, Control(chart).Series.Count);
             });
@@ -213,10 +203,10 @@ namespace TalroRen.Tests
             WithChart((main, chart, aValueID) =>
             {
                 AddSeries(chart, 0);
-                TabControl tabs = Field<TabControl>(chart, "tabControlTimeSpan");
+                TabControl tabs = Ui.Field<TabControl>(chart, "tabControlTimeSpan");
                 List<string> messages = new List<string>();
-                tabs.SelectedTab = Field<TabPage>(chart, "tabPageDay");
-                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerDay").DateTime = dtFirst.AddDays(1);
+                tabs.SelectedTab = Ui.Field<TabPage>(chart, "tabPageDay");
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerDay").DateTime = dtFirst.AddDays(1);
                 Apply(chart, "btnApplyRange", messages);
                 Assert.Equal(Enumerable.Range(24, 24).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
                 Apply(chart, "btnNextDay", messages);
@@ -227,21 +217,21 @@ namespace TalroRen.Tests
                 Assert.Empty(Control(chart).Series);
 
                 // Calendar week 10 of 2026 holds the whole recording.
-                tabs.SelectedTab = Field<TabPage>(chart, "tabPageCalendarWeek");
-                Field<NumericUpDown>(chart, "numericUpDownCalendarWeekYear").Value = 2026;
-                Field<NumericUpDown>(chart, "numericUpDownCalendarWeek").Value = 9;
+                tabs.SelectedTab = Ui.Field<TabPage>(chart, "tabPageCalendarWeek");
+                Ui.Field<NumericUpDown>(chart, "numericUpDownCalendarWeekYear").Value = 2026;
+                Ui.Field<NumericUpDown>(chart, "numericUpDownCalendarWeek").Value = 9;
                 Apply(chart, "btnNextCalendarWeek", messages);
                 Assert.Equal(i32Hours, SeriesOf(chart, aValueID[0]).Points.Count);
 
-                tabs.SelectedTab = Field<TabPage>(chart, "tabPageMonth");
-                Field<NumericUpDown>(chart, "numericUpDownMonthYear").Value = 2026;
-                Field<ComboBox>(chart, "cbMonth").SelectedIndex = 3;
+                tabs.SelectedTab = Ui.Field<TabPage>(chart, "tabPageMonth");
+                Ui.Field<NumericUpDown>(chart, "numericUpDownMonthYear").Value = 2026;
+                Ui.Field<ComboBox>(chart, "cbMonth").SelectedIndex = 3;
                 Apply(chart, "btnPreviousMonth", messages);
                 Assert.Equal(i32Hours, SeriesOf(chart, aValueID[0]).Points.Count);
 
-                tabs.SelectedTab = Field<TabPage>(chart, "tabPageCustom");
-                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime = dtFirst.AddHours(10);
-                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = dtFirst.AddHours(19);
+                tabs.SelectedTab = Ui.Field<TabPage>(chart, "tabPageCustom");
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime = dtFirst.AddHours(10);
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = dtFirst.AddHours(19);
                 Apply(chart, "btnNextCustomTimespan", messages);
                 Assert.Equal(Enumerable.Range(19, 10).ToList(), HoursOf(SeriesOf(chart, aValueID[0])));
                 Assert.Empty(messages);
@@ -256,15 +246,15 @@ namespace TalroRen.Tests
                 Assert.Equal(new List<int> { 5, 6, 7 }, HoursOf(SeriesOf(chart, aValueID[0])));
 
                 // So do the times of the rows selected in the table.
-                Field<TabControl>(chart, "tabControlDisplayStyle").SelectedTab = Field<TabPage>(chart, "tabPageTabularViewRaw");
-                DevExpress.XtraGrid.Views.Grid.GridView raw = Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gridViewTabularRaw");
+                Ui.Field<TabControl>(chart, "tabControlDisplayStyle").SelectedTab = Ui.Field<TabPage>(chart, "tabPageTabularViewRaw");
+                DevExpress.XtraGrid.Views.Grid.GridView raw = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gridViewTabularRaw");
                 raw.ClearSelection();
                 raw.SelectRow(0);
                 raw.SelectRow(1);
                 Assert.Empty(Click(chart, null, "applyCurrentTimespanTabularToolStripMenuItem"));
                 Assert.Equal(new List<int> { 5, 6 }, HoursOf(SeriesOf(chart, aValueID[0])));
 
-                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime;
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime;
                 Apply(chart, "btnApplyRange", messages);
                 Assert.Equal(new[] { Properties.Resources.SelectTimeSpan }, messages);
             });
@@ -278,11 +268,11 @@ namespace TalroRen.Tests
                 AddSeries(chart, 0);
                 Assert.Empty(Click(chart, ValueNode(chart, 0), "toolStripMenuItemLineSettings", f =>
                 {
-                    Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)DashStyle.Dash - 1;
-                    Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditMarker").SelectedIndex = (int)MarkerKind.Diamond;
-                    Field<NumericUpDown>(f, "numericUpDownThickness").Value = 5;
-                    Field<PictureBox>(f, "pbColorIndicator").BackColor = System.Drawing.Color.Green;
-                    Ok(f, "btnAddSeries");
+                    Ui.Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)DashStyle.Dash - 1;
+                    Ui.Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditMarker").SelectedIndex = (int)MarkerKind.Diamond;
+                    Ui.Field<NumericUpDown>(f, "numericUpDownThickness").Value = 5;
+                    Ui.Field<PictureBox>(f, "pbColorIndicator").BackColor = System.Drawing.Color.Green;
+                    Ui.Press(f, "btnAddSeries");
                 }));
 
                 Charting.SeriesProperties stored = DbHandler.Instance.GetSeriesProperties(aValueID[0]);
@@ -300,14 +290,14 @@ namespace TalroRen.Tests
         {
             WithChart((main, chart, aValueID) =>
             {
-                AddSeries(chart, 1, f => Field<CheckBox>(f, "chkShowStackedArea").Checked = true);
+                AddSeries(chart, 1, f => Ui.Field<CheckBox>(f, "chkShowStackedArea").Checked = true);
                 Assert.True(DbHandler.Instance.GetSeriesProperties(aValueID[1]).xShowStackedArea);
                 Assert.IsType<StackedAreaSeriesView>(SeriesOf(chart, aValueID[1]).View);
 
                 bool xTicked = true;
                 List<string> messages = AddSeries(chart, 0, f =>
                 {
-                    CheckBox box = Field<CheckBox>(f, "chkShowStackedArea");
+                    CheckBox box = Ui.Field<CheckBox>(f, "chkShowStackedArea");
                     box.Checked = true;
                     xTicked = box.Checked;
                 });
@@ -331,10 +321,10 @@ namespace TalroRen.Tests
                 AddSeries(chart, 1);
                 Assert.Empty(Click(chart, ValueNode(chart, 0), "toolStripMenuItemAxisYSettings", f =>
                 {
-                    Field<CheckBox>(f, "chkAuto").Checked = false;
-                    Field<NumericUpDown>(f, "numMin").Value = 10;
-                    Field<NumericUpDown>(f, "numMax").Value = 50;
-                    Ok(f, "btnOK");
+                    Ui.Field<CheckBox>(f, "chkAuto").Checked = false;
+                    Ui.Field<NumericUpDown>(f, "numMin").Value = 10;
+                    Ui.Field<NumericUpDown>(f, "numMax").Value = 50;
+                    Ui.Press(f, "btnOK");
                 }));
                 Charting.AxisProperties stored = DbHandler.Instance.GetAxisProperties(Modbus.E_UNIT_IDX.UNIT_IDX_CENTIGRADE);
                 Assert.Equal(new object[] { false, 10.0, 50.0 }, new object[] { stored.xRangeAuto, stored.dfRangeMin, stored.dfRangeMax });
@@ -371,8 +361,8 @@ namespace TalroRen.Tests
             WithChart((main, chart, aValueID) =>
             {
                 AddSeries(chart, 0);
-                Field<ToolStripMenuItem>(chart, "yaxisZoomingToolStripMenuItem").PerformClick();
-                Field<CheckBox>(chart, "chkEnableAxisXScrolling").Checked = false;
+                Ui.Field<ToolStripMenuItem>(chart, "yaxisZoomingToolStripMenuItem").PerformClick();
+                Ui.Field<CheckBox>(chart, "chkEnableAxisXScrolling").Checked = false;
                 Assert.Equal(new[] { true, false, false, true }, new[] { Properties.Settings.Default.xXAxisZooming, Properties.Settings.Default.xYAxisZooming,
                     Properties.Settings.Default.xXAxisScrolling, Properties.Settings.Default.xYAxisScrolling });
 
@@ -383,8 +373,8 @@ namespace TalroRen.Tests
                 Ui.Click(chart, "mnuViewOverview");
                 Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewData");
                 FrmDataControl again = Ui.Field<FrmDataControl>(main, "frmDataControl");
-                Assert.False(Field<CheckBox>(again, "chkEnableAxisYZooming").Checked);
-                Assert.False(Field<ToolStripMenuItem>(again, "xaxisScrollingToolStripMenuItem").Checked);
+                Assert.False(Ui.Field<CheckBox>(again, "chkEnableAxisYZooming").Checked);
+                Assert.False(Ui.Field<ToolStripMenuItem>(again, "xaxisScrollingToolStripMenuItem").Checked);
             });
         }
 
@@ -405,9 +395,9 @@ namespace TalroRen.Tests
 
                 Assert.Empty(Click(chart, null, "mnuEditMovAvgProperties", f =>
                 {
-                    Field<ComboBox>(f, "cbType").SelectedIndex = 1;
-                    Field<NumericUpDown>(f, "numPoints").Value = 5;
-                    Ok(f, "btnOK");
+                    Ui.Field<ComboBox>(f, "cbType").SelectedIndex = 1;
+                    Ui.Field<NumericUpDown>(f, "numPoints").Value = 5;
+                    Ui.Press(f, "btnOK");
                 }));
                 bool xValid;
                 Charting.MovingAverageProperties stored = DbHandler.Instance.GetMovingAverageProperties(out xValid);
@@ -415,7 +405,7 @@ namespace TalroRen.Tests
                     new object[] { xValid, stored.xActive, stored.eMovingAverageType, stored.i32PointsCnt });
 
                 chart = Reopen(main);
-                Assert.True(Field<ToolStripMenuItem>(chart, "mnuEditMovAvgShow").Checked);
+                Assert.True(Ui.Field<ToolStripMenuItem>(chart, "mnuEditMovAvgShow").Checked);
                 MovingAverage indicator = Assert.Single(IndicatorsOf(SeriesOf(chart, aValueID[0])));
                 Assert.IsType<ExponentialMovingAverage>(indicator);
                 Assert.Equal(5, indicator.PointsCount);
@@ -428,7 +418,7 @@ namespace TalroRen.Tests
 
         private static string PrintedText(object printControl)
         {
-            return Field<TextBox>(printControl, "_box").Text;
+            return Ui.Field<TextBox>(printControl, "_box").Text;
         }
 
         [Fact]
@@ -438,24 +428,24 @@ namespace TalroRen.Tests
             {
                 AddSeries(chart, 0);
                 AddSeries(chart, 1);
-                TabControl tabs = Field<TabControl>(chart, "tabControlDisplayStyle");
+                TabControl tabs = Ui.Field<TabControl>(chart, "tabControlDisplayStyle");
                 List<string> messages = new List<string>();
-                Ui.Answering(f => { messages.Add(Ui.MessageText(f)); f.Close(); }, () => tabs.SelectedTab = Field<TabPage>(chart, "tabPageStatistic"));
+                Ui.Answering(f => { messages.Add(Ui.MessageText(f)); f.Close(); }, () => tabs.SelectedTab = Ui.Field<TabPage>(chart, "tabPageStatistic"));
                 Assert.Empty(messages);
-                string sText = PrintedText(Field<DevExpress.XtraPrinting.Control.PrintControl>(chart, "printControlStatistic"));
+                string sText = PrintedText(Ui.Field<DevExpress.XtraPrinting.Control.PrintControl>(chart, "printControlStatistic"));
                 Assert.Contains("Sensor A Temperature | °C | 31.5 | 20 | " + dtFirst.ToShortDateString() + " " + dtFirst.ToLongTimeString() + " | 43 | ", sText);
                 Assert.Contains("Sensor A Pressure | bar | 5.44 | 5 | ", sText);
 
                 Ui.Click(chart, "switchToTableToolStripMenuItem");
-                Assert.Same(Field<TabPage>(chart, "tabPageTabularView"), tabs.SelectedTab);
+                Assert.Same(Ui.Field<TabPage>(chart, "tabPageTabularView"), tabs.SelectedTab);
                 // The table shows the series on an even time grid, between the points interpolated.
-                DataTable table = (DataTable)Field<DevExpress.XtraGrid.GridControl>(chart, "gridControlTabular").DataSource;
+                DataTable table = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(chart, "gridControlTabular").DataSource;
                 DataRow row = table.AsEnumerable().Single(r => Convert.ToDateTime(r[0]) == dtFirst.AddHours(5));
                 Assert.Equal(new[] { (double)Stored(0, 5), Stored(1, 5) }, new[] { Convert.ToDouble(row[1]), Math.Round(Convert.ToDouble(row[2]), 4) });
-                tabs.SelectedTab = Field<TabPage>(chart, "tabPageTabularViewRaw");
-                Assert.Equal(2 * i32Hours, Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gridViewTabularRaw").RowCount);
+                tabs.SelectedTab = Ui.Field<TabPage>(chart, "tabPageTabularViewRaw");
+                Assert.Equal(2 * i32Hours, Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gridViewTabularRaw").RowCount);
                 Ui.Click(chart, "switchToChartToolStripMenuItem");
-                Assert.Same(Field<TabPage>(chart, "tabPageChartView"), tabs.SelectedTab);
+                Assert.Same(Ui.Field<TabPage>(chart, "tabPageChartView"), tabs.SelectedTab);
             });
         }
 
@@ -476,13 +466,13 @@ namespace TalroRen.Tests
             WithChart((main, chart, aValueID) =>
             {
                 AddSeries(chart, 0);
-                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime = dtFirst.AddHours(10);
-                Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = dtFirst.AddHours(13);
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime = dtFirst.AddHours(10);
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = dtFirst.AddHours(13);
                 Apply(chart, "btnApplyRange");
                 List<string> previews = Previews(() => Assert.Empty(Click(chart, null, "exportToolStripMenuItem", f =>
                 {
-                    Field<RadioButton>(f, "rbHour").Checked = true;
-                    Ok(f, "btnOK");
+                    Ui.Field<RadioButton>(f, "rbHour").Checked = true;
+                    Ui.Press(f, "btnOK");
                 })));
                 string sChart = Assert.Single(previews);
                 // One chart per hour, each page with its time span.
@@ -493,8 +483,8 @@ namespace TalroRen.Tests
                 }
 
                 // The statistics, with the chart, from File > Print on the statistics tab.
-                TabControl tabs = Field<TabControl>(chart, "tabControlDisplayStyle");
-                tabs.SelectedTab = Field<TabPage>(chart, "tabPageStatistic");
+                TabControl tabs = Ui.Field<TabControl>(chart, "tabControlDisplayStyle");
+                tabs.SelectedTab = Ui.Field<TabPage>(chart, "tabPageStatistic");
                 List<string> messages = new List<string>();
                 previews = Previews(() => Ui.Answering(f => { messages.Add(Ui.MessageText(f)); f.DialogResult = DialogResult.Yes; },
                     () => Ui.Click(chart, "mnuFilePrint")));
@@ -503,7 +493,7 @@ namespace TalroRen.Tests
                 Assert.Contains("Sensor A Temperature | °C | 31.5 | 30 | ", previews[0]);
 
                 // The tables in a modal preview.
-                tabs.SelectedTab = Field<TabPage>(chart, "tabPageTabularViewRaw");
+                tabs.SelectedTab = Ui.Field<TabPage>(chart, "tabPageTabularViewRaw");
                 List<string> titles = new List<string>();
                 Ui.Answering(f => { titles.Add(f.Text); f.Close(); }, () => Ui.Click(chart, "exportToPDFToolStripMenuItem1"));
                 Assert.Equal(new[] { "gridControlTabularRaw" }, titles);
@@ -514,21 +504,21 @@ namespace TalroRen.Tests
 
         private static List<string> Listed(Form form)
         {
-            DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFiles");
+            DevExpress.XtraGrid.Views.Grid.GridView view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFiles");
             return Enumerable.Range(0, view.RowCount).Select(i => { object row = view.GetRow(i); return (string)row.GetType().GetProperty("sName").GetValue(row); }).ToList();
         }
 
         private static void Focus(Form form, string sFile)
         {
-            Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFiles").FocusedRowHandle = Listed(form).IndexOf(sFile);
+            Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFiles").FocusedRowHandle = Listed(form).IndexOf(sFile);
         }
 
         private static void SetStyle(FrmDataControl chart, DashStyle dashStyle)
         {
             Click(chart, ValueNode(chart, 0), "toolStripMenuItemLineSettings", f =>
             {
-                Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)dashStyle - 1;
-                Ok(f, "btnAddSeries");
+                Ui.Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "imageComboBoxEditStyle").SelectedIndex = (int)dashStyle - 1;
+                Ui.Press(f, "btnAddSeries");
             });
         }
 
@@ -545,8 +535,8 @@ namespace TalroRen.Tests
                     SetStyle(chart, DashStyle.Dash);
                     Assert.Empty(Click(chart, null, "mnuExtrasSettingsSave", f =>
                     {
-                        Field<TextBox>(f, "txtFilename").Text = sPreset;
-                        Ok(f, "btnOK");
+                        Ui.Field<TextBox>(f, "txtFilename").Text = sPreset;
+                        Ui.Press(f, "btnOK");
                     }));
                     Assert.True(File.Exists(sFile));
 
@@ -567,8 +557,8 @@ namespace TalroRen.Tests
                         if (f is SaveSettings)
                         {
                             save = f;
-                            Field<TextBox>(f, "txtFilename").Text = sPreset;
-                            Ok(f, "btnOK");
+                            Ui.Field<TextBox>(f, "txtFilename").Text = sPreset;
+                            Ui.Press(f, "btnOK");
                         }
                         else
                         {
@@ -591,7 +581,7 @@ namespace TalroRen.Tests
                         {
                             Assert.Contains(sPreset + ".csset", Listed(f));
                             Focus(f, sPreset + ".csset");
-                            Ok(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                         }
                         else
                         {
@@ -612,7 +602,7 @@ namespace TalroRen.Tests
                         {
                             Assert.Contains(sPreset + ".csset", Listed(f));
                             Focus(f, sPreset + ".csset");
-                            Ok(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                         }
                         else
                         {
@@ -702,8 +692,8 @@ namespace TalroRen.Tests
             {
                 WithChart((main, chart, aValueID) => Click(chart, null, "mnuExtrasSettingsSave", f =>
                 {
-                    Field<TextBox>(f, "txtFilename").Text = sPreset;
-                    Ok(f, "btnOK");
+                    Ui.Field<TextBox>(f, "txtFilename").Text = sPreset;
+                    Ui.Press(f, "btnOK");
                 }));
                 MakeRecording(sSame);
                 MakeRecording(sOther);

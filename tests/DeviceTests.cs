@@ -42,14 +42,6 @@ namespace TalroRen.Tests
             _device.Stop();
         }
 
-        private static Main ShowMain()
-        {
-            Main main = new Main(false);
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
-
         private static void WaitFor(Func<bool> condition)
         {
             DateTime dtEnd = DateTime.Now.AddSeconds(30);
@@ -59,11 +51,6 @@ namespace TalroRen.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
-        }
-
-        private static void Press(Form form, string sButton)
-        {
-            Ui.Field<Button>(form, sButton).PerformClick();
         }
 
         /// <summary>The device search's answer: the first device found, as a user clicks it, then OK.</summary>
@@ -76,7 +63,7 @@ namespace TalroRen.Tests
             }
             if (list.Items.Count > 0) list.Items[0].Selected = true;
             form.GetType().GetMethod("listViewDevices_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { list, EventArgs.Empty });
-            Press(form, "btnOK");
+            Ui.Press(form, "btnOK");
         }
 
         /// <summary>Edit > Connect with the first device the search finds; waits for the grid's rows.</summary>
@@ -140,7 +127,7 @@ namespace TalroRen.Tests
             List<string> found = new List<string>(), messages = new List<string>();
             try
             {
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     Ui.Answering(f =>
                     {
@@ -150,13 +137,13 @@ namespace TalroRen.Tests
                             GridView view = Ui.Field<GridView>(f, "gridViewFiles");
                             view.ClearSelection();
                             view.SelectRow(0);
-                            Press(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                         }
-                        else if (f is FileSelector) Press(f, "btnOk");
+                        else if (f is FileSelector) Ui.Press(f, "btnOk");
                         else if (f is SelectDbName)
                         {
                             Ui.Field<TextBox>(f, "txtName").Text = sSchema;
-                            Press(f, "btnOK");
+                            Ui.Press(f, "btnOK");
                         }
                         else if (Ui.MessageText(f) != null)
                         {
@@ -198,7 +185,7 @@ namespace TalroRen.Tests
         public void ConnectShowsTheDevicesLiveValuesEachSecondUntilDisconnect()
         {
             List<string> found = new List<string>();
-            using (Main main = ShowMain())
+            using (Main main = Ui.ShowMain())
             {
                 FrmMainControl control = Ui.Field<FrmMainControl>(main, "frmMainControl");
                 DataTable dt = Connect(control, found);
@@ -230,7 +217,7 @@ namespace TalroRen.Tests
             List<string> shownFlow = new List<string>(), shownPressure = new List<string>();
             try
             {
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     FrmMainControl control = Ui.Field<FrmMainControl>(main, "frmMainControl");
                     DataTable dt = Connect(control, found);
@@ -244,7 +231,7 @@ namespace TalroRen.Tests
                         if (f is SelectDbName)
                         {
                             Ui.Field<TextBox>(f, "txtName").Text = sSchema;
-                            Press(f, "btnOK");
+                            Ui.Press(f, "btnOK");
                         }
                         else if (f is RealtimeMonitoring)
                         {
@@ -285,7 +272,7 @@ namespace TalroRen.Tests
         public void MistakesTheProgramChecks()
         {
             List<string> messages = new List<string>();
-            using (Main main = ShowMain())
+            using (Main main = Ui.ShowMain())
             {
                 FrmMainControl control = Ui.Field<FrmMainControl>(main, "frmMainControl");
                 // Recording while not connected: the command is not offered.
@@ -298,7 +285,7 @@ namespace TalroRen.Tests
                     if (f is AutoDetectDevice)
                     {
                         Ui.Field<TextBox>(f, "txtIPAddress").Text = string.Empty;
-                        Press(f, "btnOK");
+                        Ui.Press(f, "btnOK");
                     }
                     else messages.Add(Ui.MessageText(f) ?? f.GetType().Name);
                 }, () => Ui.Click(control, "mnuFileNewRecordedData"));
@@ -313,7 +300,7 @@ namespace TalroRen.Tests
                     {
                         Assert.Equal(0, Ui.Field<ListView>(f, "listViewDevices").Items.Count);
                         Ui.Field<TextBox>(f, "txtIPAddress").Text = ADDRESS;
-                        Press(f, "btnOK");
+                        Ui.Press(f, "btnOK");
                     }
                     else
                     {

@@ -23,14 +23,6 @@ namespace TalroRen.Tests
             Properties.Settings.Default.sSchemaName = string.Empty;
         }
 
-        private static Main ShowMain()
-        {
-            Main main = new Main(false);
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
-
         private static int RowOf(GridView view, string sName)
         {
             for (int i = 0; i < view.RowCount; i++)
@@ -38,11 +30,6 @@ namespace TalroRen.Tests
                 if ((string)view.GetDataRow(i)["Name"] == sName) return i;
             }
             throw new KeyNotFoundException(sName);
-        }
-
-        private static void Press(Form form, string sButton)
-        {
-            Ui.Field<Button>(form, sButton).PerformClick();
         }
 
         [Fact]
@@ -54,7 +41,7 @@ namespace TalroRen.Tests
             List<string> messages = new List<string>();
             try
             {
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     Ui.Answering(f =>
                     {
@@ -62,7 +49,7 @@ namespace TalroRen.Tests
                         {
                             GridView view = Ui.Field<GridView>(f, "gridViewFiles");
                             view.FocusedRowHandle = RowOf(view, sSecond);
-                            Press(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                         }
                         else
                         {
@@ -93,7 +80,7 @@ namespace TalroRen.Tests
             List<string> questions = new List<string>();
             try
             {
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     Ui.Answering(f =>
                     {
@@ -103,7 +90,7 @@ namespace TalroRen.Tests
                             view.ClearSelection();
                             view.SelectRow(RowOf(view, sDropped));
                             view.SelectRow(RowOf(view, sRefused));
-                            Press(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                         }
                         else
                         {
@@ -135,7 +122,7 @@ namespace TalroRen.Tests
             List<string> messages = new List<string>();
             try
             {
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     Ui.Answering(f =>
                     {
@@ -144,9 +131,9 @@ namespace TalroRen.Tests
                             GridView view = Ui.Field<GridView>(f, "gridViewFiles");
                             view.FocusedRowHandle = RowOf(view, sName);
                             Ui.Field<TextBox>(f, "txtOutputPath").Text = string.Empty;
-                            Press(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                             Ui.Field<TextBox>(f, "txtOutputPath").Text = sDump;
-                            Press(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                         }
                         else
                         {
@@ -184,16 +171,16 @@ namespace TalroRen.Tests
                 DbHandler.Instance.DeleteDatabase(sName);
                 Assert.DoesNotContain(sName, DbHandler.Instance.GetSchemas());
 
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     Ui.Answering(f =>
                     {
                         if (f is ImportDatabase)
                         {
                             Ui.Field<TextBox>(f, "txtDumpFilePath").Text = sDump + ".missing";
-                            Press(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                             Ui.Field<TextBox>(f, "txtDumpFilePath").Text = sDump;
-                            Press(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                         }
                         else if (!(f is MySqlImport))
                         {
@@ -226,7 +213,7 @@ namespace TalroRen.Tests
             List<string> messages = new List<string>();
             try
             {
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     Ui.Answering(f =>
                     {
@@ -235,14 +222,14 @@ namespace TalroRen.Tests
                             GridView view = Ui.Field<GridView>(f, "gridViewMergeFiles");
                             view.ClearSelection();
                             view.SelectRow(RowOf(view, sA));
-                            Press(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                             foreach (string s in new[] { sB, sC }) view.SelectRow(RowOf(view, s));
-                            Press(f, "btnOk");
+                            Ui.Press(f, "btnOk");
                         }
                         else if (f is SelectDbName)
                         {
                             Ui.Field<TextBox>(f, "txtName").Text = sMerged;
-                            Press(f, "btnOK");
+                            Ui.Press(f, "btnOK");
                         }
                         else if (!(f is Database.MergeDatabase))
                         {
@@ -278,7 +265,7 @@ namespace TalroRen.Tests
                     + dtDay.AddHours(8).AddMinutes(10).Ticks + " AND timestamp < " + dtDay.AddHours(8).AddMinutes(20).Ticks);
                 DbHandler.Instance.ChangeDatabase(sName);
                 Properties.Settings.Default.sSchemaName = sName;
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     Ui.Answering(f =>
                     {
@@ -288,7 +275,7 @@ namespace TalroRen.Tests
                             foreach (int i in new[] { 0, 2 }) view.GetDataRow(i)["CheckBox"] = true;
                             Ui.Field<DevExpress.XtraEditors.DateEdit>(f, "dateTimePickerFrom").DateTime = dtDay.AddHours(8);
                             Ui.Field<DevExpress.XtraEditors.DateEdit>(f, "dateTimePickerTo").DateTime = dtDay.AddHours(9);
-                            Press(f, "btnExport");
+                            Ui.Press(f, "btnExport");
                             f.Close();
                         }
                         else if (f.GetType().Name == "DialogForm")

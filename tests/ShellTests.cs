@@ -21,18 +21,10 @@ namespace TalroRen.Tests
             Properties.Settings.Default.sSchemaName = string.Empty;
         }
 
-        private static Main ShowMain()
-        {
-            Main main = new Main(false);
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
-
         [Fact]
         public void MainWindowOpensWithTheListViewAndItsNames()
         {
-            using (Main main = ShowMain())
+            using (Main main = Ui.ShowMain())
             {
                 Assert.StartsWith(NAMING.MANUFACTURER + " - " + NAMING.PRODUCT, main.Text);
                 Assert.Equal("TalroRen", NAMING.PRODUCT);
@@ -45,7 +37,7 @@ namespace TalroRen.Tests
         public void ExitClosesTheWindowAndStoresItsState()
         {
             Properties.Settings.Default.MainWindowRestoreState = null;
-            Main main = ShowMain();
+            Main main = Ui.ShowMain();
 
             // The window's close button; File > Exit closes the active form the same way.
             main.Close();
@@ -62,7 +54,7 @@ namespace TalroRen.Tests
             try
             {
                 Properties.Settings.Default.sSchemaName = sName;
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     FrmMainControl list = Ui.Field<FrmMainControl>(main, "frmMainControl");
                     Ui.Click(list, "mnuViewData");
@@ -88,7 +80,7 @@ namespace TalroRen.Tests
         {
             Properties.Settings.Default.sSchemaName = "test_no_such_recording";
             List<string> messages = new List<string>();
-            using (Main main = ShowMain())
+            using (Main main = Ui.ShowMain())
             {
                 Ui.Answering(f => { messages.Add(Ui.MessageText(f)); f.Close(); },
                     () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewData"));
@@ -102,7 +94,7 @@ namespace TalroRen.Tests
         public void AboutBoxAndLicenceViewerOpenFromTheInfoMenu()
         {
             List<string> opened = new List<string>();
-            using (Main main = ShowMain())
+            using (Main main = Ui.ShowMain())
             {
                 FrmMainControl list = Ui.Field<FrmMainControl>(main, "frmMainControl");
                 Ui.Answering(f => { opened.Add(f.GetType().Name + ":" + Ui.MessageText(f)); f.Close(); }, () =>
@@ -125,7 +117,7 @@ namespace TalroRen.Tests
             List<string> messages = new List<string>();
             try
             {
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     Ui.Answering(f =>
                     {
@@ -170,7 +162,7 @@ namespace TalroRen.Tests
             try
             {
                 Environment.CurrentDirectory = sFolder;
-                using (Main main = ShowMain())
+                using (Main main = Ui.ShowMain())
                 {
                     FrmMainControl list = Ui.Field<FrmMainControl>(main, "frmMainControl");
                     Ui.Answering(f => { messages.Add(Ui.MessageText(f)); f.Close(); }, () =>

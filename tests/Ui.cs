@@ -70,6 +70,20 @@ namespace TalroRen.Tests
             throw new MissingFieldException(owner.GetType().Name, sName);
         }
 
+        /// <summary>The main window as Program.Main shows it behind the licence check.</summary>
+        internal static Main ShowMain(bool xWithCAA = false)
+        {
+            Main main = new Main(xWithCAA);
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        internal static void Press(Form form, string sButton)
+        {
+            Field<Button>(form, sButton).PerformClick();
+        }
+
         internal static void Click(object owner, string sMenuItem)
         {
             Field<ToolStripItem>(owner, sMenuItem).PerformClick();
