@@ -242,6 +242,9 @@ namespace TalroRen.Tests
                 Assert.Equal(new[] { Properties.Resources.SelectFiles, Properties.Resources.SwitchToChart }, messages);
                 Assert.Equal(2, DbHandler.Instance.GetDevice(sMerged).Rows.Count);
                 Assert.Equal(6, DbHandler.Instance.GetValue(sMerged).Rows.Count);
+                // Each value keeps its own name, not its device's.
+                Func<string, IEnumerable<string>> names = s => DbHandler.Instance.GetValue(s).Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n);
+                Assert.Equal(names(sA).Concat(names(sB)).OrderBy(n => n), names(sMerged));
                 Assert.Equal(2 * 720L + 450, TestDatabase.Scalar("SELECT COUNT(*) FROM `" + sMerged + "`.data"));
                 Assert.Equal(dtDayA.Ticks.ToString(), DbHandler.Instance.GetConfigParam(sMerged, DbHandler.DB_TIMESTAMP_FIRST));
                 Assert.Equal(dtDayB.AddDays(1).Ticks.ToString(), DbHandler.Instance.GetConfigParam(sMerged, DbHandler.DB_TIMESTAMP_LAST));

@@ -252,7 +252,7 @@ namespace TalroRen.Database
                                         {
                                             // Dataset isn't allready in database, so add that dataset.
 
-                                            i32ValueID = this.AddValue(dr["name"].ToString(), i32DeviceID,
+                                            i32ValueID = this.AddValue(dr2["name"].ToString(), i32DeviceID,
                                                 Convert.ToByte(dr2["nr_display"]),
                                                     (E_UNIT_IDX)Convert.ToByte(dr2["unit"]),
                                                         dr2["unitnam"].ToString(), (E_DATA_TYPE)Convert.ToByte(dr2["typ"]),
@@ -268,7 +268,7 @@ namespace TalroRen.Database
                                         }
                                         else
                                         {
-                                            this.UpdateValue(i32ValueID, dr["name"].ToString(), dr2["chname"].ToString());
+                                            this.UpdateValue(i32ValueID, dr2["name"].ToString(), dr2["chname"].ToString());
                                                 //	Name may have changed, so update Value table, too.
                                         }
                                         // This runs for both matched and new values. Source rows
