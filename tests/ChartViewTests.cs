@@ -497,6 +497,18 @@ namespace TalroRen.Tests
                 List<string> titles = new List<string>();
                 Ui.Answering(f => { titles.Add(f.Text); f.Close(); }, () => Ui.Click(chart, "exportToPDFToolStripMenuItem1"));
                 Assert.Equal(new[] { "gridControlTabularRaw" }, titles);
+
+                // By day, one page per day the span touches: noon of the first to noon of the third.
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime = dtFirst.AddHours(12);
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = dtFirst.AddHours(60);
+                Apply(chart, "btnApplyRange");
+                sChart = Assert.Single(Previews(() => Assert.Empty(Click(chart, null, "exportToolStripMenuItem", f =>
+                {
+                    Ui.Field<RadioButton>(f, "rbDay").Checked = true;
+                    Ui.Press(f, "btnOK");
+                }))));
+                Assert.Equal(3, sChart.Split(new[] { "[Chart]" }, StringSplitOptions.None).Length - 1);
+                Assert.Contains(string.Format("Time span | {0:g} - {1:g}\r\nPage 3 of 3", dtFirst.AddDays(2), dtFirst.AddHours(60)), sChart);
             });
         }
 

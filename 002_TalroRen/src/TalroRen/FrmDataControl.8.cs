@@ -236,9 +236,9 @@ namespace TalroRen
 
                         //Get how many pages to print
                         iPages = DateTimeUtil.GetDiffDays(dtStart, dtEnd);
-                        // Whenever any of these parts of the end is nonzero, the partial trailing
-                        // day adds one page.
-                        if (0 != _end.Second || 0 != _end.Minute || 0 != _end.Hour || 0 != _end.DayOfYear)
+                        // GetDiffDays counts the end day unless the end's time of day lies before
+                        // the start's; then the partial trailing day adds one page.
+                        if ((0 != _end.Second || 0 != _end.Minute || 0 != _end.Hour) && _end.TimeOfDay < _start.TimeOfDay)
                         {
                             iPages++;
                         }
