@@ -251,18 +251,23 @@ namespace TalroRen.Tests
             string sDelivery = string.Format("{0:0.00} | {1:0.00} | {2:0.00}", minMaxAvg["AVG(`value`)"], minMaxAvg["MAX(`value`)"],
                 Convert.ToDouble(dtConsumption.Rows[dtConsumption.Rows.Count - 1]["value"]) - Convert.ToDouble(dtConsumption.Rows[0]["value"]));
             // Rows: load/idle/stop hours, their shares, starts and loads, energies, their shares,
-            // specific powers, delivery, cost per m³, costs.
-            string[] asScrew = Rows(sPreview, "C1:  Screw 1", 9);
+            // specific powers, delivery, cost per m³, costs, their shares (at one tariff, the energy shares).
+            string[] asScrew = Rows(sPreview, "C1:  Screw 1", 10);
             Assert.Equal("21.0 | 12.0 | 39.0", asScrew[0]);
             Assert.Equal("4 | 3", asScrew[2]);
             Assert.Equal("825.00 | 240.00 | 15.00 | 1080.00", asScrew[3]);
             Assert.Equal(sDelivery, asScrew[6]);
             Assert.Equal("165.00 | 48.00 | 3.00 | 216.00", asScrew[8]);
+            Assert.Equal("76.39% | 22.22% | 1.39% | 100.00%", asScrew[9]);
             string[] asPiston = Rows(sPreview, "C2:  Piston 2", 9);
             Assert.Equal("36.0 | 0.0 | 36.0", asPiston[0]);
             Assert.Equal("4 | 3", asPiston[2]);
             Assert.Equal("1762.50 | 0.00 | 37.50 | 1800.00", asPiston[3]);
             Assert.Equal("352.50 | 0.00 | 7.50 | 360.00", asPiston[8]);
+            // The summary rows in the formats of the cells they sum: calculation, cumulated, load distribution.
+            Assert.StartsWith("57.0 | 12.0 | 75.0 | 8 | 6 | 2587.50 | 240.00 | 52.50 | 2880.00 | 1.475 | 1.642 | 439.64 |", Rows(sPreview, "Summary", 1)[0]);
+            Assert.Contains("\r\n6887.31 | 1449.96 | 9062.25\r\n", sPreview);
+            Assert.Equal(" | 57.00 | 39.58% | 12.00 | 8.33% | 75.00 | 52.08% | 144.00 | 100.00%", Rows(sPreview, "All compressors |  |  | ", 1)[0]);
             // The parameter pages, the cumulated page, the load pages and a journal page follow.
             Assert.Contains("Compressor parameters: piston compressor", sPreview);
             Assert.Contains("Compressed air analysis: cumulated over a year", sPreview);

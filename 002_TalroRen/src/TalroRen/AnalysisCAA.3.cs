@@ -292,12 +292,9 @@ namespace TalroRen
                     // Energy_Sum is divided by itself, which gives 1 whenever the sum is nonzero.
                     array[(int)E_CAA_COLUMN_NAMES.Energy_Sum_Percent] =     Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Energy_Sum]) 
                                                                             /   Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Energy_Sum]);
-                    // The cost fractions are rounded to two decimals, so Cost_Sum_Percent can
-                    // differ slightly from 1. For example, three equal thirds give 0.33 + 0.33 +
-                    // 0.33 = 0.99.
-                    array[(int)E_CAA_COLUMN_NAMES.Cost_FullLoad_Percent] = Math.Round(Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_FullLoad]) / Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_Sum]), 2);
-                    array[(int)E_CAA_COLUMN_NAMES.Cost_NoLoad_Percent] = Math.Round(Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_NoLoad]) / Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_Sum]), 2);
-                    array[(int)E_CAA_COLUMN_NAMES.Cost_StopLoad_Percent] = Math.Round(Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_StopLoad]) / Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_Sum]), 2);
+                    array[(int)E_CAA_COLUMN_NAMES.Cost_FullLoad_Percent] = Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_FullLoad]) / Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_Sum]);
+                    array[(int)E_CAA_COLUMN_NAMES.Cost_NoLoad_Percent] = Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_NoLoad]) / Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_Sum]);
+                    array[(int)E_CAA_COLUMN_NAMES.Cost_StopLoad_Percent] = Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_StopLoad]) / Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_Sum]);
                     array[(int)E_CAA_COLUMN_NAMES.Cost_Sum_Percent] = Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_FullLoad_Percent])
                                                                 + Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_NoLoad_Percent])
                                                                 + Convert.ToDouble(array[(int)E_CAA_COLUMN_NAMES.Cost_StopLoad_Percent]);
