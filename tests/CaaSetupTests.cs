@@ -262,9 +262,7 @@ namespace TalroRen.Tests
                             Ui.Field<TextBox>(f, "txtType1ManufactDescr").Text = "Acme 22";
                             Ui.Field<NumericUpDown>(f, "nudType1ComprFlow").Value = 3.7m;
                             Ui.Field<Button>(f, "btnAcceptType1").PerformClick();
-                            // Mono raises FormClosing as the button sets the result, before the click handler has
-                            // stored the entry; Windows closes after the handler. The close is finished as there.
-                            f.DialogResult = DialogResult.OK;
+                            Ui.Later(() => { if (f.Visible) { messages.Add("still open"); f.DialogResult = DialogResult.Cancel; } });
                         }
                         else if (Ui.MessageText(f) != null)
                         {
@@ -337,8 +335,8 @@ namespace TalroRen.Tests
                     Ui.Field<TextBox>(f, "txt" + sPrefix + "Manufact").Text = "Acme";
                     change(f);
                     Ui.Field<Button>(f, sAccept).PerformClick();
-                    // Mono closes before the click handler has stored the entry (see above).
-                    f.DialogResult = DialogResult.OK;
+                    // A valid Accept closes the dialog; one left open is noted and cancelled.
+                    Ui.Later(() => { if (f.Visible) { messages.Add("still open"); f.DialogResult = DialogResult.Cancel; } });
                 }, () => action(frm));
                 DataTable dtRows = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(frm, "gridControlCompr").DataSource;
                 frm.Close();

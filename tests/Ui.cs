@@ -79,6 +79,14 @@ namespace TalroRen.Tests
             return main;
         }
 
+        /// <summary>Runs check a second later on the UI thread, when a dialog pressed to close has had time to close.</summary>
+        internal static void Later(Action check)
+        {
+            Timer timer = new Timer { Interval = 1000 };
+            timer.Tick += (s, e) => { timer.Dispose(); check(); };
+            timer.Start();
+        }
+
         internal static void Press(Form form, string sButton)
         {
             Field<Button>(form, sButton).PerformClick();

@@ -110,6 +110,8 @@ namespace TalroRen.Compressor
                 default:
                     break;
             }
+            if (_xDataValid)
+                DialogResult = DialogResult.OK;
         }
         /// <summary>
         /// Appends a new Compressor element with a fresh index to the catalogue and replaces the
@@ -1000,11 +1002,10 @@ namespace TalroRen.Compressor
         #region prevent exit with 'Continue'
 
         /// <summary>
-        /// The accept button carries DialogResult.OK, so pressing it closes the form after
-        /// btnAcceptType1_Click has run. The close is cancelled only when that click left
-        /// _xDataValid false, for example after CheckInput rejected the names. The dialog then
-        /// stays open with the entries intact. The Cancel button and the window close box are never
-        /// held back, since their DialogResult is not OK.
+        /// btnAcceptType1_Click sets DialogResult.OK at its end, and only when the save succeeded
+        /// (a button's own DialogResult closes the dialog before its Click handler under Mono). An
+        /// OK close is cancelled while _xDataValid is false. The Cancel button and the window close
+        /// box are never held back, since their DialogResult is not OK.
         /// </summary>
         private void ComprDBAddComp1_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1333,7 +1334,6 @@ namespace TalroRen.Compressor
             // 
             // btnAcceptType1
             // 
-            this.btnAcceptType1.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.btnAcceptType1, "btnAcceptType1");
             this.btnAcceptType1.Name = "btnAcceptType1";
             this.btnAcceptType1.UseVisualStyleBackColor = true;

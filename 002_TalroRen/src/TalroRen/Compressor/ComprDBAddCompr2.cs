@@ -112,6 +112,8 @@ namespace TalroRen.Compressor
                 default:
                     break;
             }
+            if (_xDataValid)
+                DialogResult = DialogResult.OK;
         }
 
         private bool AddCompressor()
@@ -874,9 +876,9 @@ namespace TalroRen.Compressor
         #endregion METHODS
 
         /// <summary>
-        /// The Accept button carries DialogResult.OK, so the form would close right after its Click
-        /// handler. If saving returned false, the close is cancelled so the input can be corrected.
-        /// Cancel and the close box still close the form.
+        /// The Accept click sets DialogResult.OK at its end once saving succeeded (a button's own
+        /// DialogResult closes the dialog before its Click handler under Mono). An OK close is
+        /// cancelled while saving has not succeeded. Cancel and the close box still close the form.
         /// </summary>
         private void ComprDBAddCompr2_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1198,7 +1200,6 @@ namespace TalroRen.Compressor
             // 
             // btnAcceptType2
             // 
-            this.btnAcceptType2.DialogResult = DialogResult.OK;
             resources.ApplyResources(this.btnAcceptType2, "btnAcceptType2");
             this.btnAcceptType2.Name = "btnAcceptType2";
             this.btnAcceptType2.UseVisualStyleBackColor = true;

@@ -172,7 +172,6 @@ namespace TalroRen.Compressor
             // 
             // btnAcceptType3Charac
             // 
-            this.btnAcceptType3Charac.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.btnAcceptType3Charac, "btnAcceptType3Charac");
             this.btnAcceptType3Charac.Name = "btnAcceptType3Charac";
             this.btnAcceptType3Charac.UseVisualStyleBackColor = true;

@@ -132,6 +132,8 @@ namespace TalroRen.Compressor
             default:
                 break;
             }
+            if (this._xDataValid)
+                this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>Adds a compressor.</summary>
@@ -1239,10 +1241,10 @@ namespace TalroRen.Compressor
         /// <summary>Event: The form close event</summary>
         private void ComprDBAddCompr3_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The accept button has DialogResult.OK, so the form would close right after the click
-            // handler runs. Cancelling here keeps the dialog open when CheckInput or the save
-            // reported failure. The cancel button closes with DialogResult.Cancel and is never
-            // held back.
+            // The accept click sets DialogResult.OK at its end only after a successful save (a
+            // button's own DialogResult closes the dialog before its Click handler under Mono).
+            // Cancelling here keeps the dialog open otherwise. The cancel button closes with
+            // DialogResult.Cancel and is never held back.
             if (this._xDataValid == false && this.DialogResult == DialogResult.OK)
             {
                 e.Cancel = true;
