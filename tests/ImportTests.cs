@@ -28,7 +28,6 @@ namespace TalroRen.Tests
         {
             string sName = TestDatabase.NewSchemaName();
             List<string> messages = new List<string>();
-            bool xEmptyNameRefused = false;
             try
             {
                 using (Main main = new Main(false))
@@ -48,10 +47,6 @@ namespace TalroRen.Tests
                         }
                         else if (f is SelectDbName)
                         {
-                            // An empty name is refused and the dialog stays.
-                            Ui.Field<TextBox>(f, "txtName").Text = string.Empty;
-                            Ui.Field<Button>(f, "btnOK").PerformClick();
-                            xEmptyNameRefused = f.DialogResult == DialogResult.None;
                             Ui.Field<TextBox>(f, "txtName").Text = sName;
                             Ui.Field<Button>(f, "btnOK").PerformClick();
                         }
@@ -67,7 +62,6 @@ namespace TalroRen.Tests
                     }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuFileNewDeviceFile"));
                     main.Close();
                 }
-                Assert.True(xEmptyNameRefused);
                 Assert.Equal(new[] { Properties.Resources.SwitchToChart }, messages);
                 Assert.Contains(sName, DbHandler.Instance.GetSchemas());
                 Assert.Equal("Compressor room A", DbHandler.Instance.GetConfigParam(sName, DbHandler.DB_COMMENT));

@@ -22,7 +22,6 @@ namespace TalroRen
             this.lblInfo = new System.Windows.Forms.Label();
             this.lblName = new System.Windows.Forms.Label();
             this.txtName = new System.Windows.Forms.TextBox();
-            this.lblNameInvalid = new System.Windows.Forms.Label();
             this.lblComment = new System.Windows.Forms.Label();
             this.txtComment = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
@@ -52,12 +51,6 @@ namespace TalroRen
             // 
             resources.ApplyResources(this.txtName, "txtName");
             this.txtName.Name = "txtName";
-            this.txtName.TextChanged += new System.EventHandler(this.txtName_TextChanged);
-            // 
-            // lblNameInvalid
-            // 
-            resources.ApplyResources(this.lblNameInvalid, "lblNameInvalid");
-            this.lblNameInvalid.Name = "lblNameInvalid";
             // 
             // lblComment
             // 
@@ -75,7 +68,6 @@ namespace TalroRen
             resources.ApplyResources(this.btnOK, "btnOK");
             this.btnOK.Name = "btnOK";
             this.btnOK.UseVisualStyleBackColor = true;
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 
@@ -93,7 +85,6 @@ namespace TalroRen
             this.Controls.Add(this.grpInfo);
             this.Controls.Add(this.lblName);
             this.Controls.Add(this.txtName);
-            this.Controls.Add(this.lblNameInvalid);
             this.Controls.Add(this.lblComment);
             this.Controls.Add(this.txtComment);
             this.Controls.Add(this.btnOK);
@@ -116,7 +107,6 @@ namespace TalroRen
         private System.Windows.Forms.Label lblInfo;
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.TextBox txtName;
-        private System.Windows.Forms.Label lblNameInvalid;
         private System.Windows.Forms.Label lblComment;
         private System.Windows.Forms.TextBox txtComment;
         private System.Windows.Forms.Button btnOK;
