@@ -107,7 +107,7 @@ namespace TalroRen
         /// <summary>
         /// Wraps a value in quotes so that it is passed to the process as a single argument.
         /// </summary>
-        private static String QuoteArgument(String sValue)
+        internal static String QuoteArgument(String sValue)
         {
             if (sValue == null)
             {

@@ -83,65 +83,24 @@ namespace TalroRen
 
             // Append Username
             sb.Append("--user=");
-            sb.Append(QuoteArgument(_sUsername));
+            sb.Append(MySQLDump.QuoteArgument(_sUsername));
             sb.Append(" ");
 
             // Append Password
             sb.Append("--password=");
-            sb.Append(QuoteArgument(_sPassword));
+            sb.Append(MySQLDump.QuoteArgument(_sPassword));
             sb.Append(" ");
 
             // Append Host Name
             sb.Append("--host");
             sb.Append(" ");
-            sb.Append(QuoteArgument(_sHostName));
+            sb.Append(MySQLDump.QuoteArgument(_sHostName));
             sb.Append(" ");
 
             // Append Port; SanityCheck already limits it to 1..65535.
             sb.Append("--port");
             sb.Append(" ");
             sb.Append(_i32Port);
-
-            return sb.ToString();
-        }
-
-        /// <summary>
-        /// Wraps a value in quotes so that it is passed to the process as a single argument
-        /// (Windows argument rules, as in MySQLDump).
-        /// </summary>
-        private static string QuoteArgument(string sValue)
-        {
-            if (sValue == null)
-            {
-                return "\"\"";
-            }
-
-            StringBuilder sb = new StringBuilder("\"");
-            int i32Backslashes = 0;
-
-            foreach (char c in sValue)
-            {
-                if (c == '\\')
-                {
-                    i32Backslashes++;
-                    continue;
-                }
-
-                if (c == '"')
-                {
-                    sb.Append('\\', i32Backslashes * 2 + 1);
-                    sb.Append('"');
-                }
-                else
-                {
-                    sb.Append('\\', i32Backslashes);
-                    sb.Append(c);
-                }
-                i32Backslashes = 0;
-            }
-
-            sb.Append('\\', i32Backslashes * 2);
-            sb.Append('"');
 
             return sb.ToString();
         }
