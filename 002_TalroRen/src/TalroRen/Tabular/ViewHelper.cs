@@ -1,6 +1,6 @@
-using Modbus;
-
 namespace TalroRen.Tabular;
+
+using Modbus;
 using System;
 
 /// <summary>
