@@ -32,7 +32,7 @@ namespace TalroRen
             this.lblVersion = new System.Windows.Forms.Label();
             this.lblManufacturer = new System.Windows.Forms.Label();
             this.lblAddress = new System.Windows.Forms.Label();
-            this.lnkUrl = new System.Windows.Forms.LinkLabel();
+            this.lblUrl = new System.Windows.Forms.Label();
             this.btnOK = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
             this.SuspendLayout();
@@ -64,12 +64,10 @@ namespace TalroRen
             resources.ApplyResources(this.lblAddress, "lblAddress");
             this.lblAddress.Name = "lblAddress";
             // 
-            // lnkUrl
+            // lblUrl
             // 
-            resources.ApplyResources(this.lnkUrl, "lnkUrl");
-            this.lnkUrl.Name = "lnkUrl";
-            this.lnkUrl.TabStop = true;
-            this.lnkUrl.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkUrl_LinkClicked);
+            resources.ApplyResources(this.lblUrl, "lblUrl");
+            this.lblUrl.Name = "lblUrl";
             // 
             // btnOK
             // 
@@ -89,7 +87,7 @@ namespace TalroRen
             this.Controls.Add(this.lblVersion);
             this.Controls.Add(this.lblManufacturer);
             this.Controls.Add(this.lblAddress);
-            this.Controls.Add(this.lnkUrl);
+            this.Controls.Add(this.lblUrl);
             this.Controls.Add(this.btnOK);
             this.DataBindings.Add(new System.Windows.Forms.Binding("WindowRestoreState", global::TalroRen.Properties.Settings.Default, "InfoAboutWindowRestoreState", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -113,7 +111,7 @@ namespace TalroRen
         private System.Windows.Forms.Label lblVersion;
         private System.Windows.Forms.Label lblManufacturer;
         private System.Windows.Forms.Label lblAddress;
-        private System.Windows.Forms.LinkLabel lnkUrl;
+        private System.Windows.Forms.Label lblUrl;
         private System.Windows.Forms.Button btnOK;
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -38,8 +36,7 @@ namespace TalroRen
                 lblProduct.Text = NAMING.PRODUCT;
                 lblManufacturer.Text = NAMING.MANUFACTURER;
                 lblAddress.Text = NAMING.MANUFACTURER_ADR;
-                lnkUrl.Text = NAMING.MANUFACTURER_URL;
-                lnkUrl.Visible = !String.IsNullOrWhiteSpace(NAMING.MANUFACTURER_URL);
+                lblUrl.Text = NAMING.MANUFACTURER_URL;
 
                 if (File.Exists(NAMING.IMAGE))
                 {
@@ -51,24 +48,6 @@ namespace TalroRen
                         picLogo.Image = new Bitmap(image);
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString(), Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void lnkUrl_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-        {
-            try
-            {
-                Process.Start(lnkUrl.Text);
-                lnkUrl.LinkVisited = true;
-            }
-            catch (Win32Exception ex)
-            {
-                // No program is registered for web addresses.
-                MessageBox.Show(ex.Message, Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
