@@ -1,4 +1,4 @@
-namespace TalroRen
+namespace TalroRen.Reports
 {
     partial class XtraReportAnalysisWeekShift
     {

@@ -4,7 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 
-namespace TalroRen
+namespace TalroRen.Reports
 {
     /// <summary>
     /// Chart export (FrmDataControl.ExportChart): one chart per page. The caller adds the XRCharts
