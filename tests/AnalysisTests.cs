@@ -62,38 +62,9 @@ namespace TalroRen.Tests
             }
         }
 
-        /// <summary>
-        /// Opens the analysis from the list view's View menu and runs work in it; other windows go to
-        /// answer, message boxes are noted and answered OK. The analysis is closed afterwards.
-        /// </summary>
         private void InAnalysis(Action<Analysis> work, Action<Form> answer)
         {
-            Exception failure = null;
-            using (Main main = new Main(false))
-            {
-                main.Show();
-                Application.DoEvents();
-                Ui.Answering(f =>
-                {
-                    if (f is Analysis analysis)
-                    {
-                        try { work(analysis); }
-                        catch (Exception ex) { failure = ex; }
-                        finally { analysis.Close(); }
-                    }
-                    else if (Ui.MessageText(f) != null)
-                    {
-                        _messages.Add(Ui.MessageText(f));
-                        f.DialogResult = DialogResult.OK;
-                    }
-                    else
-                    {
-                        answer(f);
-                    }
-                }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewAnalysisConsumption"));
-                main.Close();
-            }
-            if (failure != null) throw new Exception("in the analysis", failure);
+            Ui.InAnalysis(false, "mnuViewAnalysisConsumption", _messages, work, answer);
         }
 
         /// <summary>Moves every area of the source tree to the report tree with the → button.</summary>

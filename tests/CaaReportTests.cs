@@ -148,39 +148,9 @@ namespace TalroRen.Tests
             return adLimits;
         }
 
-        /// <summary>
-        /// Opens View > Analysis > Compressed air from the list view of a main window made with the
-        /// compressed-air licence and runs work in it; other windows go to answer, message boxes are
-        /// noted and closed. The analysis is closed afterwards.
-        /// </summary>
         private void InAnalysis(Action<AnalysisCAA> work, Action<Form> answer)
         {
-            Exception failure = null;
-            using (Main main = new Main(true))
-            {
-                main.Show();
-                Application.DoEvents();
-                Ui.Answering(f =>
-                {
-                    if (f is AnalysisCAA analysis)
-                    {
-                        try { work(analysis); }
-                        catch (Exception ex) { failure = ex; }
-                        finally { analysis.Close(); }
-                    }
-                    else if (Ui.MessageText(f) != null)
-                    {
-                        _messages.Add(Ui.MessageText(f));
-                        f.Close();
-                    }
-                    else
-                    {
-                        answer(f);
-                    }
-                }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "mnuViewAnalysisCAA"));
-                main.Close();
-            }
-            if (failure != null) throw new Exception("in the analysis", failure);
+            Ui.InAnalysis(true, "mnuViewAnalysisCAA", _messages, work, answer);
         }
 
         /// <summary>The period and the compressors ticked, flow as the sum of the compressors.</summary>
@@ -329,7 +299,7 @@ namespace TalroRen.Tests
             Assert.Equal(50m, dLeakage);
             // 50 m³/h over 72 hours, priced at the average cost per m³ of the compressors.
             string sSummary = sPreview.Split(new[] { "\r\n" }, StringSplitOptions.None).SkipWhile(l => l != "Summary").ElementAt(2);
-            Assert.StartsWith("0 | 0 | 0.000 | 50.00 | 3600.00 | ", sSummary);
+            Assert.StartsWith("0.00 | 0.00 | 0.000 | 50.00 | 3600.00 | ", sSummary);
         }
 
         [Fact]

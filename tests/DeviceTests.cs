@@ -81,14 +81,17 @@ namespace TalroRen.Tests
             return Enumerable.Range(0, 5).Select(i => _device.Registers.Value(i32Channel, i32Slot, DateTime.Now.AddSeconds(-i)).ToString(sFormat)).ToList();
         }
 
-        private static List<object[]> Query(string sSchema, string sSql)
+        /// <summary>The rows of a query in a schema; the values go to @p0, @p1, ….</summary>
+        private static List<object[]> Query(string sSchema, string sSql, params object[] aValues)
         {
             List<object[]> rows = new List<object[]>();
             using (MySqlConnection conn = new MySqlConnection(DbHandler.Instance.GetConnectionString()))
             {
                 conn.Open();
                 conn.ChangeDatabase(sSchema);
-                using (MySqlDataReader reader = new MySqlCommand(sSql, conn).ExecuteReader())
+                MySqlCommand cmd = new MySqlCommand(sSql, conn);
+                for (int i = 0; i < aValues.Length; i++) cmd.Parameters.AddWithValue("@p" + i, aValues[i]);
+                using (MySqlDataReader reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
                     {
@@ -164,7 +167,7 @@ namespace TalroRen.Tests
                 Assert.Equal(new[] { "Flow", "Consumption", "Pressure" }, values.Select(v => (string)v[1]));
                 for (int k = 0; k < 3; k++)
                 {
-                    List<double> stored = Query(sSchema, "SELECT value FROM data WHERE valueID = " + values[k][0] + " ORDER BY timestamp").Select(r => Convert.ToDouble(r[0])).ToList();
+                    List<double> stored = Query(sSchema, "SELECT value FROM data WHERE valueID = @p0 ORDER BY timestamp", values[k][0]).Select(r => Convert.ToDouble(r[0])).ToList();
                     Assert.Equal(240, stored.Count);
                     Assert.Equal(expected[k], stored, new ToleranceComparer());
                 }
@@ -254,7 +257,7 @@ namespace TalroRen.Tests
                 }
                 List<object[]> values = Query(sSchema, "SELECT ValueID, name FROM value ORDER BY ValueID");
                 Assert.Equal(new[] { "Flow", "Consumption", "Pressure" }, values.Select(v => (string)v[1]));
-                List<object[]>[] rows = values.Select(v => Query(sSchema, "SELECT timestamp, value FROM data WHERE valueID = " + v[0] + " ORDER BY timestamp")).ToArray();
+                List<object[]>[] rows = values.Select(v => Query(sSchema, "SELECT timestamp, value FROM data WHERE valueID = @p0 ORDER BY timestamp", v[0])).ToArray();
                 // One row per poll: each value has a row at the same instants, about a second apart.
                 Assert.InRange(rows[0].Count, 2, 8);
                 Assert.All(rows, r => Assert.Equal(rows[0].Select(x => x[0]), r.Select(x => x[0])));

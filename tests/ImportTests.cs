@@ -118,7 +118,7 @@ namespace TalroRen.Tests
                 Assert.Equal(2L, TestDatabase.Scalar("SELECT COUNT(*) FROM `" + sName + "`.value"));
                 Assert.Equal(100L, TestDatabase.Scalar("SELECT COUNT(*) FROM `" + sName + "`.data"));
                 Assert.Equal(6.707f, (float)TestDatabase.Scalar("SELECT d.value FROM `" + sName + "`.data d JOIN `" + sName + "`.value v ON v.ValueID = d.valueID "
-                    + "WHERE v.unitnam = 'bar' AND d.timestamp = " + new DateTime(2009, 4, 16, 10, 56, 26, 435).Ticks));
+                    + "WHERE v.unitnam = 'bar' AND d.timestamp = @p0", new DateTime(2009, 4, 16, 10, 56, 26, 435).Ticks));
             }
             finally
             {

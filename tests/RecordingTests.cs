@@ -264,8 +264,8 @@ namespace TalroRen.Tests
             try
             {
                 // Pressure has a gap of more than three grid steps from 8:10 to 8:20.
-                TestDatabase.Execute("DELETE FROM `" + sName + "`.data WHERE valueID = (SELECT ValueID FROM `" + sName + "`.value WHERE name = 'Pressure') AND timestamp > "
-                    + dtDay.AddHours(8).AddMinutes(10).Ticks + " AND timestamp < " + dtDay.AddHours(8).AddMinutes(20).Ticks);
+                TestDatabase.Execute("DELETE FROM `" + sName + "`.data WHERE valueID = (SELECT ValueID FROM `" + sName + "`.value WHERE name = 'Pressure') AND timestamp > @p0 AND timestamp < @p1",
+                    dtDay.AddHours(8).AddMinutes(10).Ticks, dtDay.AddHours(8).AddMinutes(20).Ticks);
                 DbHandler.Instance.ChangeDatabase(sName);
                 Properties.Settings.Default.sSchemaName = sName;
                 using (Main main = Ui.ShowMain())

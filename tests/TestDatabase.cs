@@ -86,21 +86,27 @@ namespace TalroRen.Tests
             }
         }
 
-        internal static object Scalar(string sSql)
+        /// <summary>The first value a query gives; the values go to @p0, @p1, ….</summary>
+        internal static object Scalar(string sSql, params object[] aValues)
         {
             using (MySqlConnection conn = new MySqlConnection(DbHandler.Instance.GetConnectionString()))
             {
                 conn.Open();
-                return new MySqlCommand(sSql, conn).ExecuteScalar();
+                MySqlCommand cmd = new MySqlCommand(sSql, conn);
+                for (int i = 0; i < aValues.Length; i++) cmd.Parameters.AddWithValue("@p" + i, aValues[i]);
+                return cmd.ExecuteScalar();
             }
         }
 
-        internal static void Execute(string sSql)
+        /// <summary>Runs a statement; the values go to @p0, @p1, ….</summary>
+        internal static void Execute(string sSql, params object[] aValues)
         {
             using (MySqlConnection conn = new MySqlConnection(DbHandler.Instance.GetConnectionString()))
             {
                 conn.Open();
-                new MySqlCommand(sSql, conn).ExecuteNonQuery();
+                MySqlCommand cmd = new MySqlCommand(sSql, conn);
+                for (int i = 0; i < aValues.Length; i++) cmd.Parameters.AddWithValue("@p" + i, aValues[i]);
+                cmd.ExecuteNonQuery();
             }
         }
     }

@@ -87,6 +87,39 @@ namespace TalroRen.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Opens an analysis window from the View menu of the list view of a main window made with
+        /// or without the compressed-air licence, and runs work in it; other windows go to answer,
+        /// message box texts to messages (each box answered OK). The window is closed afterwards.
+        /// </summary>
+        internal static void InAnalysis<T>(bool xWithCAA, string sMenuItem, List<string> messages, Action<T> work, Action<Form> answer) where T : Form
+        {
+            Exception failure = null;
+            using (Main main = ShowMain(xWithCAA))
+            {
+                Answering(f =>
+                {
+                    if (f is T analysis)
+                    {
+                        try { work(analysis); }
+                        catch (Exception ex) { failure = ex; }
+                        finally { analysis.Close(); }
+                    }
+                    else if (MessageText(f) != null)
+                    {
+                        messages.Add(MessageText(f));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                    else
+                    {
+                        answer(f);
+                    }
+                }, () => Click(Field<FrmMainControl>(main, "frmMainControl"), sMenuItem));
+                main.Close();
+            }
+            if (failure != null) throw new Exception("in the analysis", failure);
+        }
+
         internal static void Press(Form form, string sButton)
         {
             Field<Button>(form, sButton).PerformClick();
