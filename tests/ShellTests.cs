@@ -150,6 +150,30 @@ namespace TalroRen.Tests
         }
 
         [Fact]
+        public void UnderGermanTheMenusAndMessagesAreGerman()
+        {
+            List<string> messages = new List<string>();
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("de");
+            try
+            {
+                using (Main main = Ui.ShowMain())
+                {
+                    FrmMainControl list = Ui.Field<FrmMainControl>(main, "frmMainControl");
+                    Assert.Equal(new[] { "&Datei", "&Bearbeiten", "&Ansicht", "&Sprache..." },
+                        new[] { "mnuFile", "mnuEdit", "mnuViewAlarm", "mnuInfoLanguage" }.Select(s => Ui.Field<ToolStripItem>(list, s).Text));
+                    Ui.Answering(f => { messages.Add(Ui.MessageText(f)); f.Close(); }, () => Ui.Click(list, "mnuViewData"));
+                    main.Close();
+                }
+                Assert.Equal(new[] { "Es ist keine Datei ausgewählt." }, messages);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+            }
+            Assert.Equal("No file is selected.", Properties.Resources.NoFileSelected);
+        }
+
+        [Fact]
         public void HelpLooksForTheManualOfTheLanguageThenTheEnglishOne()
         {
             // Mono on this machine has no opener for documents: Process.Start refuses the found
