@@ -262,7 +262,7 @@ namespace TalroRen.Tests
                             Ui.Field<TextBox>(f, "txtType1ManufactDescr").Text = "Acme 22";
                             Ui.Field<NumericUpDown>(f, "nudType1ComprFlow").Value = 3.7m;
                             Ui.Field<Button>(f, "btnAcceptType1").PerformClick();
-                            Ui.Later(() => { if (f.Visible) { messages.Add("still open"); f.DialogResult = DialogResult.Cancel; } });
+                            Ui.NoteIfStillOpen(f, messages);
                         }
                         else if (Ui.MessageText(f) != null)
                         {
@@ -336,7 +336,7 @@ namespace TalroRen.Tests
                     change(f);
                     Ui.Field<Button>(f, sAccept).PerformClick();
                     // A valid Accept closes the dialog; one left open is noted and cancelled.
-                    Ui.Later(() => { if (f.Visible) { messages.Add("still open"); f.DialogResult = DialogResult.Cancel; } });
+                    Ui.NoteIfStillOpen(f, messages);
                 }, () => action(frm));
                 DataTable dtRows = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(frm, "gridControlCompr").DataSource;
                 frm.Close();

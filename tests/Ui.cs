@@ -79,11 +79,17 @@ namespace TalroRen.Tests
             return main;
         }
 
-        /// <summary>Runs check a second later on the UI thread, when a dialog pressed to close has had time to close.</summary>
-        internal static void Later(Action check)
+        /// <summary>A second after a press that should close the dialog: one still open is noted as "still open" and cancelled.</summary>
+        internal static void NoteIfStillOpen(Form dialog, List<string> messages)
         {
             Timer timer = new Timer { Interval = 1000 };
-            timer.Tick += (s, e) => { timer.Dispose(); check(); };
+            timer.Tick += (s, e) =>
+            {
+                timer.Dispose();
+                if (!dialog.Visible) return;
+                messages.Add("still open");
+                dialog.DialogResult = DialogResult.Cancel;
+            };
             timer.Start();
         }
 

@@ -10,24 +10,15 @@ namespace TalroRen.Reports {
     // the reports are fed plain DataTables, so nothing here reads the database.
     public partial class OMAnalysisDataSet {
         
-        private analysis_DataTableDataTable tableanalysis_DataTable;
-        
         public OMAnalysisDataSet() {
             this.BeginInit();
             this.InitClass();
             this.EndInit();
         }
         
-        public analysis_DataTableDataTable analysis_DataTable {
-            get {
-                return this.tableanalysis_DataTable;
-            }
-        }
-        
         private void InitClass() {
             this.DataSetName = "OMAnalysisDataSet";
-            this.tableanalysis_DataTable = new analysis_DataTableDataTable();
-            base.Tables.Add(this.tableanalysis_DataTable);
+            base.Tables.Add(new analysis_DataTableDataTable());
         }
         
         public partial class analysis_DataTableDataTable {
