@@ -509,6 +509,47 @@ namespace TalroRen.Tests
                 }))));
                 Assert.Equal(3, sChart.Split(new[] { "[Chart]" }, StringSplitOptions.None).Length - 1);
                 Assert.Contains(string.Format("Time span | {0:g} - {1:g}\r\nPage 3 of 3", dtFirst.AddDays(2), dtFirst.AddHours(60)), sChart);
+
+                // The page labels of each slicing at its edges: a page per hour, day or week the span touches (the week
+                // beginning on the culture's first day), from the later start to the earlier end of span and slice.
+                System.Globalization.CultureInfo ui = System.Threading.Thread.CurrentThread.CurrentUICulture, culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                try
+                {
+                    foreach (var export in new[]
+                    {
+                        new { sCulture = "en", sSlice = "rbDay", dtFrom = new DateTime(2025, 6, 9), dtTo = new DateTime(2025, 6, 11),
+                            aLabel = new[] { "6/9/2025 12:00 AM - 6/9/2025 11:59 PM", "6/10/2025 12:00 AM - 6/10/2025 11:59 PM" } },
+                        new { sCulture = "de", sSlice = "rbWeek", dtFrom = new DateTime(2025, 6, 9), dtTo = new DateTime(2025, 6, 23),
+                            aLabel = new[] { "09.06.2025 00:00 - 15.06.2025 23:59", "16.06.2025 00:00 - 22.06.2025 23:59" } },
+                        new { sCulture = "de", sSlice = "rbWeek", dtFrom = new DateTime(2025, 6, 9), dtTo = new DateTime(2025, 6, 22),
+                            aLabel = new[] { "09.06.2025 00:00 - 15.06.2025 23:59", "16.06.2025 00:00 - 22.06.2025 00:00" } },
+                        new { sCulture = "en", sSlice = "rbWeek", dtFrom = new DateTime(2025, 1, 2, 6, 0, 0), dtTo = new DateTime(2025, 1, 20, 12, 0, 0),
+                            aLabel = new[] { "1/2/2025 6:00 AM - 1/4/2025 11:59 PM", "1/5/2025 12:00 AM - 1/11/2025 11:59 PM", "1/12/2025 12:00 AM - 1/18/2025 11:59 PM", "1/19/2025 12:00 AM - 1/20/2025 12:00 PM" } },
+                        new { sCulture = "en", sSlice = "rbDay", dtFrom = new DateTime(2024, 12, 30, 6, 0, 0), dtTo = new DateTime(2024, 12, 31, 18, 0, 0),
+                            aLabel = new[] { "12/30/2024 6:00 AM - 12/30/2024 11:59 PM", "12/31/2024 12:00 AM - 12/31/2024 6:00 PM" } },
+                        new { sCulture = "en", sSlice = "rbWeek", dtFrom = new DateTime(2025, 12, 24), dtTo = new DateTime(2025, 12, 31, 12, 0, 0),
+                            aLabel = new[] { "12/24/2025 12:00 AM - 12/27/2025 11:59 PM", "12/28/2025 12:00 AM - 12/31/2025 12:00 PM" } },
+                        new { sCulture = "en", sSlice = "rbHour", dtFrom = new DateTime(2025, 6, 9, 10, 0, 0), dtTo = new DateTime(2025, 6, 9, 12, 0, 30),
+                            aLabel = new[] { "6/9/2025 10:00 AM - 6/9/2025 11:00 AM", "6/9/2025 11:00 AM - 6/9/2025 12:00 PM", "6/9/2025 12:00 PM - 6/9/2025 12:00 PM" } },
+                    })
+                    {
+                        System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(export.sCulture);
+                        Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerFrom").DateTime = export.dtFrom;
+                        Ui.Field<DevExpress.XtraEditors.DateEdit>(chart, "dateTimePickerTo").DateTime = export.dtTo;
+                        Apply(chart, "btnApplyRange");
+                        sChart = Assert.Single(Previews(() => Assert.Empty(Click(chart, null, "exportToolStripMenuItem", f =>
+                        {
+                            Ui.Field<RadioButton>(f, export.sSlice).Checked = true;
+                            Ui.Press(f, "btnOK");
+                        }))));
+                        Assert.Equal(export.aLabel, System.Text.RegularExpressions.Regex.Matches(sChart, @"\[Chart\]\r\n[^|\r\n]*\| ([^\r\n]*)").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
+                    }
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = ui;
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
             });
         }
 
@@ -648,7 +689,7 @@ namespace TalroRen.Tests
 
                 System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                 Assert.Equal(new DateTime(2026, 3, 1), DateTimeUtil.GetFirstDateOfWeek(2026, 10));
-                Assert.Equal(new DateTime(2026, 1, 1), DateTimeUtil.GetFirstDateOfWeek(2026, 1));
+                Assert.Equal(new DateTime(2025, 12, 28), DateTimeUtil.GetFirstDateOfWeek(2026, 1));
             }
             finally
             {

@@ -758,7 +758,8 @@ namespace DevExpress.XtraCharts {
       int bars = shown.Count(p => p.S.View is PlainBarSeriesView b && !b.Stacked), barNo = 0;
       foreach (var p in shown) {
         Color color = ColorOf(p);
-        if (chart != null) { var a = new CustomDrawSeriesPointEventArgs(new DrawOptions { Color = color }); chart.RaiseCustomDrawSeriesPoint(a); color = a.SeriesDrawOptions.Color; }
+        // Swift Plot series are drawn without the point event.
+        if (chart != null && !(p.S.View is SwiftPlotSeriesViewBase)) { var a = new CustomDrawSeriesPointEventArgs(new DrawOptions { Color = color }); chart.RaiseCustomDrawSeriesPoint(a); color = a.SeriesDrawOptions.Color; }
         if (p.S.View is StackedAreaSeriesView) DrawArea(g, L, p, color);
         else if (p.S.View is PlainBarSeriesView bv) DrawBars(g, L, p, color, bv.Stacked ? 1 : bars, bv.Stacked ? 0 : barNo++);
         else {

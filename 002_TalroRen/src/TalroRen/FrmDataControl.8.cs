@@ -106,8 +106,8 @@ namespace TalroRen
                         //Get how many pages to print
                         iPages = DateTimeUtil.GetDiffHours(dtStart, dtEnd);
                         // A partial trailing hour needs its own page. For example, 10:00 to 12:30
-                        // gives 2 whole hours plus 1 page, for 3 pages.
-                        if (_end.Minute > 0)
+                        // or to 12:00:30 gives 2 whole hours plus 1 page, for 3 pages.
+                        if (_end.Minute > 0 || _end.Second > 0)
                         {
                             iPages++;
                         }
@@ -235,12 +235,12 @@ namespace TalroRen
                         dtEnd = _end;
 
                         //Get how many pages to print
-                        iPages = DateTimeUtil.GetDiffDays(dtStart, dtEnd);
-                        // GetDiffDays counts the end day unless the end's time of day lies before
-                        // the start's; then the partial trailing day adds one page.
-                        if ((0 != _end.Second || 0 != _end.Minute || 0 != _end.Hour) && _end.TimeOfDay < _start.TimeOfDay)
+                        iPages = DateTimeUtil.GetDiffDays(dtStart.Date, dtEnd.Date);
+                        // GetDiffDays counts the start day and the end day; a span that ends at
+                        // midnight does not touch the day that begins there.
+                        if (0 == _end.Second && 0 == _end.Minute && 0 == _end.Hour)
                         {
-                            iPages++;
+                            iPages--;
                         }
 
                         //check if the max pages are reached
@@ -302,15 +302,14 @@ namespace TalroRen
                                 arStart[i] = _start;
                             }
 
-                            // The year is compared first for the same reason as the start:
-                            // DayOfYear restarts at 1 each year.
+                            // Whole dates are compared, since DayOfYear restarts at 1 each year.
                             if (dtNext.Year < dtEnd.Year)
                             {
                                 _end = new DateTime(dt.Year, dt.Month, dt.Day, 23, 59, 59);
                                 eLimitType.dtEnd = _end;
                                 arEnd[i] = _end;
                             }
-                            else if (dtNext.DayOfYear > dtEnd.DayOfYear)
+                            else if (dtNext.Date > dtEnd.Date)
                             {
                                 _end = new DateTime(dt.Year, dt.Month, dt.Day, 23, 59, 59);
                                 eLimitType.dtEnd = dtEnd;
@@ -367,10 +366,10 @@ namespace TalroRen
 
                         //Get how many pages to print
                         iPages = DateTimeUtil.GetDiffWeek(dtStart, dtEnd);
-                        // Whenever the end is not exactly midnight on the day whose DayOfWeek
-                        // value is 0, the trailing partial week adds one page.
+                        // Whenever the end is not exactly midnight on the first day of the UI
+                        // culture's week, the trailing partial week adds one page.
                         if (0 != _end.Second || 0 != _end.Minute || 0 != _end.Hour ||
-                            0 != (int)_end.DayOfWeek)
+                            System.Threading.Thread.CurrentThread.CurrentUICulture.DateTimeFormat.FirstDayOfWeek != _end.DayOfWeek)
                         {
                             iPages++;
                         }
@@ -414,15 +413,15 @@ namespace TalroRen
 
                         for (i = 0; i < iPages; i++)
                         {
-                            // A week starting in a later year than the selection gets a full-week
-                            // label start, because DayOfYear cannot be compared across years.
+                            // A week starting after the selection's start gets a full-week label
+                            // start; whole dates are compared, since week 1 may begin in December.
                             if (dtStart.Year < dtStartOfWeek.Year)
                             {
                                 _start = new DateTime(dtStartOfWeek.Year, dtStartOfWeek.Month, dtStartOfWeek.Day, 0, 0, 0);
                                 eLimitType.dtStart = _start;
                                 arStart[i] = _start;
                             }
-                            else if (dtStartOfWeek.DayOfYear <= dtStart.DayOfYear)
+                            else if (dtStartOfWeek <= dtStart)
                             {
                                 _start = new DateTime(dtStartOfWeek.Year, dtStartOfWeek.Month, dtStartOfWeek.Day, 0, 0, 0);
                                 eLimitType.dtStart = dtStart;
@@ -441,7 +440,7 @@ namespace TalroRen
                                 eLimitType.dtEnd = _end;
                                 arEnd[i] = _end;
                             }
-                            else if (dtEndOfWeek.DayOfYear > dtEnd.DayOfYear)
+                            else if (dtEndOfWeek.Date >= dtEnd.Date)
                             {
                                 _end = new DateTime(dtEndOfWeek.Year, dtEndOfWeek.Month, dtEndOfWeek.Day, 23, 59, 59);
                                 eLimitType.dtEnd = dtEnd;
