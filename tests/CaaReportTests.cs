@@ -281,12 +281,14 @@ namespace TalroRen.Tests
             decimal dLeakage = 0;
             InAnalysis(analysis =>
             {
+                ConfigCommon(analysis);
                 Select(analysis, dtStart, dtStart.AddHours(i32Hours), true);
                 Ui.Press(analysis, "btn_setLeakage");
                 dLeakage = Ui.Field<NumericUpDown>(analysis, "nudLeakage").Value;
-                sPreview = Report(analysis, "chkLeakage");
+                sPreview = Report(analysis, "chkLeakage", "chkCum");
             }, f =>
             {
+                if (f is ConfigCAACommon) { Tariff(f); return; }
                 if (!(f is ConfigCAALimitValues)) { f.Close(); return; }
                 points.AddRange(Ui.Field<ChartControl>(f, "chartControl").Series[0].Points.Cast<SeriesPoint>().Select(p => p.Values[0]));
                 Ui.Field<NumericUpDown>(f, "nudLeakage").Value = 50;
@@ -297,9 +299,11 @@ namespace TalroRen.Tests
             double dfFlowMax = Convert.ToDouble(DbHandler.Instance.GetDataMinMaxAvg(_i32Flow, dtStart, dtStart.AddHours(i32Hours)).Rows[0]["MAX(`value`)"]);
             Assert.InRange(points.Max(), 1.5 * dfFlowMax, 2 * dfFlowMax + 0.01);
             Assert.Equal(50m, dLeakage);
-            // 50 m³/h over 72 hours, priced at the average cost per m³ of the compressors.
-            string sSummary = sPreview.Split(new[] { "\r\n" }, StringSplitOptions.None).SkipWhile(l => l != "Summary").ElementAt(2);
-            Assert.StartsWith("0.00 | 0.00 | 0.000 | 50.00 | 3600.00 | ", sSummary);
+            // 50 m³/h over 72 hours, priced at the average cost per m³ of the compressors (0.246 and 0.410 EUR).
+            string[] asLines = sPreview.Split(new[] { "\r\n" }, StringSplitOptions.None);
+            Assert.Equal("10.50 | 576.00 | 0.328 | 50.00 | 3600.00 | 1182.21", asLines.SkipWhile(l => l != "Summary").ElementAt(2));
+            // The cumulated page: 50 m³/h over 8700 hours a year at the same cost per m³.
+            Assert.Equal("50.00 | 435000 | 142851", asLines.SkipWhile(l => l != "Compressed air analysis: cumulated over a year").SkipWhile(l => l != "Summary").ElementAt(3));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DB;
 using Xunit;
@@ -141,8 +142,9 @@ namespace TalroRen.Tests
                     DbHandler.Instance.InsertData(i32Power2ID, new DateTime(2024, 3, 12, 8, 0, 0).AddMinutes(15 * i), fPower, fPower, fPower);
                 }
                 List<string> messages = new List<string>();
-                DataRow added = null, added2 = null, added3 = null;
+                DataRow added = null, added2 = null, added3 = null, edited3 = null;
                 DataTable dtCurrent = null, dtCurrent2 = null, dtCurrent3 = null;
+                string[] aType1Boxes = null, aType1BoxesAfterPiston = null;
                 int i32Left = -1;
                 using (AnalysisCAA frm = new AnalysisCAA(sName))
                 {
@@ -161,11 +163,15 @@ namespace TalroRen.Tests
                             added = view.GetFocusedDataRow();
                             dtCurrent = DbHandler.Instance.GetData(Convert.ToInt32(added[(int)E_CAA_TYPE1.CurrentID]));
 
+                            Func<string[]> type1Boxes = () => new[] { "txtType1Name", "txtType1Manufact", "txtType1ManufactDescr" }.Select(b => Ui.Field<TextBox>(f, b).Text).ToArray();
+                            aType1Boxes = type1Boxes();
+
                             Ui.Field<TabControl>(f, "tabTypeOfCompressor").SelectedIndex = 1;
                             Application.DoEvents();
                             ComboBox cbPower2 = Ui.Field<ComboBox>(f, "cbType2Pwr");
                             cbPower2.SelectedValue = i32Power2ID;
                             Ui.Field<Button>(f, "btnAddType2").PerformClick();
+                            aType1BoxesAfterPiston = type1Boxes();
                             cbPower2.SelectedValue = i32Power2ID;
                             Ui.Field<Button>(f, "btnAcceptType2").PerformClick();
                             added2 = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewType2").GetFocusedDataRow();
@@ -180,6 +186,10 @@ namespace TalroRen.Tests
                             Ui.Field<Button>(f, "btnAcceptType3Charac").PerformClick();
                             added3 = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewType3").GetFocusedDataRow();
                             if (added3 != null) dtCurrent3 = DbHandler.Instance.GetData(Convert.ToInt32(added3[(int)E_CAA_TYPE3.CurrentID]));
+                            // Edited and accepted with no change.
+                            Ui.Field<Button>(f, "btnEditType3").PerformClick();
+                            Ui.Field<Button>(f, "btnAcceptType3Charac").PerformClick();
+                            edited3 = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewType3").GetFocusedDataRow();
                             Ui.Field<TabControl>(f, "tabTypeOfCompressor").SelectedIndex = 0;
                             Application.DoEvents();
                             Ui.Field<Button>(f, "btnDeleteType1").PerformClick();
@@ -219,9 +229,14 @@ namespace TalroRen.Tests
                 Assert.Equal(8, dtCurrent2.Rows.Count);
                 Assert.Equal(34.8, Convert.ToDouble(dtCurrent2.Rows[0]["value"]), 1);
                 Assert.Equal(0.0, Convert.ToDouble(dtCurrent2.Rows[1]["value"]));
+                // The piston from the catalogue fills the Type 2 boxes only.
+                Assert.Equal(aType1Boxes, aType1BoxesAfterPiston);
                 // The variable-speed compressor on the same power channel gets its own virtual current.
                 Assert.True(added3 != null, string.Join(" / ", messages));
                 Assert.Equal("Variable speed 37 kW", added3[(int)E_CAA_TYPE3.ManufactDescr]);
+                // Its stop cos phi (1 from the catalogue, 0.9 under load) is stored as shown and kept on an edit.
+                Assert.Equal(1.0, Convert.ToDouble(added3[(int)E_CAA_TYPE3.Scos]));
+                Assert.Equal(new[] { added3[(int)E_CAA_TYPE3.Scos], added3[(int)E_CAA_TYPE3.SkW] }, new[] { edited3[(int)E_CAA_TYPE3.Scos], edited3[(int)E_CAA_TYPE3.SkW] });
                 Assert.Equal(8, dtCurrent3.Rows.Count);
                 // Deleted with its virtual channels; the logger's power channel stays.
                 Assert.Equal(0, i32Left);

@@ -295,9 +295,6 @@ namespace TalroRen
                             eValueTyp = db.eValueTyp;
                             // comprssor data
 
-                            txtType1Name.Text = db.sName;
-                            txtType1ManufactDescr.Text = db.sManufactDescr;
-                            txtType1Manufact.Text = db.sManufact;
                             // The catalogue's delivery flow is held in this local and shown in the
                             // flow input below.
                             maximum_pressure_piston = db.dfCmprFlow;

@@ -54,7 +54,6 @@ namespace TalroRen.Reports
 
 		private void xrTableCell70_BeforePrint(object sender, PrintEventArgs e)
 		{
-			this.xrTblCostLeakage.Text = "999";
 		}
 
 		/// <summary>
