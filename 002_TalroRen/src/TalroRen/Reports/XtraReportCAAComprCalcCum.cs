@@ -52,10 +52,6 @@ namespace TalroRen.Reports
 			}
 		}
 
-		private void xrTableCell70_BeforePrint(object sender, PrintEventArgs e)
-		{
-		}
-
 		/// <summary>
 		/// Prints the caller-supplied TimeSpanInHours with one decimal, for example 12.34 as "12.3
 		/// h". If the property was never set, it prints "0.0 h".
@@ -1652,7 +1648,6 @@ namespace TalroRen.Reports
 			xrsummary10.IgnoreNullValues = true;
 			this.xrTblCost.Summary = xrsummary10;
 			this.xrTblCost.Weight = 0.60000018155685645;
-			this.xrTblCost.BeforePrint += new global::System.Drawing.Printing.PrintEventHandler(this.xrTableCell70_BeforePrint);
 			componentResourceManager.ApplyResources(this.xrTable15, "xrTable15");
 			this.xrTable15.Borders = global::DevExpress.XtraPrinting.BorderSide.All;
 			this.xrTable15.Name = "xrTable15";
