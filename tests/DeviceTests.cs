@@ -204,9 +204,41 @@ namespace TalroRen.Tests
                 WaitFor(() => (string)dt.Rows[0][3] != sFlow);
                 Assert.Contains((string)dt.Rows[0][3], Recent(0, 0, "F1"));
 
-                Ui.Click(control, "mnuEditDisconnect");
-                Assert.False(control.xConnected);
-                Assert.Equal(0, dt.Rows.Count);
+                // Disconnect while a pass waits to show its next value, then while a pass is past its
+                // last cancellation check: no error comes up and polling stops each time.
+                List<string> messages = new List<string>();
+                int i32Ticks = 0;
+                Ui.Field<Timer>(control, "Timer_Modbus").Tick += (s, e) => i32Ticks++;
+                Action<Action> disconnectQuietly = disconnect => Ui.Answering(f =>
+                {
+                    messages.Add(Ui.MessageText(f));
+                    f.DialogResult = DialogResult.OK;
+                }, () =>
+                {
+                    disconnect();
+                    WaitFor(() => !control.xConnected);
+                    int i32TicksAtDisconnect = i32Ticks;
+                    DateTime dtQuiet = DateTime.Now.AddSeconds(2.5);
+                    WaitFor(() => DateTime.Now > dtQuiet);
+                    Assert.Equal(i32TicksAtDisconnect, i32Ticks);
+                    Assert.Equal(0, dt.Rows.Count);
+                });
+                bool xClicked = false;
+                disconnectQuietly(() => dt.ColumnChanged += (s, e) =>
+                {
+                    if (!xClicked) control.BeginInvoke(new MethodInvoker(() => Ui.Click(control, "mnuEditDisconnect")));
+                    xClicked = true;
+                });
+                Connect(control, found);
+                System.Threading.ManualResetEvent held = new System.Threading.ManualResetEvent(false), release = new System.Threading.ManualResetEvent(false);
+                Ui.Field<System.ComponentModel.BackgroundWorker>(control, "bkgWorker").DoWork += (s, e) => { held.Set(); release.WaitOne(); };
+                WaitFor(() => held.WaitOne(0));
+                disconnectQuietly(() =>
+                {
+                    System.Threading.ThreadPool.QueueUserWorkItem(o => { System.Threading.Thread.Sleep(300); release.Set(); });
+                    Ui.Click(control, "mnuEditDisconnect");
+                });
+                Assert.Empty(messages);
                 Assert.Equal(Properties.Resources.Disconnected, Ui.Field<ToolStripStatusLabel>(main, "tsslblConnectStatus").Text);
                 main.Close();
             }

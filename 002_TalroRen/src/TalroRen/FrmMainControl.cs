@@ -463,11 +463,12 @@ namespace TalroRen
 
         /// <summary>
         /// Overwrites only the value cell. nIdx must already exist as a row, which holds only after
-        /// a pass with xInitGrid has built the grid.
+        /// a pass with xInitGrid has built the grid. An update a pass asks for after Disconnect has
+        /// cleared the grid is dropped.
         /// </summary>
         private void UpdateGrid(int nIdx, string sValue)
         {
-            if (_dt != null)
+            if (_dt != null && _xConnected)
             {
                 lock (_dt)
                 {
@@ -1315,15 +1316,15 @@ namespace TalroRen
         }
 
         /// <summary>
-        /// The next poll is scheduled only after a pass that was not cancelled. A pass cancelled by
-        /// Disconnect leaves the timer stopped. DoWork catches its own exceptions, so e.Error stays
-        /// null and polling continues after a failed pass.
+        /// The next poll is scheduled only after a pass that was not cancelled, while still
+        /// connected: a pass that ends after Disconnect leaves the timer stopped. DoWork catches its
+        /// own exceptions, so e.Error stays null and polling continues after a failed pass.
         /// </summary>
         private void bkgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
-                if (e.Cancelled == false && e.Error == null)
+                if (e.Cancelled == false && e.Error == null && _xConnected)
                 {
                     Timer_Modbus.Start();
                 }
