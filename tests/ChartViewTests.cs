@@ -689,7 +689,7 @@ namespace TalroRen.Tests
 
                 System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                 Assert.Equal(new DateTime(2026, 3, 1), DateTimeUtil.GetFirstDateOfWeek(2026, 10));
-                Assert.Equal(new DateTime(2025, 12, 28), DateTimeUtil.GetFirstDateOfWeek(2026, 1));
+                Assert.Equal(new DateTime(2026, 1, 1), DateTimeUtil.GetFirstDateOfWeek(2026, 1));
             }
             finally
             {

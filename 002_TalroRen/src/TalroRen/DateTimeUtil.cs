@@ -29,8 +29,7 @@ namespace TalroRen
                     d = d.AddDays(1);
                 }
             }
-            // Week 1 may begin in the year before: back to the week's first day.
-            return d.AddDays(-(((int)d.DayOfWeek - (int)MyCI.DateTimeFormat.FirstDayOfWeek + 7) % 7));
+            return d;
         }
         /// <summary>
         /// 获取某天是当年中的第几周

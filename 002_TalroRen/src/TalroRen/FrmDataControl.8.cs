@@ -392,10 +392,11 @@ namespace TalroRen
                         arStart = new DateTime[iPages];
                         arEnd = new DateTime[iPages];
 
-                        // The first page begins on the first date of the week that contains
-                        // _start, as DateTimeUtil defines weeks, and spans seven days.
+                        // The first page begins on the UI culture's first day of the week that
+                        // contains _start (in the year before for week 1) and spans seven days.
                         int iWeek = DateTimeUtil.GetWeekOfYear(_start);
                         DateTime dtStartOfWeek = DateTimeUtil.GetFirstDateOfWeek(_start.Year, iWeek);
+                        dtStartOfWeek = dtStartOfWeek.AddDays(-(((int)dtStartOfWeek.DayOfWeek - (int)System.Threading.Thread.CurrentThread.CurrentUICulture.DateTimeFormat.FirstDayOfWeek + 7) % 7));
                         DateTime dtEndOfWeek = dtStartOfWeek.AddDays(6);
 
                         report = new XtraReportData();
