@@ -142,7 +142,8 @@ namespace TalroRen.Tests
                     DbHandler.Instance.InsertData(i32Power2ID, new DateTime(2024, 3, 12, 8, 0, 0).AddMinutes(15 * i), fPower, fPower, fPower);
                 }
                 List<string> messages = new List<string>();
-                DataRow added = null, added2 = null, added3 = null, edited3 = null;
+                DataRow added = null, added2 = null, added3 = null;
+                object[] aStored3 = null, aEdited3 = null;
                 DataTable dtCurrent = null, dtCurrent2 = null, dtCurrent3 = null;
                 string[] aType1Boxes = null, aType1BoxesAfterPiston = null;
                 int i32Left = -1;
@@ -186,10 +187,12 @@ namespace TalroRen.Tests
                             Ui.Field<Button>(f, "btnAcceptType3Charac").PerformClick();
                             added3 = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewType3").GetFocusedDataRow();
                             if (added3 != null) dtCurrent3 = DbHandler.Instance.GetData(Convert.ToInt32(added3[(int)E_CAA_TYPE3.CurrentID]));
-                            // Edited and accepted with no change.
+                            // Edited and accepted with no change: its compr_para_type3 values (Pwr on) stay; the virtual channels are made anew.
+                            Func<object[]> type3Values = () => { DataTable dt = DbHandler.Instance.GetCompr_Para_Type3(); return dt.Rows[0].ItemArray.Skip(dt.Columns["Pwr"].Ordinal).ToArray(); };
+                            aStored3 = type3Values();
                             Ui.Field<Button>(f, "btnEditType3").PerformClick();
                             Ui.Field<Button>(f, "btnAcceptType3Charac").PerformClick();
-                            edited3 = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewType3").GetFocusedDataRow();
+                            aEdited3 = type3Values();
                             Ui.Field<TabControl>(f, "tabTypeOfCompressor").SelectedIndex = 0;
                             Application.DoEvents();
                             Ui.Field<Button>(f, "btnDeleteType1").PerformClick();
@@ -234,9 +237,9 @@ namespace TalroRen.Tests
                 // The variable-speed compressor on the same power channel gets its own virtual current.
                 Assert.True(added3 != null, string.Join(" / ", messages));
                 Assert.Equal("Variable speed 37 kW", added3[(int)E_CAA_TYPE3.ManufactDescr]);
-                // Its stop cos phi (1 from the catalogue, 0.9 under load) is stored as shown and kept on an edit.
+                // Its stop cos phi (1 from the catalogue, 0.9 under load) is stored as shown; an edit with no change keeps every value.
                 Assert.Equal(1.0, Convert.ToDouble(added3[(int)E_CAA_TYPE3.Scos]));
-                Assert.Equal(new[] { added3[(int)E_CAA_TYPE3.Scos], added3[(int)E_CAA_TYPE3.SkW] }, new[] { edited3[(int)E_CAA_TYPE3.Scos], edited3[(int)E_CAA_TYPE3.SkW] });
+                Assert.Equal(aStored3, aEdited3);
                 Assert.Equal(8, dtCurrent3.Rows.Count);
                 // Deleted with its virtual channels; the logger's power channel stays.
                 Assert.Equal(0, i32Left);

@@ -250,6 +250,7 @@ namespace TalroRen
                 nudType3CosPhiFull.Value = Convert.ToDecimal(drFocused[(int)E_CAA_TYPE3.Fcos]);
                 nudType3EnergyFull.Value = Convert.ToDecimal(drFocused[(int)E_CAA_TYPE3.FkW]);
 
+                nudType3CosPhiEmpty.Value = Convert.ToDecimal(drFocused[(int)E_CAA_TYPE3.EkW]);
                 nudType3CurrentStop.Value = Convert.ToDecimal(drFocused[(int)E_CAA_TYPE3.Sep]);
                 nudType3CosPhiStop.Value = Convert.ToDecimal(drFocused[(int)E_CAA_TYPE3.Scos]);
                 nudType3EnergyStop.Value = Convert.ToDecimal(drFocused[(int)E_CAA_TYPE3.SkW]);

@@ -143,6 +143,7 @@ namespace TalroRen {
                 dtType3.Columns["Fep"].SetOrdinal(Convert.ToInt32(E_CAA_TYPE3.Fep));
                 dtType3.Columns["Fcos"].SetOrdinal(Convert.ToInt32(E_CAA_TYPE3.Fcos));
                 dtType3.Columns["FkW"].SetOrdinal(Convert.ToInt32(E_CAA_TYPE3.FkW));
+                dtType3.Columns["Ecos"].SetOrdinal(Convert.ToInt32(E_CAA_TYPE3.EkW));
                 dtType3.Columns["Sep"].SetOrdinal(Convert.ToInt32(E_CAA_TYPE3.Sep));
                 dtType3.Columns["Scos"].SetOrdinal(Convert.ToInt32(E_CAA_TYPE3.Scos));
                 dtType3.Columns["SkW"].SetOrdinal(Convert.ToInt32(E_CAA_TYPE3.SkW));
