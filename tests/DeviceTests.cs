@@ -205,7 +205,8 @@ namespace TalroRen.Tests
                 Assert.Contains((string)dt.Rows[0][3], Recent(0, 0, "F1"));
 
                 // Disconnect while a pass waits to show its next value, then while a pass is past its
-                // last cancellation check: no error comes up and polling stops each time.
+                // last cancellation check, then by closing the main window while a pass is held: no
+                // error comes up and polling stops each time.
                 List<string> messages = new List<string>();
                 int i32Ticks = 0;
                 Ui.Field<Timer>(control, "Timer_Modbus").Tick += (s, e) => i32Ticks++;
@@ -238,9 +239,17 @@ namespace TalroRen.Tests
                     System.Threading.ThreadPool.QueueUserWorkItem(o => { System.Threading.Thread.Sleep(300); release.Set(); });
                     Ui.Click(control, "mnuEditDisconnect");
                 });
-                Assert.Empty(messages);
                 Assert.Equal(Properties.Resources.Disconnected, Ui.Field<ToolStripStatusLabel>(main, "tsslblConnectStatus").Text);
-                main.Close();
+                Connect(control, found);
+                release.Reset();
+                held.Reset();
+                WaitFor(() => held.WaitOne(0));
+                disconnectQuietly(() =>
+                {
+                    System.Threading.ThreadPool.QueueUserWorkItem(o => { System.Threading.Thread.Sleep(300); release.Set(); });
+                    main.Close();
+                });
+                Assert.Empty(messages);
             }
         }
 

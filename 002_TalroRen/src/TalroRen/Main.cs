@@ -85,6 +85,12 @@ namespace TalroRen
         {
             try
             {
+                // A live connection is dropped first, so no poll runs on after the close.
+                if (frmMainControl.xConnected)
+                {
+                    frmMainControl.Disconnect();
+                }
+
                 // The data control is saved before the settings, so anything it writes into the
                 // settings is stored by the Save that follows.
                 if ((frmDataControl != null) && !frmDataControl.IsDisposed)
