@@ -424,8 +424,8 @@ namespace TalroRen
         }
 
         /// <summary>
-        /// Appends one row and grows the group by ROW_HEIGHT. The group is capped at the panel's
-        /// bottom edge, but is never smaller than DEVICE_HEIGHT. Example: with Location.Y 10 and a
+        /// Appends one row and sets the group to the height its rows need. The group is capped at the
+        /// panel's bottom edge, but is never smaller than DEVICE_HEIGHT. Example: with Location.Y 10 and a
         /// panel 300 high the cap is 290. With a panel 60 high, 60 - 10 = 50 is raised to 69.
         /// </summary>
         private void RedrawGrid(E_CHANNEL channel, E_VAL value, string sValue)
@@ -448,7 +448,7 @@ namespace TalroRen
                 // _nDeviceHeight keeps the unclamped height the rows need, for example 44 + 10*21
                 // = 254 for ten rows. _i32DeviceHeight keeps the height actually applied.
                 _nDeviceHeight += ROW_HEIGHT;
-                grpDevice.Height += ROW_HEIGHT;
+                grpDevice.Height = _nDeviceHeight;
                 if (grpDevice.Height + grpDevice.Location.Y > pnlMain.Height)
                 {
                     grpDevice.Height = pnlMain.Height - grpDevice.Location.Y;
