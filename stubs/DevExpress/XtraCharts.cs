@@ -682,7 +682,8 @@ namespace DevExpress.XtraCharts {
           foreach (var c in L.X.CustomLabels.ToList()) if (c != null) band = Math.Max(band, (int)Math.Ceiling(g.MeasureString(c.Text ?? "", L.X.Label.Font ?? font).Height) + 4);
           if (L.X.Title.Visible && !string.IsNullOrEmpty(L.X.Title.Text)) band += fh;
         }
-        int topGap = fh / 2 + 1;
+        // Room above the plot for the Y axis titles, clear of the top tick labels.
+        int topGap = fh / 2 + 1 + (xy.AllAxesY().Any(a => a.Visible && a.Title.Visible && !string.IsNullOrEmpty(a.Title.Text)) ? fh + 2 : 0);
         L.Plot = new Rectangle(left, area.Top + topGap, Math.Max(1, right - left - fh), Math.Max(1, area.Height - band - topGap));
         L.XBand = new Rectangle(left, L.Plot.Bottom, L.Plot.Width, band);
         if (sizes.Count > 0 && !rows && !side) {
@@ -812,18 +813,22 @@ namespace DevExpress.XtraCharts {
       if (L.X.Visible) {
         Font f = L.X.Label.Font ?? font;
         var custom = L.X.CustomLabels.ToList().Where(c => c != null).ToList();
+        float last = float.MinValue;
         if (custom.Count > 0)
-          foreach (var c in custom) { double v = Num(c.Value); if (Finite(v) && v >= L.X0 && v <= L.X1) DrawXText(g, L, c.Text, L.MapX(v), f, centre); }
+          foreach (var c in custom) { double v = Num(c.Value); if (Finite(v) && v >= L.X0 && v <= L.X1) DrawXText(g, L, c.Text, L.MapX(v), f, centre, ref last); }
         else
-          for (int t = 0; t <= Ticks; t++) { double v = L.X0 + (L.X1 - L.X0) * t / Ticks; DrawXText(g, L, Format(L.X, v, L.XDate), L.MapX(v), f, centre); }
+          for (int t = 0; t <= Ticks; t++) { double v = L.X0 + (L.X1 - L.X0) * t / Ticks; DrawXText(g, L, Format(L.X, v, L.XDate), L.MapX(v), f, centre, ref last); }
         if (L.X.Title.Visible && !string.IsNullOrEmpty(L.X.Title.Text))
           g.DrawString(L.X.Title.Text, L.X.Title.Font ?? f, Brushes.Black, new RectangleF(L.XBand.Left, L.XBand.Bottom - f.Height, L.XBand.Width, f.Height), centre);
       }
     }
-    static void DrawXText(Graphics g, ChartLayout L, string text, float x, Font f, StringFormat centre) {
+    /// <summary>An X label centred on x; skipped where it would overlap the label drawn before it (ending at last).</summary>
+    static void DrawXText(Graphics g, ChartLayout L, string text, float x, Font f, StringFormat centre, ref float last) {
       float w = g.MeasureString(text ?? "", f).Width;
       float left = Math.Max(L.Bounds.Left, Math.Min(x - w / 2, L.Bounds.Right - w - 1));
+      if (left < last + 4) return;
       g.DrawString(text ?? "", f, Brushes.Black, new RectangleF(left, L.XBand.Top + 2, w + 2, L.XBand.Height), centre);
+      last = left + w;
     }
 
     /// <summary>Polylines through the finite points; points far outside the X range (with their neighbours too) are left out.</summary>
