@@ -190,6 +190,10 @@ namespace TalroRen.Tests
                             // Edited and accepted with no change: its compr_para_type3 values (Pwr on) stay; the virtual channels are made anew.
                             Func<object[]> type3Values = () => { DataTable dt = DbHandler.Instance.GetCompr_Para_Type3(); return dt.Rows[0].ItemArray.Skip(dt.Columns["Pwr"].Ordinal).ToArray(); };
                             aStored3 = type3Values();
+                            // An edit of the unload cos phi is rejected first: the fields show the stored compressor again.
+                            Ui.Field<Button>(f, "btnEditType3").PerformClick();
+                            Ui.Field<NumericUpDown>(f, "nudType3CosPhiEmpty").Value = 0.47m;
+                            Ui.Field<Button>(f, "btnRejectType3Charac").PerformClick();
                             Ui.Field<Button>(f, "btnEditType3").PerformClick();
                             Ui.Field<Button>(f, "btnAcceptType3Charac").PerformClick();
                             aEdited3 = type3Values();
