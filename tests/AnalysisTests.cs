@@ -25,6 +25,7 @@ namespace TalroRen.Tests
         private static readonly DateTime dtMonday = new DateTime(2024, 3, 4);
         private readonly string _sSchema = TestDatabase.NewSchemaName();
         private readonly List<string> _messages = new List<string>();
+        private readonly int _i32CounterA1;
 
         public AnalysisTests()
         {
@@ -33,7 +34,7 @@ namespace TalroRen.Tests
             DbHandler.Instance.ChangeDatabase(_sSchema);
             int i32Area = DbHandler.Instance.InsertArea("Hall", "description");
             int i32Device = DbHandler.Instance.InsertDevice(0, 1, "Logger", "description", i32Area, E_DEV_TYP.DS500, 1, "1", "1");
-            AddChannel(i32Device, E_CHANNEL_TYPE_DS500.CH_A1, 10);
+            _i32CounterA1 = AddChannel(i32Device, E_CHANNEL_TYPE_DS500.CH_A1, 10);
             AddChannel(i32Device, E_CHANNEL_TYPE_DS500.CH_A2, 5);
             Properties.Settings.Default.sSchemaName = _sSchema;
             Properties.Settings.Default.AnalysisLastFileSaveLocation = string.Empty;
@@ -47,7 +48,7 @@ namespace TalroRen.Tests
             DbHandler.Instance.DeleteDatabase(_sSchema);
         }
 
-        private static void AddChannel(int i32Device, E_CHANNEL_TYPE_DS500 eChannel, float fPerHour)
+        private static int AddChannel(int i32Device, E_CHANNEL_TYPE_DS500 eChannel, float fPerHour)
         {
             int i32Counter = DbHandler.Instance.InsertValue("Consumption", i32Device, 1, (byte)E_UNIT_IDX.UNIT_IDX_QUBICMETRE, "m³", 0, 2, 0, 0, (byte)eChannel, "Line");
             int i32Flow = DbHandler.Instance.InsertValue("Flow", i32Device, 2, (byte)E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR, "m³/h", 0, 2, 0, 0, (byte)eChannel, "Line");
@@ -60,6 +61,7 @@ namespace TalroRen.Tests
                 DbHandler.Instance.InsertData(i32Counter, dtMonday.AddHours(h), fPerHour * h, fPerHour * h, fPerHour * h);
                 DbHandler.Instance.InsertData(i32Flow, dtMonday.AddHours(h), fPerHour, fPerHour, fPerHour);
             }
+            return i32Counter;
         }
 
         private void InAnalysis(Action<Analysis> work, Action<Form> answer)
@@ -152,6 +154,49 @@ namespace TalroRen.Tests
             Assert.Equal(4, aUsage.Length);
             Assert.Equal(new[] { "80", "80", "40", "40" }, aUsage.Select(r => Cell(r, i32Slot)));
             Assert.Equal(new[] { "160.00", "140.00", "80.00", "70.00" }, aCost.Select(r => Cell(r, i32Slot)));
+        }
+
+        [Fact]
+        public void WeekOneReportHeadsEachDaysValuesWithThatDay()
+        {
+            // 2025 begins on a Wednesday: week 1 (en-US) runs from 1 to 4 January, week 2 follows.
+            for (int h = 0; h <= 24; h++)
+            {
+                DbHandler.Instance.InsertData(_i32CounterA1, new DateTime(2025, 1, 1).AddHours(h), 1000 + 10 * h, 1000 + 10 * h, 1000 + 10 * h);
+            }
+            CultureInfo ui = System.Threading.Thread.CurrentThread.CurrentUICulture, culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            string sWeek1 = null;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                InAnalysis(analysis =>
+                {
+                    MoveAll(analysis);
+                    Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeekYear").Value = 2025;
+                    Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeek").Value = 1;
+                    Ui.Press(analysis, "btnReport");
+                    PreviewText("XtraReportAnalysisWeekShift");
+                    sWeek1 = PreviewText("XtraReportAnalysisWeekShift");
+                }, f =>
+                {
+                    if (f is ConfigPrice) DualTariff(f);
+                    else if (f is Note)
+                    {
+                        // The same note window comes back for the week 2 report.
+                        f.VisibleChanged += (s, e) => { if (f.Visible) f.BeginInvoke((Action)(() => Ui.Press(f, "btnOK"))); };
+                        Ui.Press(f, "btnOK");
+                    }
+                });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = ui;
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Empty(_messages);
+            Assert.Contains(" 1 / 2025", sWeek1);
+            int i32Slot = Enumerable.Range(0, 7).Single(i => Cell(Rows(sWeek1, "Area / device / channel")[0], i) == "Wed 1/1/2025");
+            Assert.Equal("240", Cell(Rows(sWeek1, "Consumption")[0], i32Slot));
         }
 
         /// <summary>The rows of the report that start with a label.</summary>

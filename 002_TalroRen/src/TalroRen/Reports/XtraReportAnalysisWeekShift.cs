@@ -84,8 +84,9 @@ namespace TalroRen.Reports
         }
 
         /// <summary>
-        /// First day of the week. Sets the week number in the title and the day names and dates
-        /// of the seven columns (slot 0 is this day).
+        /// A day of the week (week 1 may begin mid-week). Sets the week number in the title and the
+        /// day names and dates of the seven columns (slot 0 is the UI culture's first day of the
+        /// week that holds this day).
         /// </summary>
         public DateTime Timespan
         {
@@ -93,9 +94,10 @@ namespace TalroRen.Reports
             {
                 _dtTimespan = value;
                 DateTimeFormatInfo dtfi = Thread.CurrentThread.CurrentUICulture.DateTimeFormat;
+                DateTime dtWeekStart = value.AddDays(-(((int)value.DayOfWeek - (int)dtfi.FirstDayOfWeek + 7) % 7));
                 for (int i = 0; i < SLOTS; i++)
                 {
-                    DateTime dtDay = value.AddDays(i);
+                    DateTime dtDay = dtWeekStart.AddDays(i);
                     _aHdrSlot[i].Text = dtDay.ToString("ddd", dtfi) + " " + dtDay.ToString("d", dtfi);
                 }
                 UpdateTitle();
