@@ -165,7 +165,7 @@ namespace TalroRen.Tests
                 DbHandler.Instance.InsertData(_i32CounterA1, new DateTime(2025, 1, 1).AddHours(h), 1000 + 10 * h, 1000 + 10 * h, 1000 + 10 * h);
             }
             CultureInfo ui = System.Threading.Thread.CurrentThread.CurrentUICulture, culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            string sWeek1 = null;
+            string sWeek1 = null, sWeek2 = null;
             try
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
@@ -175,7 +175,7 @@ namespace TalroRen.Tests
                     Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeekYear").Value = 2025;
                     Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeek").Value = 1;
                     Ui.Press(analysis, "btnReport");
-                    PreviewText("XtraReportAnalysisWeekShift");
+                    sWeek2 = PreviewText("XtraReportAnalysisWeekShift");
                     sWeek1 = PreviewText("XtraReportAnalysisWeekShift");
                 }, f =>
                 {
@@ -195,6 +195,7 @@ namespace TalroRen.Tests
             }
             Assert.Empty(_messages);
             Assert.Contains(" 1 / 2025", sWeek1);
+            Assert.Contains(" 2 / 2025", sWeek2);
             int i32Slot = Enumerable.Range(0, 7).Single(i => Cell(Rows(sWeek1, "Area / device / channel")[0], i) == "Wed 1/1/2025");
             Assert.Equal("240", Cell(Rows(sWeek1, "Consumption")[0], i32Slot));
         }
