@@ -270,7 +270,7 @@ namespace DB
                     CheckDBConnection();
 
                     cmd.Connection = _connection;
-                    cmd.CommandText = "SELECT `timestamp`, `value` FROM `data` WHERE `timestamp` >=@start AND `timestamp` <@end AND `valueID` = @valueID AND ((SELECT `value` FROM `data` WHERE `value` >=@minValue AND `timestamp` >=@start AND `timestamp` <@end AND `valueID`=@valueID LIMIT 0,1) OR (SELECT `value` FROM `data` WHERE `value` <=@maxValue AND `timestamp` >=@start AND `timestamp` <@end AND `valueID`=@valueID LIMIT 0,1) ) ORDER BY `timestamp` ASC;";
+                    cmd.CommandText = "(SELECT `timestamp`, `value`, 0 AS `k` FROM `data` WHERE `timestamp` >=@start AND `timestamp` <@end AND `valueID` = @valueID AND `value` <=@minValue ORDER BY `value` ASC, `timestamp` ASC LIMIT 0,1) UNION ALL (SELECT `timestamp`, `value`, 1 AS `k` FROM `data` WHERE `timestamp` >=@start AND `timestamp` <@end AND `valueID` = @valueID AND `value` >=@maxValue ORDER BY `value` DESC, `timestamp` ASC LIMIT 0,1) ORDER BY `k` ASC;";
                     cmd.Parameters.AddWithValue("@start", dtStart.Ticks);
                     cmd.Parameters.AddWithValue("@end", dtEnd.Ticks);
                     cmd.Parameters.AddWithValue("@valueID", i32ValueID);
@@ -281,8 +281,8 @@ namespace DB
 
                     da.Fill(data);
                     // If fewer than two samples come back, both rows fall back to the single
-                    // timestamp passed in. Otherwise they take the first two timestamps, in
-                    // ascending time order.
+                    // timestamp passed in. Otherwise the first row takes the timestamp of the
+                    // minimum and the second row that of the maximum.
                     if (data.Rows.Count < 2)
                     {
                         dt.Rows[i32RowTargetIdx]["Timestamp"] = i64TimeStamp;
@@ -500,7 +500,7 @@ namespace DB
                         case (byte)Modbus.E_UNIT_IDX.UNIT_IDX_NORMAL_CUBICFEET:
                         case (byte)Modbus.E_UNIT_IDX.UNIT_IDX_KILOGRAM:
                             strCMDText = TableChannelname
-                                + "(`value`.`unit` = @unit11 OR `value`.`unit` = @unit12 OR `value`.`unit` = @unit21 OR `value`.`unit` = @unit22 OR `value`.`unit` = @unit23 OR `value`.`unit` = @unit31 OR `value`.`unit` = @unit41 OR `value`.`unit` = @unit51 OR `value`.`unit` = @unit52 OR `value`.`unit` = @unit53 OR `value`.`unit` = @unit61 OR `value`.`unit` = @unit71 OR `value`.`unit` = @unit72 OR `value`.`unit` = @unit73 OR `value`.`unit` = @unit)); ";
+                                + "(`value`.`unit` = @unit11 OR `value`.`unit` = @unit12 OR `value`.`unit` = @unit21 OR `value`.`unit` = @unit22 OR `value`.`unit` = @unit23 OR `value`.`unit` = @unit31 OR `value`.`unit` = @unit41 OR `value`.`unit` = @unit42 OR `value`.`unit` = @unit51 OR `value`.`unit` = @unit52 OR `value`.`unit` = @unit53 OR `value`.`unit` = @unit61 OR `value`.`unit` = @unit71 OR `value`.`unit` = @unit72 OR `value`.`unit` = @unit73 OR `value`.`unit` = @unit)); ";
                             cmd.CommandText = strCMDText;
                             cmd.Parameters.AddWithValue("@unit11", Modbus.E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_HOUR);
                             cmd.Parameters.AddWithValue("@unit12", Modbus.E_UNIT_IDX.UNIT_IDX_CUBICMETRE_PER_MINUTE);
