@@ -115,10 +115,9 @@ namespace DB
                     command.Connection = this._connection;
 
                     // set command text
-                    command.CommandText = "SELECT `area`.`AreaID` as `areaID`, `area`.`name` as `areaName`, `device`.`deviceid` as deviceID, `device`.`name` as deviceName, `value`.`name` as name, `value`.`channel` as channel, `value`.`chname` as chname, `value`.`ValueID` as valueID, `value`.`name` as valueName, `value`.`unit` as unit, `value`.`unitnam` as unitnam FROM `device` JOIN `area` JOIN `value` ON `value`.`deviceID` = `device`.`deviceID` AND `area`.`AreaID` = `device`.`AreaID` WHERE (`value`.`unit` = @unit1) OR (`value`.`unit` = @unit2) OR (`value`.`unit` = @unit3) OR (`value`.`unit` = @unit4) OR (`value`.`unit` = @unit5) OR (`value`.`unit` = @unit6) OR (`value`.`unit` = @unit7) OR (`value`.`unit` = @unit8) OR (`value`.`unit` = @unit9) OR (`value`.`unit` = @unit10) OR (`value`.`unit` = @unit11) OR (`value`.`unit` = @unit12) OR (`value`.`unit` = @unit13) OR (`value`.`unit` = @unit14) OR (`value`.`unit` = @unit15) AND `value`.`deviceID` > 0 ;";
-                    // AND binds tighter than OR, so the deviceID > 0 condition applies only to
-                    // @unit15. Channels with the other fourteen flow units are returned whatever
-                    // their deviceID.
+                    command.CommandText = "SELECT `area`.`AreaID` as `areaID`, `area`.`name` as `areaName`, `device`.`deviceid` as deviceID, `device`.`name` as deviceName, `value`.`name` as name, `value`.`channel` as channel, `value`.`chname` as chname, `value`.`ValueID` as valueID, `value`.`name` as valueName, `value`.`unit` as unit, `value`.`unitnam` as unitnam FROM `device` JOIN `area` JOIN `value` ON `value`.`deviceID` = `device`.`deviceID` AND `area`.`AreaID` = `device`.`AreaID` WHERE ((`value`.`unit` = @unit1) OR (`value`.`unit` = @unit2) OR (`value`.`unit` = @unit3) OR (`value`.`unit` = @unit4) OR (`value`.`unit` = @unit5) OR (`value`.`unit` = @unit6) OR (`value`.`unit` = @unit7) OR (`value`.`unit` = @unit8) OR (`value`.`unit` = @unit9) OR (`value`.`unit` = @unit10) OR (`value`.`unit` = @unit11) OR (`value`.`unit` = @unit12) OR (`value`.`unit` = @unit13) OR (`value`.`unit` = @unit14) OR (`value`.`unit` = @unit15)) AND `value`.`deviceID` > 0 ;";
+                    // The unit alternatives are grouped in parentheses, so the deviceID > 0
+                    // condition applies to all fifteen flow units.
                     command.Parameters.AddWithValue("@unit1", E_UNIT_IDX.UNIT_IDX_NORMAL_QUBICMETRES_PER_HOUR);
                     command.Parameters.AddWithValue("@unit2", E_UNIT_IDX.UNIT_IDX_NORMAL_QUBICMETRES_PER_MINUTE);
                     command.Parameters.AddWithValue("@unit3", E_UNIT_IDX.UNIT_IDX_AVERAGE_CUBICMETRE_PER_HOUR);
@@ -184,7 +183,8 @@ namespace DB
                             // Compressor rows have no IP address, Modbus ID or version columns.
                             // Other compressor columns are aliased to those names so the result
                             // has the same column names as the device query.
-                            command.CommandText = "SELECT `area`.`AreaID` as `areaID`, `area`.`name` as `areaName`, `compressor`.`ComprID` as deviceID, `compressor`.`ComprTypeDescr` as deviceName, `compressor`.`ComprTypeID` as IPAddress, `compressor`.`ComprTypeID` as modbusID, `compressor`.`ComprTypeID` as deviceTyp, `compressor`.`ComprManufact` as HWversion, `compressor`.`ComprManufactDescr` as SWversion, `compressor`.`ComprID` as serialnr, `value`.`ValueID` as valueID, `value`.`name` as valueName, (65) as nr_display, `value`.`Typ` as valueTyp, `value`.`unitnam` as unitnam, `value`.`channel` as channel, `value`.`chname` as chname FROM `compressor` JOIN `area` JOIN `value` ON `area`.`AreaID` = `compressor`.`AreaID` WHERE `value`.`ValueID` = @valueID and `area`.`AreaID` = @areaID;";
+                            command.CommandText = "SELECT `area`.`AreaID` as `areaID`, `area`.`name` as `areaName`, `compressor`.`ComprID` as deviceID, `compressor`.`ComprTypeDescr` as deviceName, `compressor`.`ComprTypeID` as IPAddress, `compressor`.`ComprTypeID` as modbusID, `compressor`.`ComprTypeID` as deviceTyp, `compressor`.`ComprManufact` as HWversion, `compressor`.`ComprManufactDescr` as SWversion, `compressor`.`ComprID` as serialnr, `value`.`ValueID` as valueID, `value`.`name` as valueName, (65) as nr_display, `value`.`Typ` as valueTyp, `value`.`unitnam` as unitnam, `value`.`channel` as channel, `value`.`chname` as chname FROM `compressor` JOIN `area` JOIN `value` ON `area`.`AreaID` = `compressor`.`AreaID` WHERE `value`.`ValueID` = @valueID and `area`.`AreaID` = @areaID and `compressor`.`ComprID` = @comprID;";
+                            command.Parameters.AddWithValue("@comprID", Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].i32ComprID);
                             // The compressor's area comes from the in-memory compressor list at
                             // i32Index, which must be a valid index.
                             command.Parameters.AddWithValue("@areaID", Compressor.CompressorData.Instance.aCompr[SeriesProperties.i32Index].i32AreaID);
@@ -224,6 +224,8 @@ namespace DB
         {
             try
             {
+                lock (Instance)
+                {
                 MySqlCommand command = new MySqlCommand();
 
                 // CommandTimeout 0 removes the client-side time limit, so counts over long ranges
@@ -262,7 +264,7 @@ namespace DB
 
                 return 0;
 
-
+                }
             }
             catch (Exception ex)
             {
@@ -420,7 +422,7 @@ namespace DB
                 command.Connection = this._connection;
 
                 // set command text
-                command.CommandText = "SELECT DISTINCT `timestamp` as Timestamp FROM `data` WHERE .`timestamp` <= @start ORDER BY `timestamp` DESC LIMIT 0, 1;";
+                command.CommandText = "SELECT DISTINCT `timestamp` as Timestamp FROM `data` WHERE `timestamp` <= @start ORDER BY `timestamp` DESC LIMIT 0, 1;";
                 command.Parameters.AddWithValue("@start", dtTime.Ticks);
                    
 
@@ -463,8 +465,8 @@ namespace DB
                 // its compressor is looked up from seriesProperties.i32Index.
                 xIsVirtual = GetVirtualChannel(i32ValueID);
 
-                // GetRangeCount runs outside lock (Instance) and uses the shared connection before
-                // this method takes the lock below.
+                // GetRangeCount takes lock (Instance) itself while it uses the shared connection,
+                // before this method takes the lock below.
                 int i32Count = GetRangeCount(i32ValueID, start, end);
 
                 // When the stored row count already fits the chart width, the raw rows are
