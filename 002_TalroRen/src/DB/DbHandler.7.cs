@@ -125,18 +125,21 @@ namespace DB
         {
             // The schema name is stored before the switch is attempted. It is therefore kept even
             // if ChangeDatabase fails.
-            CheckDBConnection();
-            _sSchemaName = sSchemaName;
-            try
+            lock (Instance)
             {
-                _connection.ChangeDatabase(sSchemaName);
-                // Every time a schema is opened it is upgraded to the current layout. Errors from
-                // the switch or the upgrade are shown to the user, not passed on.
-                UpdateDb();
-            }
-            catch (Exception e)
-            {
-                MessageBox.Show(e.Message);
+                CheckDBConnection();
+                _sSchemaName = sSchemaName;
+                try
+                {
+                    _connection.ChangeDatabase(sSchemaName);
+                    // Every time a schema is opened it is upgraded to the current layout. Errors from
+                    // the switch or the upgrade are shown to the user, not passed on.
+                    UpdateDb();
+                }
+                catch (Exception e)
+                {
+                    MessageBox.Show(e.Message);
+                }
             }
         }
 
@@ -204,7 +207,9 @@ namespace DB
                 {
                     MySqlCommand comm = new MySqlCommand();
                     CheckDBConnection();
-                    comm.Connection = _connection;
+                    MySqlConnection conn = new MySqlConnection(_sConnectionString);
+                    conn.Open();
+                    comm.Connection = conn;
                     // A timeout of 0 lets the copy run until it finishes, however many rows the
                     // source holds.
                     comm.CommandTimeout = 0; // Infinite timeout. Long lasting methods
@@ -245,7 +250,9 @@ namespace DB
                 {
                     MySqlCommand comm = new MySqlCommand();
                     CheckDBConnection();
-                    comm.Connection = _connection;
+                    MySqlConnection conn = new MySqlConnection(_sConnectionString);
+                    conn.Open();
+                    comm.Connection = conn;
                     comm.CommandTimeout = 0; // Infinite timeout. Long lasting methods
                     // The temporary table holds only the rows of the source value id, with valueID
                     // replaced by the destination id. Its columns are, in order: timestamp,

@@ -672,6 +672,7 @@ namespace TalroRen.Database
                 this.Writeln("CopyTableCompleted");
                 var compare = (MySql.Data.MySqlClient.MySqlCommand)ar.AsyncState;
                 int i = compare.EndExecuteNonQuery(ar);
+                compare.Connection.Close();
                 // Picks singular or plural for the row count, for example "1 row affected." or "7
                 // rows affected."
                 string sLine = (i == 1) ? " row affected." : " rows affected.";
@@ -717,6 +718,7 @@ namespace TalroRen.Database
                 this.Writeln("MergeDataCompleted");
                 var compare = (MySql.Data.MySqlClient.MySqlCommand) ar.AsyncState;
                 int i = compare.EndExecuteNonQuery(ar);
+                compare.Connection.Close();
                 string sLine = (i == 1)
                     ? " row affected."
                     : " rows affected.";
