@@ -142,7 +142,7 @@ namespace DB {
 
                 // No idsettings is passed in. The new row gets the column default of 1, and
                 // because idsettings is the primary key, a second insert fails with a duplicate
-                // key. IDX_SETTINGS reports LAST_INSERT_ID().
+                // key. IDX_SETTINGS reports the idsettings value the new row received.
                 cmd.CommandText =
                     "CREATE PROCEDURE `insertSettings`( " +
                     "in USE_SUM_OF_COMPR_AS_FLOW BIT(1), " +
@@ -238,7 +238,7 @@ namespace DB {
                         "TARIFF2_START, " +
                         "TARIFF2_END, " +
                         "TARIFF2_VALUE);"+
-                        "SELECT LAST_INSERT_ID() INTO IDX_SETTINGS;"+
+                        "SELECT DEFAULT(`idsettings`) INTO IDX_SETTINGS FROM `settings` LIMIT 1;"+
                     "END";
                 cmd.ExecuteNonQuery();
             }
