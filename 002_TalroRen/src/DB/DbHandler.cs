@@ -216,9 +216,10 @@ namespace DB
                     }
                     catch (Exception)
                     {
-                        // If the probe fails, the whole check runs again. It repeats until the
-                        // probe succeeds or a reconnect throws.
-                        CheckDBConnection();
+                        // If the probe fails, the connection is closed and opened again once.
+                        // A failing reconnect throws to the caller.
+                        _connection.Close();
+                        ConnectToDB(_sConnectionString);
                     }
                     
                 }
