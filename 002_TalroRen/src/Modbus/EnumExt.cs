@@ -28,10 +28,10 @@ namespace Modbus
                 if (attrs != null && attrs.Length > 0)
                     return ((DescriptionAttribute)attrs[0]).Description;
             }
-            // Throws when a value has no Description and its integer value exceeds memInfo.Length,
-            // which at that point is 0 or 1. Any positive undefined value therefore throws, while
+            // Throws when a value is not a defined member or flags combination, so ToString gave a
+            // number. Any positive undefined value therefore throws, while
             // 0 and negative undefined values return their number.
-            if (Convert.ToInt32(en) > memInfo.Length)
+            if (memInfo.Length == 0 && char.IsDigit(en.ToString()[0]) && Convert.ToInt32(en) > 0)
             {
                 throw new ArgumentException(en.ToString() + ": ivalide enum index of " + type.FullName);
             }
