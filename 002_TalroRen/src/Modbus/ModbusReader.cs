@@ -596,9 +596,8 @@ namespace Modbus
                             // needs at least (channel+1)*8 entries.
                             uint ichannel   = (byte)eChannel * 8u;
 
-                            // This only returns false when both halves are short; one short half
-                            // can still cause an index exception below.
-                            if (au16Values1.Length != 100 && au16Values2.Length != 100)
+                            // This returns false when either half is short.
+                            if (au16Values1.Length != 100 || au16Values2.Length != 100)
                                 return false;
                             for (ushort ii = 0; ii < 4; ii++)
                             {
