@@ -200,6 +200,46 @@ namespace TalroRen.Tests
             Assert.Equal("240", Cell(Rows(sWeek1, "Consumption")[0], i32Slot));
         }
 
+        [Fact]
+        public void CustomWeekReportFromASundayPutsItInTheLastColumnOfAGermanWeek()
+        {
+            // A German week runs from Monday to Sunday: Sunday 3 March 2024 ends the first report,
+            // the second one starts with Monday 4 March.
+            CultureInfo ui = System.Threading.Thread.CurrentThread.CurrentUICulture, culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            string sSunday = null, sMonday = null;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                InAnalysis(analysis =>
+                {
+                    MoveAll(analysis);
+                    Ui.Field<TabControl>(analysis, "tabControlTimeSpan").SelectedTab = Ui.Field<TabPage>(analysis, "tabPageCustom");
+                    Ui.Field<ComboBox>(analysis, "cbCustomTyp").SelectedIndex = 0;
+                    Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerFrom").DateTime = dtMonday.AddDays(-1);
+                    Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerTo").DateTime = dtMonday.AddDays(2);
+                    Ui.Press(analysis, "btnReport");
+                    sMonday = PreviewText("XtraReportAnalysisWeekShift");
+                    sSunday = PreviewText("XtraReportAnalysisWeekShift");
+                }, f =>
+                {
+                    if (f is ConfigPrice) DualTariff(f);
+                    else if (f is Note)
+                    {
+                        f.VisibleChanged += (s, e) => { if (f.Visible) f.BeginInvoke((Action)(() => Ui.Press(f, "btnOK"))); };
+                        Ui.Press(f, "btnOK");
+                    }
+                });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = ui;
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Empty(_messages);
+            Assert.Equal("So 03.03.2024", Cell(Rows(sSunday, "Bereich / Gerät / Kanal")[0], 6));
+            Assert.Equal("240", Cell(Rows(sMonday, "Verbrauch")[0], 0));
+        }
+
         /// <summary>The rows of the report that start with a label.</summary>
         private static string[] Rows(string sPreview, string sLabel)
         {

@@ -997,7 +997,7 @@ namespace TalroRen
                         DateTime dtStart = dtStartTS;
                         DateTime dtEnd = dtEndTS;
 
-                        for (i32Cnt = dtStart.DayOfWeek - Thread.CurrentThread.CurrentUICulture.DateTimeFormat.FirstDayOfWeek; i32Cnt < 7; ++i32Cnt)
+                        for (i32Cnt = ((int)dtStart.DayOfWeek - (int)Thread.CurrentThread.CurrentUICulture.DateTimeFormat.FirstDayOfWeek + 7) % 7; i32Cnt < 7; ++i32Cnt)
                         {
                             dtEnd = dtStart.AddDays(1);
                             if (dtEnd.Hour != 0 || dtEnd.Minute != 0 || dtEnd.Second != 0)
@@ -1361,14 +1361,15 @@ namespace TalroRen
                 int i32Days = currTimeSpan.Days;
                 SQLDataStartTemp = dtEnd.AddDays(10);
                 SQLDataEndTemp = dtStart.AddDays(-10);
+                bValueValid = false;
                 for (int i = 0; i < i32Days + 1; ++i)
                 {
-                    bValueValid = CalcConsumption(Convert.ToInt32(array[Convert.ToInt32(ArrayIdx.E_ARRAY_IDX.ValueID)]), dtCurrent, shift, tsTarif1_Start, tsTarif1_End, out SQLDataStart, out SQLDataEnd, ref fltConsumptionTariff1);
+                    bValueValid |= CalcConsumption(Convert.ToInt32(array[Convert.ToInt32(ArrayIdx.E_ARRAY_IDX.ValueID)]), dtCurrent, shift, tsTarif1_Start, tsTarif1_End, out SQLDataStart, out SQLDataEnd, ref fltConsumptionTariff1);
                     if (SQLDataStart < SQLDataStartTemp) { SQLDataStartTemp = SQLDataStart; }
                     if (SQLDataEnd > SQLDataEndTemp) { SQLDataEndTemp = SQLDataEnd; }
                     if (bTwoTariff)
                     {
-                        bValueValid = CalcConsumption(Convert.ToInt32(array[Convert.ToInt32(ArrayIdx.E_ARRAY_IDX.ValueID)]), dtCurrent, shift, tsTarif2_Start, tsTarif2_End, out SQLDataStart, out SQLDataEnd, ref fltConsumptionTariff2);
+                        bValueValid |= CalcConsumption(Convert.ToInt32(array[Convert.ToInt32(ArrayIdx.E_ARRAY_IDX.ValueID)]), dtCurrent, shift, tsTarif2_Start, tsTarif2_End, out SQLDataStart, out SQLDataEnd, ref fltConsumptionTariff2);
                         if (SQLDataStart < SQLDataStartTemp) { SQLDataStartTemp = SQLDataStart; }
                         if (SQLDataEnd > SQLDataEndTemp) { SQLDataEndTemp = SQLDataEnd; }
                     }
