@@ -475,10 +475,10 @@ namespace TalroRen
             {
                 dtCurrentDayStart = dtStart;
 
-                // The loop runs tsDiff.Days + 1 times, moving dtCurrentDayStart forward one day
-                // each time. Each day's share is added twice, once per tariff window, into
-                // separate accumulators.
-                TimeSpan tsDiff = dtEnd.Subtract(dtStart);
+                // The loop runs once per calendar day up to the day of the last tick before dtEnd,
+                // moving dtCurrentDayStart forward one day each time. Each day's share is added
+                // twice, once per tariff window, into separate accumulators.
+                TimeSpan tsDiff = dtEnd.AddTicks(-1).Date.Subtract(dtStart.Date);
 
                 // Loop through days
                 for (int i32Index = 0; i32Index < tsDiff.Days + 1; i32Index++)

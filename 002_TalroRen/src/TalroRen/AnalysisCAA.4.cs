@@ -28,10 +28,11 @@ namespace TalroRen
             if (xDualtariff)
             {
                 DateTime dtTemp = dtStart;
-                TimeSpan tsDateRange = dtEnd.Subtract(dtStart);
+                TimeSpan tsDateRange = dtEnd.AddTicks(-1).Date.Subtract(dtStart.Date);
 
-                // Days drops the fraction, so +1 also takes in the partial last day. For example,
-                // 1.5 days gives Days = 1 and two passes.
+                // The range counts calendar days up to the day of the last tick before dtEnd, so
+                // +1 also takes in the last day, and an end at midnight adds no day. For example,
+                // 20:00 on the 1st to 08:00 on the 3rd gives Days = 2 and three passes.
                 for (int i = 0; i < tsDateRange.Days + 1; i++)
                 {
                     // Only the result of the last call is kept in xSuccess. A day earlier in the
