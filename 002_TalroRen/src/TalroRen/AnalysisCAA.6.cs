@@ -679,10 +679,9 @@ namespace TalroRen
                 // carries that rounding times the factor.
                 dt.Rows[ii]["LoadNo_Full_Time"] = Math.Round((Convert.ToDouble(dt.Rows[ii]["LoadNo_Full_Time"])), 2) * dfFactor;
                 dt.Rows[ii]["StopLoad_Time"] = Math.Round((Convert.ToDouble(dt.Rows[ii]["StopLoad_Time"])), 2) * dfFactor;
-                // Counts are scaled by the factor rounded to a whole number (banker's rounding).
-                // For example, 52.14 becomes 52, and a factor below 0.5 gives 0.
-                dt.Rows[ii]["CntStarts"] = (Convert.ToDouble(dt.Rows[ii]["CntStarts"])) * Convert.ToInt32(dfFactor);
-                dt.Rows[ii]["CntLoads"] = (Convert.ToDouble(dt.Rows[ii]["CntLoads"])) * Convert.ToInt32(dfFactor);
+                // Counts are scaled by the same factor as the other columns.
+                dt.Rows[ii]["CntStarts"] = (Convert.ToDouble(dt.Rows[ii]["CntStarts"])) * dfFactor;
+                dt.Rows[ii]["CntLoads"] = (Convert.ToDouble(dt.Rows[ii]["CntLoads"])) * dfFactor;
                 dt.Rows[ii]["Energy_FullLoad"] = Math.Round((Convert.ToDouble(dt.Rows[ii]["Energy_FullLoad"])), 2) * dfFactor;
                 dt.Rows[ii]["Energy_NoLoad"] = Math.Round((Convert.ToDouble(dt.Rows[ii]["Energy_NoLoad"])), 2) * dfFactor;
                 dt.Rows[ii]["Energy_StopLoad"] = Math.Round((Convert.ToDouble(dt.Rows[ii]["Energy_StopLoad"])), 2) * dfFactor;
