@@ -114,9 +114,9 @@ namespace TalroRen
                 // Rows are paired by position, not searched by time. Rows at the same index whose
                 // timestamps lie within half a second are treated as the same sample and merged,
                 // and any other row is appended.
-                if (Math.Abs((Convert.ToInt64(dtFlow.Rows[i]["timestamp"]) - Convert.ToInt64(dtFlow1.Rows[i]["timestamp"]))) < dfHalfSecond)
+                if (i < dtFlow.Rows.Count && Math.Abs((Convert.ToInt64(dtFlow.Rows[i]["timestamp"]) - Convert.ToInt64(dtFlow1.Rows[i]["timestamp"]))) < dfHalfSecond)
                 {
-                    dtFlow.Rows[i]["value"] = (Convert.ToDouble(dtFlow.Rows[i]["value"]) + Convert.ToDouble(dtFlow1.Rows[i]["value"])) * fl;
+                    dtFlow.Rows[i]["value"] = Convert.ToDouble(dtFlow.Rows[i]["value"]) + Convert.ToDouble(dtFlow1.Rows[i]["value"]) * fl;
                 }
                 else
                 {
@@ -134,7 +134,7 @@ namespace TalroRen
         private void CalcFirstFlowValue(int i32FlowID, DateTime dtStart, DateTime dtEnd, E_UNIT_IDX eUnitFlowDest
                                         , ref DataTable dtFlow)
         {
-            dtFlow = DB.DbHandler.Instance.GetData(i32FlowID, dtStart, dtEnd);
+            dtFlow = DB.DbHandler.Instance.GetData(i32FlowID, dtStart, dtEnd).Clone();
 
             double fl;
             Boolean valid = UnitConverter.CalcUnitConversionFactor(i32FlowID, eUnitFlowDest, out fl);
