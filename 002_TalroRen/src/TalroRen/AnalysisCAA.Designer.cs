@@ -17,7 +17,7 @@ namespace TalroRen
                 if (this.gridView.FocusedRowHandle > 0) // 選択行位置は０を超えてないかチェック
                 {
                     int i_VisibleIndex = this.gridView.GetPrevVisibleRow(this.gridView.FocusedRowHandle); // ひとつ上の可視データ行（上移動先）取得
-                    int i_FocusedRowDataSourceIndex = this.gridView.GetFocusedDataSourceRowIndex(); // 選択行のデータソースの行番号
+                    int i_FocusedRowDataSourceIndex = this.gridView.FocusedRowHandle; // 選択行の行ハンドル
                     System.Data.DataRow focusRow = this.gridView.GetFocusedDataRow(); // 選択行データ取得しておく
                     System.Data.DataRow nextRow = this.gridView.GetDataRow(i_VisibleIndex); // 次行のデータ取得しておく
 
@@ -108,7 +108,7 @@ namespace TalroRen
                 if (this.gridView.FocusedRowHandle < this.gridView.RowCount - 1) // 選択行位置は行数−１を超えてないかチェック
                 {
                     int i_VisibleIndex = this.gridView.GetNextVisibleRow(this.gridView.FocusedRowHandle); // ひとつ下の可視データ行（下移動先）取得
-                    int i_FocusedRowDataSourceIndex = this.gridView.GetFocusedDataSourceRowIndex(); // 選択行のデータソースの行番号
+                    int i_FocusedRowDataSourceIndex = this.gridView.FocusedRowHandle; // 選択行の行ハンドル
                     System.Data.DataRow focusRow = this.gridView.GetFocusedDataRow(); // 選択行データ取得しておく
                     System.Data.DataRow nextRow = this.gridView.GetDataRow(i_VisibleIndex); // 次行のデータ取得しておく
 
