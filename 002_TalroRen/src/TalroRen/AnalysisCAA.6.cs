@@ -161,6 +161,7 @@ namespace TalroRen
             report.sConsumptionUnit = CaaCommon.eUnitConsumption.ToDescription();
             report.FileName = _sFileName;
             object result = dt.Compute(string.Format("Avg({0})", E_CAA_COLUMN_NAMES.Cost_Per_QubicMetre.ToString()), string.Format("{0}<>'NaN'", E_CAA_COLUMN_NAMES.Cost_Per_QubicMetre.ToString()));
+            if (result == DBNull.Value) result = Double.NaN;
             report.Cost = Convert.ToDouble(result);
             report.DataSource = dt;
             if (CaaCommon.xDualTariff)

@@ -487,6 +487,7 @@ namespace TalroRen
                             // text NaN. Rows without a usable cost are kept out of the mean
                             // instead of pulling it down.
                             object dfAvg = dtValues.Compute("Avg(" + E_CAA_COLUMN_NAMES.Cost_Per_QubicMetre + ")", E_CAA_COLUMN_NAMES.Cost_Per_QubicMetre + "<>'NaN'");
+                            if (dfAvg == DBNull.Value) dfAvg = Double.NaN;
                             // This average also feeds the leakage cost below, so both report
                             // fields rest on the same figure.
                             xtraReportCalc.Cost = Convert.ToDouble(dfAvg);
