@@ -348,7 +348,8 @@ namespace TalroRen {
 		}
 
 		private void pbColorIndicator_Click( object sender, EventArgs e ) {
-			colorDialog1.ShowDialog();
+			if( colorDialog1.ShowDialog() != DialogResult.OK )
+				return;
 			pbColorIndicator.BackColor = colorDialog1.Color;
 		}
 
