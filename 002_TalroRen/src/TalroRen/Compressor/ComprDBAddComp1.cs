@@ -763,13 +763,21 @@ namespace TalroRen.Compressor
         {
             try
             {
-                if (rbAType1.Enabled == true)
+                if (rbAType1.Checked == true)
                 {
                     nudType1CurrentFull.Enabled = true;
                     nudType1CurrentStop.Enabled = true;
                     nudType1EnergyFull.Enabled = false;
                     nudType1EnergyStop.Enabled = false;
                     _eValueTyp = E_VALUE_TYP.E_VALUE_IN_A;
+                }
+                else
+                {
+                    nudType1CurrentFull.Enabled = false;
+                    nudType1CurrentStop.Enabled = false;
+                    nudType1EnergyFull.Enabled = true;
+                    nudType1EnergyStop.Enabled = true;
+                    _eValueTyp = E_VALUE_TYP.E_VALUE_IN_KW;
                 }
             }
             catch (Exception ex)
@@ -883,6 +891,7 @@ namespace TalroRen.Compressor
                                                         // Load_Energy and Stop_Energy branches below are
                                                         // chosen by _eValueTyp.
                                                         rbAType1.Checked = Convert.ToInt32(xmlChild__.Attributes[0].Value) == 1;
+                                                        rbKwType1.Checked = !rbAType1.Checked;
                                                     }
                                                 }
                                             }
