@@ -547,15 +547,15 @@ namespace TalroRen.Compressor
         }
 
         /// <summary>
-        /// Makes current the input, disabling the derived power field.
+        /// Makes current the input while checked, disabling the derived power field; unchecked, power is the input.
         /// </summary>
         private void rbAType2_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
-                nudType2CurrentFull.Enabled = true;
-                nudType2EnergyFull.Enabled = false;
-                _eValueTyp = E_VALUE_TYP.E_VALUE_IN_A;
+                nudType2CurrentFull.Enabled = rbAType2.Checked;
+                nudType2EnergyFull.Enabled = !rbAType2.Checked;
+                _eValueTyp = rbAType2.Checked ? E_VALUE_TYP.E_VALUE_IN_A : E_VALUE_TYP.E_VALUE_IN_KW;
             } catch (Exception eError)
             {
                 MessageBox.Show(
@@ -778,6 +778,7 @@ namespace TalroRen.Compressor
                                                         // headerinfo coming before parameter in the entry,
                                                         // as AddCompressor writes it.
                                                         rbAType2.Checked = (Convert.ToInt32(xmlelParam.Attributes[0].Value) == 1);
+                                                        rbKwType2.Checked = !rbAType2.Checked;
                                                     }
                                                 }
                                             }
