@@ -732,7 +732,16 @@ namespace TalroRen.Compressor
                                                         // CheckedChanged, and those handlers reassign
                                                         // _eValueTyp, which the energy branches below switch
                                                         // on.
-                                                        this.rbAType3Charac.Checked = Convert.ToInt32(i_objNode.Attributes[0].Value) == 1;
+                                                        if (Convert.ToInt32(i_objNode.Attributes[0].Value) == 1)
+                                                        {
+                                                            this.rbKwType3Charac.Checked = false;
+                                                            this.rbAType3Charac.Checked = true;
+                                                        }
+                                                        else
+                                                        {
+                                                            this.rbAType3Charac.Checked = false;
+                                                            this.rbKwType3Charac.Checked = true;
+                                                        }
                                                     }
                                                     }
                                             }
