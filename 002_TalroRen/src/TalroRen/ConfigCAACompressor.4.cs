@@ -73,7 +73,7 @@ namespace TalroRen
                     // available afterwards.
                     DbHandler.Instance.DeleteCompressor_Type3(i32ComprID);
                     DbHandler.Instance.DeleteArea(i32AreaID);
-                    int i32SortID = Convert.ToInt32(row[Convert.ToInt32(E_CAA_TYPE2.SortID)]);
+                    int i32SortID = Convert.ToInt32(row[Convert.ToInt32(E_CAA_TYPE3.SortID)]);
                     // Passes the removed compressor's sort position so the remaining entries can
                     // be renumbered around the gap.
                     UpdateComprSortID(i32SortID);
