@@ -97,9 +97,9 @@ namespace TalroRen
                         i32ComprID = Convert.ToInt32(gridViewType2.GetFocusedDataRow().ItemArray[(int)E_CAA_TYPE2.ID]);
                         i32SortID = Convert.ToInt32(gridViewType2.GetFocusedDataRow().ItemArray[(int)E_CAA_TYPE2.SortID]);
 
-                        // The update passes FullLoad as the type while the insert above uses
-                        // Piston; the zeros fill parameters this form does not edit.
-                        DB.DbHandler.Instance.UpdateCompressorType2(i32ComprID, (int)E_CAA_TYPE.FullLoad, txtType2Name.Text, txtType2Manufact.Text, txtType2ManufactDescr.Text, Convert.ToDouble(nudType2Press.Value), kvpTestPwr.Key, 0, 0, kvpFlow.Key, 0,
+                        // The update passes Piston as the type, as the insert above does;
+                        // the zeros fill parameters this form does not edit.
+                        DB.DbHandler.Instance.UpdateCompressorType2(i32ComprID, (int)E_CAA_TYPE.Piston, txtType2Name.Text, txtType2Manufact.Text, txtType2ManufactDescr.Text, Convert.ToDouble(nudType2Press.Value), kvpTestPwr.Key, 0, 0, kvpFlow.Key, 0,
                              Convert.ToInt32(kvpPressUnit.Key), Convert.ToInt32(kvpFlowUnit.Key),
                             Convert.ToDouble(nudType2ComprPwr.Value), Convert.ToDouble(nudType2ComprFlow.Value),
                             Convert.ToDouble(nudType2CurrentFull.Value), Convert.ToDouble(nudType2CosPhiFull.Value),

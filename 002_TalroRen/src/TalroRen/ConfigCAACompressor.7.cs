@@ -578,7 +578,7 @@ namespace TalroRen
                     {
                         // The compressor row is inserted first because its new ID and sort index
                         // are needed by the parameter row and the virtual channels.
-                        i32ComprID = DB.DbHandler.Instance.InsertCompr(Convert.ToInt32(E_CAA_TYPE.FullLoad),
+                        i32ComprID = DB.DbHandler.Instance.InsertCompr(Convert.ToInt32(E_CAA_TYPE.VariableSpeed),
                             txtType3Name.Text.ToString(),
                             txtType3Manufact.Text.ToString(), txtType3ManufactDescr.Text.ToString(),
                             Convert.ToDouble(nudType3Press.Value), KeyValuePairPwr.Key, KeyValuePairFlow.Key,
@@ -621,7 +621,7 @@ namespace TalroRen
                                 ((DevExpress.XtraGrid.Views.Grid.GridView)gridViewType3).GetFocusedDataRow()
                                     .ItemArray[Convert.ToInt32(E_CAA_TYPE3.SortID)]);
 
-                        DB.DbHandler.Instance.UpdateCompressorType3(i32ComprID, Convert.ToInt32(E_CAA_TYPE.FullLoad),
+                        DB.DbHandler.Instance.UpdateCompressorType3(i32ComprID, Convert.ToInt32(E_CAA_TYPE.VariableSpeed),
                             txtType3Name.Text, txtType3Manufact.Text,
                             txtType3ManufactDescr.Text, Convert.ToDouble(nudType3Press.Value), KeyValuePairPwr.Key, 0, 0,
                             KeyValuePairFlow.Key, 0,
