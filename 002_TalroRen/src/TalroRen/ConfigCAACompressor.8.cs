@@ -181,6 +181,7 @@ namespace TalroRen {
                     // ArgumentOutOfRangeException. That exception is reported by the catch below,
                     // and the field keeps its previous value.
                     nudType1ComprFlow.Value = Convert.ToDecimal(dResult);
+                    this._eFlowUnitType1 = uiTargetUnit;
                     
                 }
             } catch (Exception err) {
@@ -195,8 +196,9 @@ namespace TalroRen {
                 if (!_xInit) {
                     Double dFactor = 1.0;
 
-                    // The source unit is the one stored when the list was last opened, not the
-                    // current selection, which by now already shows the target unit.
+                    // The source unit is the one stored when the list was last opened or the last
+                    // conversion ran, not the current selection, which by now already shows the
+                    // target unit.
                     global::Modbus.E_UNIT_IDX uiCurrentUnit = this._ePressUnitType1;
                     global::Modbus.E_UNIT_IDX uiTargetUnit = (global::Modbus.E_UNIT_IDX)((KeyValuePair<global::Modbus.E_UNIT_IDX, String>)cbPressUnitType1.SelectedItem).Key;
                     
@@ -208,6 +210,7 @@ namespace TalroRen {
                     // Same range rule as for the flow field: an out-of-range result throws and the
                     // old value stays.
                     nudType1Press.Value = Convert.ToDecimal(dResult);
+                    this._ePressUnitType1 = uiTargetUnit;
                     
                 }
             } catch (Exception err) {
@@ -262,6 +265,7 @@ namespace TalroRen {
                     
                     dResult = Convert.ToDouble(nudType2Press.Value) * dFactor;
                     nudType2Press.Value = Convert.ToDecimal(dResult);
+                    this._ePressUnitType2 = uiTargetUnit;
                     
                 }
             } catch (Exception err) {
@@ -283,6 +287,7 @@ namespace TalroRen {
                     
                     dResult = Convert.ToDouble(nudType2ComprFlow.Value) * dFactor;
                     nudType2ComprFlow.Value = Convert.ToDecimal(dResult);
+                    this._eFlowUnitType2 = uiTargetUnit;
                     
                 }
             } catch (Exception err) {
@@ -314,6 +319,7 @@ namespace TalroRen {
                     
                     dResult = Convert.ToDouble(nudType3Press.Value) * dFactor;
                     nudType3Press.Value = Convert.ToDecimal(dResult);
+                    this._ePressUnitType3 = uiTargetUnit;
                     
                 }
             } catch (Exception err) {
@@ -367,6 +373,7 @@ namespace TalroRen {
                     nudType3P1Flow.Value = Convert.ToDecimal(dResultP1);
                     nudType3P2Flow.Value = Convert.ToDecimal(dResultP2);
                     nudType3MaxFlow.Value = Convert.ToDecimal(dResultMax);
+                    this._eFlowUnitType3 = uiTargetUnit;
 
                 }
             } catch (Exception err) {
