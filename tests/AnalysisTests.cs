@@ -371,6 +371,8 @@ namespace TalroRen.Tests
             InAnalysis(analysis =>
             {
                 Ui.Click(analysis, "mnuExtrasConfigPrice");
+                // A third channel comes in: the prices given stay with their usage values.
+                AddChannel(Convert.ToInt32(TestDatabase.Scalar("SELECT deviceID FROM `" + _sSchema + "`.device")), E_CHANNEL_TYPE_DS500.CH_A3, 1);
                 Ui.Click(analysis, "mnuExtrasConfigPrice");
             }, f =>
             {
@@ -388,8 +390,9 @@ namespace TalroRen.Tests
                 }
                 Ui.Press(f, "btnCancel");
             });
-            Assert.Equal(3, shown.Count);
-            Assert.All(shown.Skip(1), r => Assert.Equal(new object[] { true, 2f, 1f, new TimeSpan(6, 0, 0), new TimeSpan(5, 59, 59) }, r));
+            Assert.Equal(4, shown.Count);
+            Assert.All(shown.Skip(1).Take(2), r => Assert.Equal(new object[] { true, 2f, 1f, new TimeSpan(6, 0, 0), new TimeSpan(5, 59, 59) }, r));
+            Assert.Equal(new object[] { false, 1f, 1f, new TimeSpan(6, 0, 0), new TimeSpan(5, 59, 59) }, shown[3]);
         }
 
         [Fact]

@@ -73,9 +73,9 @@ namespace TalroRen
         }
 
         /// <summary>
-        /// Loads the usage values that become the grid rows. Saved definitions are kept only if
-        /// their count equals the row count. Otherwise all of them are replaced by a fresh array,
-        /// without matching by value ID.
+        /// Loads the usage values that become the grid rows. Saved definitions are kept as they are
+        /// if their count equals the row count. Otherwise a fresh array with one entry per row is
+        /// built, taking saved entries by value ID and defaults for the rest.
         /// </summary>
         private void CheckConfig()
         {
@@ -92,7 +92,15 @@ namespace TalroRen
             }
 
             if (flag == true)
-                this._aPriceDefs = new PriceDefinitionOfValue[_dt.Rows.Count];
+            {
+                PriceDefinitionOfValue[] aNew = new PriceDefinitionOfValue[_dt.Rows.Count];
+                if (this._aPriceDefs != null)
+                {
+                    for (int i = 0; i < aNew.Length; i++)
+                        aNew[i] = GetPriceDefinitionOfValue(_dt.Rows[i].Field<int>("valueID"));
+                }
+                this._aPriceDefs = aNew;
+            }
         }
 
         public PriceDefinitionOfValue GetPriceDefinitionOfValue(int i32ValueID)
@@ -372,6 +380,7 @@ namespace TalroRen
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
+            PriceDefinitionOfValue[] aOld = _aPriceDefs;
             try
             {
                 int i = 0;
@@ -395,6 +404,8 @@ namespace TalroRen
             }
             catch (Exception ex)
             {
+                _aPriceDefs = aOld;
+                this.DialogResult = DialogResult.None;
                 MessageBox.Show(ex.ToString(), Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error); 
             }
         }
