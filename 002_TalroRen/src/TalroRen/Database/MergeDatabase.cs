@@ -576,6 +576,7 @@ namespace TalroRen.Database
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                _xDatabaseCreated = true;
             }
         }
 
@@ -683,6 +684,7 @@ namespace TalroRen.Database
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this._xTableCopied = true;
             }
         }
 
