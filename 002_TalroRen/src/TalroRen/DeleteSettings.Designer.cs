@@ -90,7 +90,9 @@ namespace TalroRen
 
                 foreach (System.IO.FileInfo xFile in xFiles)
                 {
-                    using (System.IO.FileStream fs = new System.IO.FileStream(xFile.FullName, System.IO.FileMode.Open))
+                    try
+                    {
+                    using (System.IO.FileStream fs = new System.IO.FileStream(xFile.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter xSerializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 
@@ -107,6 +109,8 @@ namespace TalroRen
                             if (xLoadedHeader.Length != xSelectedHeader.Length)
                                 continue;
 
+                            bool bMatch = true;
+
                             for (int ii = 0; ii < xLoadedHeader.Length; ii++)
                             {
                                 if (xLoadedHeader[ii].i32DeviceID != xSelectedHeader[ii].i32DeviceID ||
@@ -118,16 +122,23 @@ namespace TalroRen
                                     xLoadedHeader[ii].u8Typ != xSelectedHeader[ii].u8Typ ||
                                     xLoadedHeader[ii].u8Unit != xSelectedHeader[ii].u8Unit)
                                 {
+                                    bMatch = false;
                                     break;
                                 }
                             }
 
+                            if (bMatch)
                             _sFiles.Add(new SelectedSettingsFile()
                             {
                                 sName = xFile.Name,
                                 sDirectory = xFile.DirectoryName
                             });
                         }
+                    }
+                    }
+                    catch (Exception)
+                    {
+                        continue;
                     }
                 }
 
