@@ -288,15 +288,16 @@ namespace TalroRen.Tests
                     }, () => Ui.Click(Ui.Field<FrmMainControl>(main, "frmMainControl"), "dataAsCsvToolStripMenuItem"));
                     main.Close();
                 }
-                // Version, time span and header lines, then a row per minute after the start,
+                // Version, time span and header lines, then a row per minute from the start on,
                 // each holding the stored values of the ticked channels at that time.
                 string[] asLines = File.ReadAllLines(sCsv, System.Text.Encoding.GetEncoding(1252));
-                Assert.Equal(3 + 60, asLines.Length);
+                Assert.Equal(3 + 61, asLines.Length);
+                Assert.StartsWith("3/12/2024 8:00:00 AM;", asLines[3]);
                 Assert.Equal(3, asLines[2].Split(';').Length);
                 Assert.EndsWith("Flow [m³/h]", asLines[2].Split(';')[1]);
-                Assert.Equal(new[] { "181,41", "6,904" }, asLines[3].Split(';').Skip(1));
-                Assert.Equal(new[] { "245,81", "6,509" }, asLines[62].Split(';').Skip(1));
-                Assert.Equal(new[] { "215,26", "NaN" }, asLines[17].Split(';').Skip(1));
+                Assert.Equal(new[] { "181,41", "6,904" }, asLines[4].Split(';').Skip(1));
+                Assert.Equal(new[] { "245,81", "6,509" }, asLines[63].Split(';').Skip(1));
+                Assert.Equal(new[] { "215,26", "NaN" }, asLines[18].Split(';').Skip(1));
             }
             finally
             {

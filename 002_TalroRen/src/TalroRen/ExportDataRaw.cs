@@ -435,9 +435,9 @@ namespace TalroRen
                     statusDialog.Update();
 
                     // Write
-                    for (int i = 1; i < dt.Rows.Count; i++)
+                    for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        // The loop starts at 1, so dt row 0 never reaches the file. The Rows.Count
+                        // The loop starts at 0, so every dt row reaches the file. The Rows.Count
                         // > 1 check ensures at least one data line.
                         txt = String.Empty;
                         txt = ConvertRowInCsv(i, ref dt);
