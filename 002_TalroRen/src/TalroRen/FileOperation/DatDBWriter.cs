@@ -76,8 +76,8 @@ namespace TalroRen.FileOperation
 
             if (!schemaExists)
             {
-                // _result stays null when the schema already exists, and AddDevice then inserts
-                // nothing and returns 1.
+                // _result stays null when the schema already exists, and AddDevice then only
+                // switches to that schema before inserting.
                 _xCreateNewSchema = true;
 
                _result = DbHandler.Instance.CreateNewShema(sSchemaName,new MySqlScriptErrorEventHandler(ScriptError), new EventHandler(ScriptCompleted),
@@ -152,9 +152,13 @@ namespace TalroRen.FileOperation
         {
             //Area is equal host name
             int devId = 1;
-            if (_result != null)
+            if (_sSchemaName != null)
             {
-                if (_result.AsyncWaitHandle != null)
+                if (_result == null)
+                {
+                    DbHandler.Instance.ChangeDatabase(_sSchemaName);
+                }
+                else if (_result.AsyncWaitHandle != null)
                 {
                     //Wait for the result of the inital creation of the Database if it exists          
                     _result.AsyncWaitHandle.WaitOne();
