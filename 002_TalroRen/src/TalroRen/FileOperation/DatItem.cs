@@ -55,9 +55,9 @@ namespace TalroRen.FileOperation
                             i32CH = Convert.ToInt32(attribute.Value);
                             break;
                         case "TYP":
-                            // Remove(1, 2) drops characters 1 and 2 before the hex parse; e.g.
-                            // "0x1234" becomes "01234", which parses to 0x1234.
-                            ushort value = Convert.ToUInt16(attribute.Value.Remove(1, 2), 16);
+                            // Remove(0, 2) drops the two-character prefix before the hex parse; e.g.
+                            // "0x1234" becomes "1234", which parses to 0x1234.
+                            ushort value = Convert.ToUInt16(attribute.Value.Remove(0, 2), 16);
                             u8Senstyp = (byte) ((value >> 8) & 0xff);
                             // The subtype keeps only bits 4 to 7 of the low byte, unshifted, so it
                             // is a multiple of 16.
