@@ -494,11 +494,13 @@ namespace TalroRen.FileOperation
                 fsRead.Close();
 
                 // The bulk load runs only after the writer is closed, so the whole file is flushed
-                // first. Any exception in this method is swallowed, and the dialog still closes.
+                // first. Any exception in this method is passed on to the completion handler, which
+                // reports it before the dialog closes.
                 DbHandler.Instance.InsertData(DEF.VALUES_DAT);
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
 
@@ -519,6 +521,10 @@ namespace TalroRen.FileOperation
             try
             {
                 // Runs on the UI thread when the worker ends, whether or not the import succeeded.
+                if (e.Error != null)
+                {
+                    MessageBox.Show(this._sFile + ": " + e.Error.Message, Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 this.Close();
             }
             catch (Exception ex)
@@ -739,7 +745,13 @@ namespace TalroRen.FileOperation
                         sBuild = sBuild + BeginUnit + sSplit[i];
                     }
                     else
-                        if (i < sSplit.Length - 1)
+                        if (i < sSplit.Length - 1
+                            && !(sSplit[i + 1].Contains(EndUnit.Substring(1))
+                            || sSplit[i + 1].Contains(EndUnit2.Substring(1))
+                            || sSplit[i + 1].Contains(EndUnit3.Substring(1))
+                            || sSplit[i + 1].Contains(EndUnit4.Substring(1))
+                            || sSplit[i + 1].Contains(EndUnit5.Substring(1))
+                            || sSplit[i + 1].Contains(EndUnit6.Substring(1))))
                         {
                             sBuild = sBuild + sSplit[i] + EndUnit;
                         }
