@@ -674,6 +674,8 @@ namespace TalroRen
 					MessageBox.Show(ex.Message, ex.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
+			this.Invoke(new MethodInvoker(() =>
+			{
 			if(chartControl.Diagram != null)
 			{
 				// X-axis scroll and zoom follow the check boxes only outside realtime mode; the
@@ -687,6 +689,7 @@ namespace TalroRen
 				(chartControl.Diagram as XYDiagram2D).EnableAxisYScrolling = chkEnableAxisYScrolling.Checked;
 				(chartControl.Diagram as XYDiagram2D).EnableAxisYZooming = chkEnableAxisYZooming.Checked;
 			}
+			}));
 		}
 
 		/// <summary>
