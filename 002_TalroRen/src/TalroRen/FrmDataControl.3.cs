@@ -118,10 +118,9 @@ namespace TalroRen
           }
 
           //Min
-          _tableRaw.Columns["Min Value"].DataType = Type.GetType("System.Single");
           DataRow tmpRow =
           _tableRaw.AsEnumerable().Where(row => row.Field<int>("Value ID") == SeriesProperties.i32ValueID)
-            .OrderBy(row => row.Field<Single>("Min Value")).ThenBy(row => row.Field<ulong>("Timestamp")).First();
+            .OrderBy(row => Convert.ToSingle(row["Min Value"])).ThenBy(row => row.Field<ulong>("Timestamp")).First();
 
           if (SeriesProperties.eDevice == E_DEVICE.Device)
           {
@@ -140,10 +139,9 @@ namespace TalroRen
           streamStart[columnIndex++] = tmpRow["Timestamp"];
 
           //Max
-          _tableRaw.Columns["Max Value"].DataType = Type.GetType("System.Single");
           tmpRow =
           _tableRaw.AsEnumerable().Where(row => row.Field<int>("Value ID") == SeriesProperties.i32ValueID)
-            .OrderBy(row => row.Field<Single>("Max Value")).ThenBy(row => row.Field<ulong>("Timestamp")).Last();
+            .OrderBy(row => Convert.ToSingle(row["Max Value"])).ThenBy(row => row.Field<ulong>("Timestamp")).Last();
 
           if (SeriesProperties.eDevice == E_DEVICE.Device)
           {
