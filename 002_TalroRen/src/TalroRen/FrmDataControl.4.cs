@@ -564,10 +564,35 @@ namespace TalroRen
 							}
 							else
 							{
-								// The realtime path reads aDevice even when eDevice is a
-								// compressor, so the indexes must also be valid for aDevice.
-								var Value = Modbus.ModbusData.Instance.aDevice[SeriesProperties.i32Index].aOMValue[SeriesProperties.i32ValueIndex];
-								AddSeriesRealtime(SeriesProperties, Value.eUnit, Value.sUnit);
+								// The realtime path reads the unit from aDevice. A compressor
+								// value is matched to its device value by value ID.
+								Modbus.OMValue Value = null;
+								if (SeriesProperties.eDevice == E_DEVICE.Device)
+								{
+									Value = Modbus.ModbusData.Instance.aDevice[SeriesProperties.i32Index].aOMValue[SeriesProperties.i32ValueIndex];
+								}
+								else
+								{
+									foreach (Modbus.OMDevice item in Modbus.ModbusData.Instance.aDevice)
+									{
+										foreach (Modbus.OMValue itemDevice in item.aOMValue)
+										{
+											if (itemDevice.i32ValueID == SeriesProperties.i32ValueID)
+											{
+												Value = itemDevice;
+												break;
+											}
+										}
+										if (Value != null)
+										{
+											break;
+										}
+									}
+								}
+								if (Value != null)
+								{
+									AddSeriesRealtime(SeriesProperties, Value.eUnit, Value.sUnit);
+								}
 							}
 						}
 					}
