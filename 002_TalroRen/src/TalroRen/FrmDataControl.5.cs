@@ -163,19 +163,19 @@ namespace TalroRen
                     }
                     else if (alarmUp.fThresholdValue < alarmLow.fThresholdValue)
                     {
-                        _topStrip.MaxLimit.AxisValue = alarmUp.fThresholdValue;
-                        _topStrip.MinLimit.AxisValue = alarmLow.fThresholdValue;
+                        _topStrip.MaxLimit.AxisValue = alarmLow.fThresholdValue;
+                        _topStrip.MinLimit.AxisValue = alarmUp.fThresholdValue;
                         _topStrip.MaxLimit.Enabled = true;
                         _topStrip.MinLimit.Enabled = true;
                         _topStrip.Color = _stripColorPreAlarm;
-                        _topStrip.Name = GetStripName(aValue, alarmUp);
+                        _topStrip.Name = GetStripName(aValue, alarmLow);
                         _topStrip.Visible = true;
 
-                        _bottomStrip.MaxLimit.AxisValue = alarmLow.fThresholdValue;
+                        _bottomStrip.MaxLimit.AxisValue = alarmUp.fThresholdValue;
                         _bottomStrip.MaxLimit.Enabled = true;
                         _bottomStrip.MinLimit.Enabled = false;
                         _bottomStrip.Color = _stripColorNormal;
-                        _bottomStrip.Name = GetStripName(aValue, alarmLow);
+                        _bottomStrip.Name = GetStripName(aValue, alarmUp);
                         _bottomStrip.Visible = true;
                     }
                     else if (alarmUp.fThresholdValue == alarmLow.fThresholdValue)
@@ -215,11 +215,11 @@ namespace TalroRen
                     _bottomStrip.Visible = true;
                 }
             }
-            else
+            else if (alarmLow.xAlarm)
             {
-                // For alarmLow the less type sets the top strip and the greater type sets the
-                // bottom strip, the reverse of the alarmUp mapping above.
-                if (alarmLow.alarmType == E_ALARM_TYPE.ALARM_TYPE_IS_LESS || alarmLow.alarmType == E_ALARM_TYPE.ALARM_TYPE_IS_LESS_OR_EQUAL)
+                // For alarmLow the greater type sets the top strip and the less type sets the
+                // bottom strip, the same as the alarmUp mapping above.
+                if (alarmLow.alarmType == E_ALARM_TYPE.ALARM_TYPE_IS_GREATER || alarmLow.alarmType == E_ALARM_TYPE.ALARM_TYPE_IS_GREATER_OR_EQUAL)
                 {
                     _topStrip.MinLimit.AxisValue = alarmLow.fThresholdValue;
                     _topStrip.MinLimit.Enabled = true;
@@ -229,7 +229,7 @@ namespace TalroRen
                     _topStrip.Visible = true;
                     _bottomStrip.Visible = false;
                 }
-                else if (alarmLow.alarmType == E_ALARM_TYPE.ALARM_TYPE_IS_GREATER || alarmLow.alarmType == E_ALARM_TYPE.ALARM_TYPE_IS_GREATER_OR_EQUAL)
+                else if (alarmLow.alarmType == E_ALARM_TYPE.ALARM_TYPE_IS_LESS || alarmLow.alarmType == E_ALARM_TYPE.ALARM_TYPE_IS_LESS_OR_EQUAL)
                 {
                     _topStrip.Visible = false;
                     _bottomStrip.MaxLimit.AxisValue = alarmLow.fThresholdValue;
@@ -239,6 +239,11 @@ namespace TalroRen
                     _bottomStrip.Name = GetStripName(aValue, alarmLow);
                     _bottomStrip.Visible = true;
                 }
+            }
+            else
+            {
+                _topStrip.Visible = false;
+                _bottomStrip.Visible = false;
             }
         }
         /// <summary>
