@@ -21,6 +21,7 @@ namespace TalroRen {
         /// </summary>
         void ApplyRange(DateTime start, DateTime end, LimitProperties eLimitType) {
             bool xShowStackedArea;
+            bool xUpdateOpen = false;
             try {
                 if (treeView.Nodes.Count == 0) {
                     return;
@@ -36,6 +37,7 @@ namespace TalroRen {
                 // BeginUpdate stays open while every series is added. Every path through the wait
                 // dialog below must reach EndUpdate, or the chart stays frozen.
                 this.chartControl.Series.BeginUpdate();
+                xUpdateOpen = true;
                 this.chartControl.Series.Clear();
 
                 if (chartControl.Diagram != null) {
@@ -112,6 +114,7 @@ namespace TalroRen {
                         InitializeDiagram(start, end);
                     }
                     chartControl.Series.EndUpdate();
+                    xUpdateOpen = false;
                 }
                 UpdateStatisticData();
                 SetTabularGridDatasource(true);
@@ -125,6 +128,9 @@ namespace TalroRen {
                 ResetChartDiagramAxisY();
             }
             catch (Exception ex) {
+                if (xUpdateOpen) {
+                    chartControl.Series.EndUpdate();
+                }
                 MessageBox.Show(ex.ToString(), Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
