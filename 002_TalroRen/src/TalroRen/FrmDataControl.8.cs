@@ -261,8 +261,8 @@ namespace TalroRen
                         arStart = new DateTime[iPages];
                         arEnd = new DateTime[iPages];
 
-                        //Start from first hour
-                        dt = new DateTime(_start.Year, _start.Month, _start.Day, _start.Hour, 0, 0);
+                        //Start from midnight of the first day
+                        dt = new DateTime(_start.Year, _start.Month, _start.Day, 0, 0, 0);
                         dtNext = dt.AddDays(1);
 
                         report = new XtraReportData();
@@ -455,8 +455,8 @@ namespace TalroRen
                             }
 
                             // Unlike the hour and day cases, the chart window here is the calendar
-                            // week itself, from its first day to its sixth day after that.
-                            ApplyRange(dtStartOfWeek, dtEndOfWeek, eLimitType);
+                            // week itself, from its first day up to the first day of the next week.
+                            ApplyRange(dtStartOfWeek, dtStartOfWeek.AddDays(7), eLimitType);
 
                             MemoryStream m = new MemoryStream();
                             chartControl.SaveToStream(m);
