@@ -371,12 +371,17 @@ namespace TalroRen
         }
 
         /// <summary>
-        /// Can be called from the UI thread or from the worker, which is why every grid and header
-        /// update goes through InvokeRequired. The one-second pause after CancelAsync gives a
+        /// Can be called from the UI thread or from the worker. A call from the worker is run on the
+        /// UI thread through Invoke. The one-second pause after CancelAsync gives a
         /// running pass time to reach a cancellation check before the reader is disconnected.
         /// </summary>
         public void Disconnect()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(Disconnect));
+                return;
+            }
             if (_ModR != null)
             {
                 DisconnectWait wdlg = new DisconnectWait();
@@ -967,9 +972,9 @@ namespace TalroRen
                 }
                 E_CHANNEL statusChannel = E_CHANNEL.CH_A1;
                 // The config-changed flags of both status arrays are ORed together. They are
-                // tested each time i is a multiple of 4, and after each test the next channel is
-                // taken and the flag is reset. With 64 entries that gives 16 tests, at i = 0, 4,
-                // ..., 60, starting at CH_A1.
+                // tested after each group of 4 entries, when i % 4 is 3, and after each test the
+                // next channel is taken and the flag is reset. With 64 entries that gives 16
+                // tests, at i = 3, 7, ..., 63, starting at CH_A1.
                 for (byte i = 0; i < _aStatus.Length; i++)
                 {
                     if (bkgWorker.CancellationPending)
@@ -978,7 +983,7 @@ namespace TalroRen
                         return;
                     }
                     xState |= (_aStatus[i].xConfigChanged | _aStatusExt[i].xConfigChanged);
-                    if ((i % 4) == 0)
+                    if ((i % 4) == 3)
                     {
                         if (bkgWorker.CancellationPending)
                         {
