@@ -211,8 +211,8 @@ namespace TalroRen
 
         /// <summary>
         /// Each database value equal to "&lt;&lt;default&gt;&gt;" is replaced by the matching user
-        /// setting. All fields share one try block, so an exception stops loading, and the later
-        /// fields keep their designer values.
+        /// setting. All fields share one try block, so an exception stops loading, and OK is then
+        /// disabled so the designer values of the later fields are not stored.
         /// </summary>
         private void CoverSettings_Load(object sender, EventArgs e)
         {
@@ -231,7 +231,8 @@ namespace TalroRen
                 {
                     txtCompanyLogo.Text = dbc;
                     pictureBoxCompany.ImageLocation = txtCompanyLogo.Text;
-                    pictureBoxCompany.Image = new Bitmap(txtCompanyLogo.Text);
+                    try { pictureBoxCompany.Image = new Bitmap(txtCompanyLogo.Text); }
+                    catch (Exception) { }
                 }
                 dbc = DbHandler.Instance.GetCaaCoverParam("CAA_CST_LOGO");
                 if (string.Equals(dbc, "<<default>>")) dbc = Properties.Settings.Default.sCoverCustomerLogoPath;
@@ -239,7 +240,8 @@ namespace TalroRen
                 {
                     txtCustomerLogo.Text = dbc;
                     pictureBoxCustomer.ImageLocation = txtCustomerLogo.Text;
-                    pictureBoxCustomer.Image = new Bitmap(txtCustomerLogo.Text);
+                    try { pictureBoxCustomer.Image = new Bitmap(txtCustomerLogo.Text); }
+                    catch (Exception) { }
                 }
                 // Text fields are copied as given, including empty strings. Only the exact
                 // "<<default>>" marker falls back to the settings.
@@ -339,7 +341,7 @@ namespace TalroRen
                 else
                     txtServiceCompanyPhone.Text = dbc;
             }
-            catch (Exception ex) { System.Windows.Forms.MessageBox.Show(ex.ToString(), Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { btnOK.Enabled = false; System.Windows.Forms.MessageBox.Show(ex.ToString(), Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         /// <summary>
