@@ -218,6 +218,8 @@ namespace TalroRen
             }
             catch (Exception Error)
             {
+                btnStart.Enabled = false;
+                ResetFileInfo();
                 System.Windows.Forms.MessageBox.Show(Error.ToString(), TalroRen.Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
