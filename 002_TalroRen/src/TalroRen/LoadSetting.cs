@@ -55,17 +55,35 @@ namespace TalroRen
 				FileInfo[] ff = dir.GetFiles();
 				foreach (FileInfo f in ff)
 				{
-					using (Stream stream = new FileStream(f.FullName, FileMode.Open))
+					using (Stream stream = new FileStream(f.FullName, FileMode.Open, FileAccess.Read))
 					{
 						BinaryFormatter bf = new BinaryFormatter();
 						bf.Binder = new SettingsFileBinder();
 						
 						// A settings file holds a version object followed by the header array, so
 						// the two Deserialize calls must stay in this order.
-						SerializeFileVersionInfo version = bf.Deserialize(stream) as SerializeFileVersionInfo;
+						SerializeFileVersionInfo version;
+						try
+						{
+							version = bf.Deserialize(stream) as SerializeFileVersionInfo;
+						}
+						catch (Exception)
+						{
+							//not a readable settings file, skip file:
+							continue;
+						}
 						if (version != null)
 						{
-							SerializeHeaderInfo[] headerArray = bf.Deserialize(stream) as SerializeHeaderInfo[];
+							SerializeHeaderInfo[] headerArray;
+							try
+							{
+								headerArray = bf.Deserialize(stream) as SerializeHeaderInfo[];
+							}
+							catch (Exception)
+							{
+								//not a readable settings file, skip file:
+								continue;
+							}
 							stream.Close();
 							if (headerArray != null)
 							{
@@ -94,7 +112,7 @@ namespace TalroRen
 			}
 			catch (Exception)
 			{
-				// An exception from any file ends the scan here and reaches LoadSettingLoad, which
+				// An exception that ends the scan reaches LoadSettingLoad, which
 				// shows it; the grid is then not bound.
 				throw;
 			}
