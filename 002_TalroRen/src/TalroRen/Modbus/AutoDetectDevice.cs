@@ -259,6 +259,7 @@ namespace TalroRen
                         }
 
                         ZN_ExitTCP();
+                        Array.Clear(abip, 0, abip.Length);
                     }
                     System.Threading.Thread.Sleep(10);
                 }
