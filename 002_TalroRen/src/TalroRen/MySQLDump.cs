@@ -358,7 +358,7 @@ namespace TalroRen
                 var i32ExitCode = (sender as Process).ExitCode;
 
                 // Raise Event
-                DumpCreated.Invoke(this, new Event.TEventArgs<MySQLDumpResult>(new MySQLDumpResult(sErrorString, sResultString, i32ExitCode)));
+                DumpCreated?.Invoke(this, new Event.TEventArgs<MySQLDumpResult>(new MySQLDumpResult(sErrorString, sResultString, i32ExitCode)));
             }
             catch (Exception)
             {
