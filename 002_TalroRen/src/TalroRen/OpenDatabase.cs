@@ -101,7 +101,7 @@ namespace TalroRen
         }
         
         /// <summary>
-        /// btnOk carries DialogResult.OK, so the dialog closes after this returns, even when the
+        /// btnOk carries DialogResult.OK, so the dialog closes after this returns, unless the
         /// selection threw.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
@@ -112,6 +112,7 @@ namespace TalroRen
             }
             catch (Exception _Exception)
             {
+                this.DialogResult = DialogResult.None;
                 MessageBox.Show(_Exception.ToString(), Properties.Resources.Error,
                   MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
