@@ -46,17 +46,16 @@ namespace TalroRen
                             String[] versions = Directory.GetDirectories(folder);
                             foreach (String version in versions)
                             {
-                                // Files are removed first because a non-recursive Directory.Delete
-                                // needs an empty folder. Only one level of files per version
-                                // folder is cleared.
+                                // Files are removed first, then the recursive Directory.Delete
+                                // clears any subfolders left in the version folder.
                                 String[] files = Directory.GetFiles(version);
                                 foreach (String fileName in files)
                                 {
                                     File.Delete(fileName);
                                 }
-                                Directory.Delete(version);
+                                Directory.Delete(version, true);
                             }
-                            Directory.Delete(folder);
+                            Directory.Delete(folder, true);
                         }
                     }
                     File.Delete(DEF.FILE_DUMMY);
