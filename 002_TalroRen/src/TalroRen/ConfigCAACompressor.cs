@@ -333,6 +333,7 @@ namespace TalroRen {
                 }
             }
 
+            cbPressUnitType1.Sorted = cbPressUnitType2.Sorted = cbPressUnitType3.Sorted = false;
             cbPressUnitType1.DataSource = new BindingSource(PressUnits, null);
             cbPressUnitType1.DisplayMember = "Value";
             cbPressUnitType1.ValueMember = "Key";

@@ -60,6 +60,7 @@ namespace TalroRen
                 {
                     dUnits.Add(eu, eu.ToDescription());
                 }
+                cbUnit.Sorted = false;
                 cbUnit.DataSource = new BindingSource(dUnits, null);
                 cbUnit.DisplayMember = "Value";
                 cbUnit.ValueMember = "Key";
