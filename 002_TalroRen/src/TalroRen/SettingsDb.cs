@@ -7,7 +7,7 @@ namespace TalroRen
     {
         /// <summary>
         /// Static, so every SettingsDb instance reads and writes one shared row; constructing
-        /// another instance reloads it and replaces the row the earlier instances see.
+        /// another instance writes back its unsaved edits, then reloads it.
         /// </summary>
         private static DataRow _set;
 
@@ -126,6 +126,7 @@ namespace TalroRen
 
         public SettingsDb()
         {
+            if (_set != null && _set.RowState == DataRowState.Modified) SaveSettingsDb();
             LoadSettingsDb();
         }
 
@@ -136,7 +137,13 @@ namespace TalroRen
         /// </summary>
         ~SettingsDb()
         {
-            SaveSettingsDb();
+            TrySaveSettingsDb();
+        }
+
+        private void TrySaveSettingsDb()
+        {
+            try { SaveSettingsDb(); }
+            catch (Exception ex) { System.Diagnostics.Trace.TraceError(ex.ToString()); }
         }
 
         /// <summary>
