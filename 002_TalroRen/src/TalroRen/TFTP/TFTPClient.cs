@@ -145,9 +145,8 @@ namespace TalroRen.TFTP
                              * to see if the received packet was an error packet.
                              */
                             eOpcode = (E_TFTP_OPCODE)(((sBuffer[0] << 8) & 0xFF00) | sBuffer[1]);
-                            // Block numbers are 16 bits; the expected counter is an int and never
-                            // wraps, so files beyond 65535 blocks (about 32 MB) stop being written
-                            // after that block.
+                            // Block numbers are 16 bits; the expected counter is an int and is
+                            // compared in its low 16 bits, so it follows the wrap after block 65535.
                             i32BlockNr = ((sBuffer[2] << 8) & 0xFF00) | (sBuffer[3]);
 
                             if (eOpcode == E_TFTP_OPCODE.Data)
@@ -155,7 +154,7 @@ namespace TalroRen.TFTP
                                 i32Retry = 0;
                                 // A repeated block is acknowledged again but not written twice,
                                 // which lets the server recover from a lost ACK.
-                                if (i32GoodBlockNr == i32BlockNr)
+                                if ((i32GoodBlockNr & 0xFFFF) == i32BlockNr)
                                 {
                                     /*
                                      * Write the data to a file.
@@ -185,9 +184,9 @@ namespace TalroRen.TFTP
                             }
                             else if (eOpcode == E_TFTP_OPCODE.Error)
                             {
-                                // An error packet only counts as a retry until the limit is
-                                // reached; until then the last ACK is resent.
-                                if (i32Retry >= TFTP_MAX_RETRY)
+                                // An error packet ends the transfer; one too short to carry an
+                                // error code only counts as a retry and the last ACK is resent.
+                                if (i32ByteCount >= 4 || i32Retry >= TFTP_MAX_RETRY)
                                 {
                                     /*
                                      * Error packet has been received from server.
