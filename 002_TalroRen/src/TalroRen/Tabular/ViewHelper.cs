@@ -219,7 +219,7 @@ internal static class ViewHelper
                 {
                     var i32FastDB = GetMinDelta(start, end);
 
-                    if(min < i32FastDB )
+                    if(min < i32FastDB && i32FastDB != int.MaxValue)
                     {
                         min = i32FastDB;
                         i32Sec = ViewHelper.GetSeconds(min, eTyp);
@@ -281,8 +281,8 @@ internal static class ViewHelper
 
         int i32Min = int.MaxValue;
 
-        // Fewer than two rows leave the minimum at int.MaxValue, so the caller then uses that
-        // value as the step.
+        // Fewer than two rows leave the minimum at int.MaxValue, so the caller then keeps its
+        // own step.
         for(int i = 1; i < timestamps.Rows.Count; i++)
         {
             i64TsOld = System.Convert.ToInt64(timestamps.Rows[i - 1][0]);
