@@ -125,9 +125,9 @@ namespace TalroRen
                 xmlDoc.XmlResolver = null;
                 xmlDoc.Load(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\XML\\settings.xml");
                 System.Xml.XmlNode node = xmlDoc.SelectSingleNode(sNode);
-                // Looks up only a direct child of the root element by name. The node selected from
-                // sNode is not used for the lookup.
-                System.Xml.XmlElement el = xmlDoc.DocumentElement[sElement];
+                // Looks up a direct child by name of the node selected from sNode, or of the root
+                // element when sNode selects nothing.
+                System.Xml.XmlElement el = (node ?? xmlDoc.DocumentElement)[sElement];
                 if (el != null)
                 {
                     // A missing attribute throws here and ends up in the catch, which shows the
