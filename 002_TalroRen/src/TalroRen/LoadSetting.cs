@@ -180,7 +180,7 @@ namespace TalroRen
 		/// <summary>
 		/// Restricts deserialization of settings files to the application's own types and plain data types.
 		/// </summary>
-		sealed class SettingsFileBinder : System.Runtime.Serialization.SerializationBinder
+		internal sealed class SettingsFileBinder : System.Runtime.Serialization.SerializationBinder
 		{
 			/// <summary>
 			/// Type.GetType is called with throwOnError false, so an unresolvable name yields null
@@ -211,7 +211,7 @@ namespace TalroRen
 					return true;
 				}
 				if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
-				    || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid))
+				    || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(System.Drawing.Color))
 				{
 					return true;
 				}

@@ -271,6 +271,7 @@ namespace TalroRen
             using (FileStream reader = new FileStream(sFileName, FileMode.Open))
             {
                 BinaryFormatter ser = new BinaryFormatter();
+                ser.Binder = new LoadSetting.SettingsFileBinder();
 
                 SerializeFileVersionInfo fileVersion = ser.Deserialize(reader) as SerializeFileVersionInfo;
                 if (fileVersion == null)
