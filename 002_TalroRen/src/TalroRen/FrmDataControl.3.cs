@@ -565,7 +565,7 @@ namespace TalroRen
         }
       }
 
-      //Solve issue 51 - Delete empty rows in tabularview - Start
+      //Delete empty rows in tabularview - Start
       int maxDataCount = data.Columns.Count - 1; //Ignore timetamp
 
       if (maxDataCount >= 1)
@@ -607,7 +607,7 @@ namespace TalroRen
             data.Rows.Remove(data.Rows[i]);
         }
       }
-      //Solve issue 51 - Delete empty rows in tabularview - End
+      //Delete empty rows in tabularview - End
 
       gridViewTabular.Columns.Clear();
       gridControlTabular.DataSource = data;
