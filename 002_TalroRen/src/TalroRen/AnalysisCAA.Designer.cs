@@ -17,7 +17,7 @@ namespace TalroRen
                 if (this.gridView.FocusedRowHandle > 0) // 選択行位置は０を超えてないかチェック
                 {
                     int i_VisibleIndex = this.gridView.GetPrevVisibleRow(this.gridView.FocusedRowHandle); // ひとつ上の可視データ行（上移動先）取得
-                    int i_FocusedRowDataSourceIndex = this.gridView.FocusedRowHandle; // 選択行の行ハンドル
+                    int i_FocusedRowHandle = this.gridView.FocusedRowHandle; // 選択行の行ハンドル
                     System.Data.DataRow focusRow = this.gridView.GetFocusedDataRow(); // 選択行データ取得しておく
                     System.Data.DataRow nextRow = this.gridView.GetDataRow(i_VisibleIndex); // 次行のデータ取得しておく
 
@@ -63,23 +63,23 @@ namespace TalroRen
                     this.gridView.SetRowCellValue(i_VisibleIndex, this.gridView.Columns["ComprOnePhase"], focusRow["ComprOnePhase"].ToString());
                     this.gridView.SetRowCellValue(i_VisibleIndex, this.gridView.Columns["ComprPress"], focusRow["ComprPress"].ToString());
 
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["CheckBox"], b_nextRowCheckBox);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprTypeDescr"], s_nextRowComprTypeDescr);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprManufact"], s_nextRowComprManufact);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprManufactDescr"], s_nextRowComprManufactDescr);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprPress"], s_nextRowComprPress);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ParamID"], s_nextRowParamID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprID"], s_nextRowComprID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprTypeID"], s_nextRowComprTypeID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprPowerID"], s_nextRowComprPowerID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprFlowID"], s_nextRowComprFlowID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprEnergyID"], s_nextRowComprEnergyID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprCurrentID"], s_nextRowComprCurrentID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprConsumptionID"], s_nextRowComprConsumptionID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprPressUnit"], s_nextRowComprPressUnit);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprFlowUnit"], s_nextRowComprFlowUnit);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprOnePhase"], s_nextRowComprOnePhase);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["AreaID"], s_nextRowAreaID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["CheckBox"], b_nextRowCheckBox);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprTypeDescr"], s_nextRowComprTypeDescr);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprManufact"], s_nextRowComprManufact);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprManufactDescr"], s_nextRowComprManufactDescr);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprPress"], s_nextRowComprPress);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ParamID"], s_nextRowParamID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprID"], s_nextRowComprID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprTypeID"], s_nextRowComprTypeID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprPowerID"], s_nextRowComprPowerID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprFlowID"], s_nextRowComprFlowID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprEnergyID"], s_nextRowComprEnergyID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprCurrentID"], s_nextRowComprCurrentID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprConsumptionID"], s_nextRowComprConsumptionID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprPressUnit"], s_nextRowComprPressUnit);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprFlowUnit"], s_nextRowComprFlowUnit);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprOnePhase"], s_nextRowComprOnePhase);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["AreaID"], s_nextRowAreaID);
 
                     this.gridView.FocusedRowHandle = i_VisibleIndex; // 選択行を次行に変更しておく
 
@@ -108,7 +108,7 @@ namespace TalroRen
                 if (this.gridView.FocusedRowHandle < this.gridView.RowCount - 1) // 選択行位置は行数−１を超えてないかチェック
                 {
                     int i_VisibleIndex = this.gridView.GetNextVisibleRow(this.gridView.FocusedRowHandle); // ひとつ下の可視データ行（下移動先）取得
-                    int i_FocusedRowDataSourceIndex = this.gridView.FocusedRowHandle; // 選択行の行ハンドル
+                    int i_FocusedRowHandle = this.gridView.FocusedRowHandle; // 選択行の行ハンドル
                     System.Data.DataRow focusRow = this.gridView.GetFocusedDataRow(); // 選択行データ取得しておく
                     System.Data.DataRow nextRow = this.gridView.GetDataRow(i_VisibleIndex); // 次行のデータ取得しておく
 
@@ -154,23 +154,23 @@ namespace TalroRen
                     this.gridView.SetRowCellValue(i_VisibleIndex, this.gridView.Columns["ComprOnePhase"], focusRow["ComprOnePhase"].ToString());
                     this.gridView.SetRowCellValue(i_VisibleIndex, this.gridView.Columns["ComprPress"], focusRow["ComprPress"].ToString());
 
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["CheckBox"], b_nextRowCheckBox);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprTypeDescr"], s_nextRowComprTypeDescr);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprManufact"], s_nextRowComprManufact);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprManufactDescr"], s_nextRowComprManufactDescr);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprPress"], s_nextRowComprPress);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ParamID"], s_nextRowParamID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprID"], s_nextRowComprID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprTypeID"], s_nextRowComprTypeID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprPowerID"], s_nextRowComprPowerID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprFlowID"], s_nextRowComprFlowID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprEnergyID"], s_nextRowComprEnergyID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprCurrentID"], s_nextRowComprCurrentID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprConsumptionID"], s_nextRowComprConsumptionID);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprPressUnit"], s_nextRowComprPressUnit);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprFlowUnit"], s_nextRowComprFlowUnit);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["ComprOnePhase"], s_nextRowComprOnePhase);
-                    this.gridView.SetRowCellValue(i_FocusedRowDataSourceIndex, this.gridView.Columns["AreaID"], s_nextRowAreaID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["CheckBox"], b_nextRowCheckBox);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprTypeDescr"], s_nextRowComprTypeDescr);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprManufact"], s_nextRowComprManufact);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprManufactDescr"], s_nextRowComprManufactDescr);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprPress"], s_nextRowComprPress);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ParamID"], s_nextRowParamID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprID"], s_nextRowComprID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprTypeID"], s_nextRowComprTypeID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprPowerID"], s_nextRowComprPowerID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprFlowID"], s_nextRowComprFlowID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprEnergyID"], s_nextRowComprEnergyID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprCurrentID"], s_nextRowComprCurrentID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprConsumptionID"], s_nextRowComprConsumptionID);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprPressUnit"], s_nextRowComprPressUnit);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprFlowUnit"], s_nextRowComprFlowUnit);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["ComprOnePhase"], s_nextRowComprOnePhase);
+                    this.gridView.SetRowCellValue(i_FocusedRowHandle, this.gridView.Columns["AreaID"], s_nextRowAreaID);
 
                     this.gridView.FocusedRowHandle = i_VisibleIndex; // 選択行を次行に変更しておく
 
