@@ -396,7 +396,7 @@ namespace DB
                     sqlCommand.Parameters.AddWithValue("@eValueKind",       Convert.ToByte(eValueKind));
                     sqlCommand.Parameters.AddWithValue("@ShowAverage",      Convert.ToByte(xShowAverage));
                     sqlCommand.Parameters.AddWithValue("@ShowStackedArea",  Convert.ToByte(xShowStackedArea));
-                    sqlCommand.Parameters.AddWithValue("@ValAvg",           Convert.ToInt32(i32ValAvg));
+                    sqlCommand.Parameters.AddWithValue("@ValAvg",           i32ValAvg);
                     sqlCommand.Parameters.AddWithValue("@ShowMinMax",       Convert.ToByte(xShowMinMax));
                     sqlCommand.ExecuteNonQuery();
                 }

@@ -37,11 +37,11 @@ namespace TalroRen
                 {
                     // Only the result of the last call is kept in xSuccess. A day earlier in the
                     // loop that returns false does not turn the totals into NaN.
-                    xSuccess = CalcLeakage((int)i32PowerID, dfLeakage, dtTemp, hilfschicht, dtStart, dtEnd, tsStartTariff1Def, tsEndTariff1Def, out _, out _, ref dfConsumptTariff1);
+                    xSuccess = CalcLeakage(i32PowerID, dfLeakage, dtTemp, hilfschicht, dtStart, dtEnd, tsStartTariff1Def, tsEndTariff1Def, out _, out _, ref dfConsumptTariff1);
 
                     if (xDualtariff)
                     {
-                        xSuccess = CalcLeakage((int)i32PowerID, dfLeakage, dtTemp, hilfschicht, dtStart, dtEnd, tsStartTariff2Def, tsEndTariff2Def, out _, out _, ref dfConsumptTariff2);
+                        xSuccess = CalcLeakage(i32PowerID, dfLeakage, dtTemp, hilfschicht, dtStart, dtEnd, tsStartTariff2Def, tsEndTariff2Def, out _, out _, ref dfConsumptTariff2);
                     }
 
                     dtTemp = dtTemp.AddDays(1);

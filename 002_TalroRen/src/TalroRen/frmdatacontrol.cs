@@ -502,7 +502,7 @@ namespace TalroRen
                                 (byte)(ushort)_aChannel[(byte)eCh].bSensBasicTyp, (byte)(ushort)_aChannel[(byte)eCh].bSensSubTyp, (byte)eCh, _aChannel[(byte)eCh].sName);
 
                             i32Col = colGen.NextColourInt();
-                            DbHandler.Instance.InsertSeriesProperties(aValueID[count - 1], DashStyle.Solid, (int)i32Col, MarkerKind.Square, 2, E_DB_VALUE_KIND.None, true, false, _i32PointsPerSeriesAllowingSwitching, false);
+                            DbHandler.Instance.InsertSeriesProperties(aValueID[count - 1], DashStyle.Solid, i32Col, MarkerKind.Square, 2, E_DB_VALUE_KIND.None, true, false, _i32PointsPerSeriesAllowingSwitching, false);
                         }
                     }
                 }
