@@ -436,12 +436,12 @@ namespace TalroRen.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string lalalaConnectionString {
+        public string sConnectionString {
             get {
-                return ((string)(this["lalalaConnectionString"]));
+                return ((string)(this["sConnectionString"]));
             }
             set {
-                this["lalalaConnectionString"] = value;
+                this["sConnectionString"] = value;
             }
         }
         

@@ -46,7 +46,7 @@ namespace TalroRen
                         DbHandler.Instance.ChangeDatabase(Properties.Settings.Default.sSchemaName);
                         // Keeps the stored connection string in step with the schema just
                         // selected.
-                        Properties.Settings.Default.lalalaConnectionString = DbHandler.Instance.GetConnectionString();
+                        Properties.Settings.Default.sConnectionString = DbHandler.Instance.GetConnectionString();
                     }
                 }
 

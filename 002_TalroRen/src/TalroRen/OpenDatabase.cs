@@ -149,7 +149,7 @@ namespace TalroRen
             // The connection string is read only after the switch.
             DB.DbHandler.Instance.ChangeDatabase(strSchename);
 
-            Properties.Settings.Default.lalalaConnectionString = DB.DbHandler.Instance.GetConnectionString();
+            Properties.Settings.Default.sConnectionString = DB.DbHandler.Instance.GetConnectionString();
             Properties.Settings.Default.sSchemaName = strSchename;
             Properties.Settings.Default.sSchemaComment = strSchecomment;
 

@@ -386,7 +386,7 @@ namespace TalroRen
             if (!xExists)
             {
                 _result = DbHandler.Instance.CreateNewShema(sFilename, ScriptError, ScriptCompleted, StatementExecuted, ScriptExecutedCallback);
-                Properties.Settings.Default.lalalaConnectionString = DbHandler.Instance.GetConnectionString();
+                Properties.Settings.Default.sConnectionString = DbHandler.Instance.GetConnectionString();
                 Properties.Settings.Default.sSchemaName = sFilename;
                 Properties.Settings.Default.sSchemaComment = sComment;
                 Properties.Settings.Default.Save();

@@ -84,7 +84,7 @@ namespace TalroRen.FileOperation
                     new MySqlStatementExecutedEventHandler(StatementExecuted), ScriptExecutedCallback);
                 // Settings are saved here before the creation script has finished; AddDevice saves
                 // them again once the wait is over.
-                Settings.Default.lalalaConnectionString = DbHandler.Instance.GetConnectionString();
+                Settings.Default.sConnectionString = DbHandler.Instance.GetConnectionString();
                 Settings.Default.sSchemaName = sSchemaName;
                 Settings.Default.sSchemaComment = sComment;
                 Settings.Default.Save();
@@ -163,7 +163,7 @@ namespace TalroRen.FileOperation
                     //Wait for the result of the inital creation of the Database if it exists          
                     _result.AsyncWaitHandle.WaitOne();
                     DbHandler.Instance.ChangeDatabase(_sSchemaName);
-                    Settings.Default.lalalaConnectionString = DbHandler.Instance.GetConnectionString();
+                    Settings.Default.sConnectionString = DbHandler.Instance.GetConnectionString();
                     Settings.Default.sSchemaName = _sSchemaName;
                     Settings.Default.sSchemaComment = _sComment;
                     Settings.Default.Save();
