@@ -187,7 +187,7 @@ namespace TalroRen
             //Timer nur aktivieren, wenn es der Live Chart ist
             if(xShowRealtimeChart == false)
             {
-                // Started only for the non-realtime view, as the comment above states.
+                // Started only for the non-realtime view: its single tick applies the selected range.
                 Timer.Enabled = true;
             }
 
