@@ -49,7 +49,7 @@ namespace TalroRen {
 
                 // The view type is worked out once from the row counts of all tables. Inside the
                 // loop it can then only move between StackedArea and Line for each series.
-                List<SeriesDatabaseData> dataRawTables = GetDataFrBasicDllbase(start, end, eLimitType);
+                List<SeriesDatabaseData> dataRawTables = GetDataFromDatabase(start, end, eLimitType);
                 var eViewType = CalculateViewType(dataRawTables);
                 foreach (SeriesDatabaseData item in dataRawTables) {
                     var seriesData = item;
@@ -58,7 +58,7 @@ namespace TalroRen {
                     // closes the dialog, even when loading throws.
                     using (new DevExpress.Utils.WaitDialogForm(Properties.Resources.PleaseWait, content, new Size(i32WaitDialogFormWidth, 50), ParentForm)) {
                         // Series with xShowAverage false are skipped completely: no chart series
-                        // and no statistics. GetDataFrBasicDllbase already drops them, so this
+                        // and no statistics. GetDataFromDatabase already drops them, so this
                         // check only repeats that filter.
                         if (seriesData.SeriesProperties.xShowAverage) {
                             List<DB.E_DB_VALUE_KIND> valueKinds = new List<DB.E_DB_VALUE_KIND>();
@@ -73,7 +73,7 @@ namespace TalroRen {
                                 eViewType = DevExpress.XtraCharts.ViewType.StackedArea;
                                 if (seriesData.SeriesProperties.eDevice == E_DEVICE.Compressor) {
                                     // Only compressor value IDs are recorded. StackedAreaCompr
-                                    // reads this list on the next call to GetDataFrBasicDllbase.
+                                    // reads this list on the next call to GetDataFromDatabase.
                                     StackedAreaValueIds.Add(seriesData.SeriesProperties.i32ValueID);
                                 }
                             }
@@ -141,7 +141,7 @@ namespace TalroRen {
         /// when StackedAreaCompr(null, id) is true. Compressor nodes are kept only when
         /// StackedAreaCompr(node, id) is true.
         /// </summary>
-        private List<SeriesDatabaseData> GetDataFrBasicDllbase(DateTime start, DateTime end, LimitProperties eLimitType) {
+        private List<SeriesDatabaseData> GetDataFromDatabase(DateTime start, DateTime end, LimitProperties eLimitType) {
             List<SeriesDatabaseData> returnList = new List<SeriesDatabaseData>();
             foreach (TreeNode node in TreeViewActiveNodes) {
                 var properties = (SeriesProperties)node.Tag;
