@@ -573,21 +573,7 @@ namespace TalroRen
 								}
 								else
 								{
-									foreach (Modbus.OMDevice item in Modbus.ModbusData.Instance.aDevice)
-									{
-										foreach (Modbus.OMValue itemDevice in item.aOMValue)
-										{
-											if (itemDevice.i32ValueID == SeriesProperties.i32ValueID)
-											{
-												Value = itemDevice;
-												break;
-											}
-										}
-										if (Value != null)
-										{
-											break;
-										}
-									}
+									Value = Modbus.ModbusData.Instance.aDevice.SelectMany(d => d.aOMValue).FirstOrDefault(v => v.i32ValueID == SeriesProperties.i32ValueID);
 								}
 								if (Value != null)
 								{
