@@ -156,6 +156,43 @@ namespace TalroRen.Tests
             Assert.Equal(new[] { "160.00", "140.00", "80.00", "70.00" }, aCost.Select(r => Cell(r, i32Slot)));
         }
 
+        /// <summary>
+        /// Under the culture, the week report of the span that select sets; returns the texts of
+        /// its first and second preview.
+        /// </summary>
+        private string[] WeekReports(string sCulture, Action<Analysis> select)
+        {
+            CultureInfo ui = System.Threading.Thread.CurrentThread.CurrentUICulture, culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            string sFirst = null, sSecond = null;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo(sCulture);
+                InAnalysis(analysis =>
+                {
+                    MoveAll(analysis);
+                    select(analysis);
+                    Ui.Press(analysis, "btnReport");
+                    sSecond = PreviewText("XtraReportAnalysisWeekShift");
+                    sFirst = PreviewText("XtraReportAnalysisWeekShift");
+                }, f =>
+                {
+                    if (f is ConfigPrice) DualTariff(f);
+                    else if (f is Note)
+                    {
+                        // The same note window comes back for the second report.
+                        f.VisibleChanged += (s, e) => { if (f.Visible) f.BeginInvoke((Action)(() => Ui.Press(f, "btnOK"))); };
+                        Ui.Press(f, "btnOK");
+                    }
+                });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = ui;
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            return new[] { sFirst, sSecond };
+        }
+
         [Fact]
         public void WeekOneReportHeadsEachDaysValuesWithThatDay()
         {
@@ -164,40 +201,16 @@ namespace TalroRen.Tests
             {
                 DbHandler.Instance.InsertData(_i32CounterA1, new DateTime(2025, 1, 1).AddHours(h), 1000 + 10 * h, 1000 + 10 * h, 1000 + 10 * h);
             }
-            CultureInfo ui = System.Threading.Thread.CurrentThread.CurrentUICulture, culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            string sWeek1 = null, sWeek2 = null;
-            try
+            string[] asWeek = WeekReports("en-US", analysis =>
             {
-                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-                InAnalysis(analysis =>
-                {
-                    MoveAll(analysis);
-                    Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeekYear").Value = 2025;
-                    Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeek").Value = 1;
-                    Ui.Press(analysis, "btnReport");
-                    sWeek2 = PreviewText("XtraReportAnalysisWeekShift");
-                    sWeek1 = PreviewText("XtraReportAnalysisWeekShift");
-                }, f =>
-                {
-                    if (f is ConfigPrice) DualTariff(f);
-                    else if (f is Note)
-                    {
-                        // The same note window comes back for the week 2 report.
-                        f.VisibleChanged += (s, e) => { if (f.Visible) f.BeginInvoke((Action)(() => Ui.Press(f, "btnOK"))); };
-                        Ui.Press(f, "btnOK");
-                    }
-                });
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentUICulture = ui;
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
+                Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeekYear").Value = 2025;
+                Ui.Field<NumericUpDown>(analysis, "numericUpDownCalendarWeek").Value = 1;
+            });
             Assert.Empty(_messages);
-            Assert.Contains(" 1 / 2025", sWeek1);
-            Assert.Contains(" 2 / 2025", sWeek2);
-            int i32Slot = Enumerable.Range(0, 7).Single(i => Cell(Rows(sWeek1, "Area / device / channel")[0], i) == "Wed 1/1/2025");
-            Assert.Equal("240", Cell(Rows(sWeek1, "Consumption")[0], i32Slot));
+            Assert.Contains(" 1 / 2025", asWeek[0]);
+            Assert.Contains(" 2 / 2025", asWeek[1]);
+            int i32Slot = Enumerable.Range(0, 7).Single(i => Cell(Rows(asWeek[0], "Area / device / channel")[0], i) == "Wed 1/1/2025");
+            Assert.Equal("240", Cell(Rows(asWeek[0], "Consumption")[0], i32Slot));
         }
 
         [Fact]
@@ -205,39 +218,16 @@ namespace TalroRen.Tests
         {
             // A German week runs from Monday to Sunday: Sunday 3 March 2024 ends the first report,
             // the second one starts with Monday 4 March.
-            CultureInfo ui = System.Threading.Thread.CurrentThread.CurrentUICulture, culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            string sSunday = null, sMonday = null;
-            try
+            string[] asWeek = WeekReports("de-DE", analysis =>
             {
-                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-                InAnalysis(analysis =>
-                {
-                    MoveAll(analysis);
-                    Ui.Field<TabControl>(analysis, "tabControlTimeSpan").SelectedTab = Ui.Field<TabPage>(analysis, "tabPageCustom");
-                    Ui.Field<ComboBox>(analysis, "cbCustomTyp").SelectedIndex = 0;
-                    Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerFrom").DateTime = dtMonday.AddDays(-1);
-                    Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerTo").DateTime = dtMonday.AddDays(2);
-                    Ui.Press(analysis, "btnReport");
-                    sMonday = PreviewText("XtraReportAnalysisWeekShift");
-                    sSunday = PreviewText("XtraReportAnalysisWeekShift");
-                }, f =>
-                {
-                    if (f is ConfigPrice) DualTariff(f);
-                    else if (f is Note)
-                    {
-                        f.VisibleChanged += (s, e) => { if (f.Visible) f.BeginInvoke((Action)(() => Ui.Press(f, "btnOK"))); };
-                        Ui.Press(f, "btnOK");
-                    }
-                });
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentUICulture = ui;
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
+                Ui.Field<TabControl>(analysis, "tabControlTimeSpan").SelectedTab = Ui.Field<TabPage>(analysis, "tabPageCustom");
+                Ui.Field<ComboBox>(analysis, "cbCustomTyp").SelectedIndex = 0;
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerFrom").DateTime = dtMonday.AddDays(-1);
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(analysis, "dateTimePickerTo").DateTime = dtMonday.AddDays(2);
+            });
             Assert.Empty(_messages);
-            Assert.Equal("So 03.03.2024", Cell(Rows(sSunday, "Bereich / Gerät / Kanal")[0], 6));
-            Assert.Equal("240", Cell(Rows(sMonday, "Verbrauch")[0], 0));
+            Assert.Equal("So 03.03.2024", Cell(Rows(asWeek[0], "Bereich / Gerät / Kanal")[0], 6));
+            Assert.Equal("240", Cell(Rows(asWeek[1], "Verbrauch")[0], 0));
         }
 
         /// <summary>The rows of the report that start with a label.</summary>
