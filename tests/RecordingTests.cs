@@ -120,6 +120,7 @@ namespace TalroRen.Tests
             TestDatabase.CreateRecording(sName);
             string sDump = Path.Combine(Path.GetTempPath(), sName + "_Dump.sql");
             List<string> messages = new List<string>();
+            string sArguments = null;
             try
             {
                 using (Main main = Ui.ShowMain())
@@ -134,6 +135,7 @@ namespace TalroRen.Tests
                             Ui.Press(f, "btnOk");
                             Ui.Field<TextBox>(f, "txtOutputPath").Text = sDump;
                             Ui.Press(f, "btnOk");
+                            sArguments = Ui.Field<string>(Ui.Field<object>(f, "_mysqldump"), "_sCommandString");
                         }
                         else
                         {
@@ -144,6 +146,8 @@ namespace TalroRen.Tests
                     main.Close();
                 }
                 Assert.Equal(new[] { "Please provide a valid directory path.", Properties.Resources.ExportSuccessful }, messages);
+                // The password is not in the dump tool's argument list, which other users can read.
+                Assert.DoesNotContain(TestDatabase.sPassword, sArguments);
                 string sText = File.ReadAllText(sDump);
                 Assert.Contains("CREATE DATABASE", sText);
                 Assert.Contains("`" + sName + "`", sText);

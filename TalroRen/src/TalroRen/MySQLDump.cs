@@ -15,6 +15,7 @@ namespace TalroRen
         private const string MYSQLDUMP = "mysqldump.exe";
         protected string _sMySqlDumpExePath;
         protected string _sCommandString;
+        private string _sPassword;
 
         protected String _sDatabaseName;
         protected String _sPath;
@@ -78,10 +79,9 @@ namespace TalroRen
             sb.Append(QuoteArgument(sUsername));
             sb.Append(" ");
 
-            // Append Password
-            sb.Append("--password=");
-            sb.Append(QuoteArgument(sPassword));
-            sb.Append(" ");
+            // The password is handed to the process in its environment (MYSQL_PWD), not in the
+            // argument list, which other users can read.
+            _sPassword = sPassword;
 
             // Append Host Name
             sb.Append("--host");
@@ -223,6 +223,7 @@ namespace TalroRen
                 Arguments = sCommandString,
                 CreateNoWindow = true   //for not showing MySqlDump.ex window.
             };
+            psi.EnvironmentVariables["MYSQL_PWD"] = _sPassword ?? String.Empty;
 
             return psi;
         }

@@ -86,11 +86,6 @@ namespace TalroRen
             sb.Append(MySQLDump.QuoteArgument(_sUsername));
             sb.Append(" ");
 
-            // Append Password
-            sb.Append("--password=");
-            sb.Append(MySQLDump.QuoteArgument(_sPassword));
-            sb.Append(" ");
-
             // Append Host Name
             sb.Append("--host");
             sb.Append(" ");
@@ -107,7 +102,8 @@ namespace TalroRen
 
         private ProcessStartInfo GetProcessStartInfo(string sCommandString)
         {
-            return new ProcessStartInfo()
+            // The password goes in the client's environment (MYSQL_PWD), not in its argument list.
+            ProcessStartInfo psi = new ProcessStartInfo()
             {
                 FileName = MYSQL,
                 Arguments = sCommandString,
@@ -118,6 +114,8 @@ namespace TalroRen
                 WindowStyle = ProcessWindowStyle.Hidden,
                 CreateNoWindow = true
             };
+            psi.EnvironmentVariables["MYSQL_PWD"] = _sPassword ?? String.Empty;
+            return psi;
         }
 
         /// <summary>
