@@ -4,6 +4,8 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using DB;
 using DevExpress.XtraCharts;
@@ -286,6 +288,32 @@ namespace TalroRen.Tests
                     Assert.Equal(2, Ui.Field<PriceDefinitionOfValue[]>(analysis, "_aPriceDef").Length);
                     Assert.Equal(2, Ui.Field<List<ShiftDefinition>>(analysis, "_aShiftDef").Count);
                 }, f => { });
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Serializable]
+        private class ForeignObject
+        {
+            internal static bool xMade;
+            [OnDeserialized]
+            private void Made(StreamingContext context) { xMade = true; }
+        }
+
+        [Fact]
+        public void SetupFileWithAForeignTypeIsRefusedBeforeItIsMade()
+        {
+            string sFile = Path.Combine(Path.GetTempPath(), _sSchema + ".csua");
+            using (FileStream stream = File.Create(sFile)) new BinaryFormatter().Serialize(stream, new ForeignObject());
+            Properties.Settings.Default.AnalysisLastFileSaveLocation = sFile;
+            try
+            {
+                InAnalysis(analysis => Ui.Click(analysis, "mnuOpen"), f => Ui.ChooseFile(f, sFile));
+                Assert.False(ForeignObject.xMade);
+                Assert.Contains("SerializationException", Assert.Single(_messages));
             }
             finally
             {

@@ -1552,6 +1552,7 @@ namespace TalroRen
             using (FileStream stream = new FileStream(sFilename, FileMode.Open))
             {
                 BinaryFormatter bformatter = new BinaryFormatter();
+                bformatter.Binder = new LoadSetting.SettingsFileBinder();
                 SerializableAnalysis serializableAnalysis = bformatter.Deserialize(stream) as SerializableAnalysis;
                 stream.Position = 0;
                 TreeViewSerializer.Deserialize(stream, bformatter, ref treeViewSrc);

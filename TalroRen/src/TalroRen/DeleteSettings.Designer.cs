@@ -95,6 +95,7 @@ namespace TalroRen
                     using (System.IO.FileStream fs = new System.IO.FileStream(xFile.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter xSerializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        xSerializer.Binder = new LoadSetting.SettingsFileBinder();
 
                         // A settings file begins with the version object SaveSettings writes before the header.
                         xSerializer.Deserialize(fs);

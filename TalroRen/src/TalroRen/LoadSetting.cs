@@ -178,7 +178,8 @@ namespace TalroRen
 		}
 		
 		/// <summary>
-		/// Restricts deserialization of settings files to the application's own types and plain data types.
+		/// Restricts deserialization of settings and analysis files to the application's own types,
+		/// those of its base library (the saved tree nodes) and plain data types.
 		/// </summary>
 		internal sealed class SettingsFileBinder : System.Runtime.Serialization.SerializationBinder
 		{
@@ -191,7 +192,7 @@ namespace TalroRen
 				Type type = Type.GetType(typeName + ", " + assemblyName, false);
 				if (type == null || !IsAllowed(type))
 				{
-					throw new System.Runtime.Serialization.SerializationException("Type not allowed in settings file: " + typeName);
+					throw new System.Runtime.Serialization.SerializationException("Type not allowed in settings or analysis file: " + typeName);
 				}
 				return type;
 			}
@@ -206,7 +207,7 @@ namespace TalroRen
 				{
 					return IsAllowed(type.GetElementType());
 				}
-				if (type.Assembly == typeof(LoadSetting).Assembly)
+				if (type.Assembly == typeof(LoadSetting).Assembly || type.Assembly == typeof(BasicDll.Model.TreeViewSerializer).Assembly)
 				{
 					return true;
 				}
