@@ -612,12 +612,6 @@ namespace TalroRen
                             // Create the report documents and pages
                             xtraReportCalc.CreateDocument();
 
-                            // Create several report print tools to provide its printing functionality.
-                            DevExpress.XtraReports.UI.ReportPrintTool calcPrintTool = new ReportPrintTool(xtraReportCalc);
-
-                            // Print the report to the printer specified in the printer settings.
-                            calcPrintTool.PrintingSystem.ExecCommand(DevExpress.XtraPrinting.PrintingSystemCommand.PrintDirect);
-
                             //*********************************************************************************************************
                             //create cover
                             XtraReportCover xtraReportCover = new XtraReportCover();
