@@ -454,6 +454,41 @@ namespace TalroRen.Tests
             Assert.Equal(new[] { Properties.Resources.InvalidShiftDef }, _messages);
             Assert.Equal(new[] { new TimeSpan(14, 0, 0), new TimeSpan(22, 0, 0) }, new[] { shifts[1].tsStart, shifts[1].tsEnd });
         }
+
+        [Fact]
+        public void CancelAfterRefusedShiftsClosesTheDialogAndKeepsTheShiftsPassedIn()
+        {
+            List<ShiftDefinition> before = null, after = null;
+            InAnalysis(analysis =>
+            {
+                before = Ui.Field<List<ShiftDefinition>>(analysis, "_aShiftDef");
+                Ui.Click(analysis, "mnuExtrasConfigShift");
+                after = Ui.Field<List<ShiftDefinition>>(analysis, "_aShiftDef");
+            }, f =>
+            {
+                Shifts(new TimeSpan(6, 0, 0), new TimeSpan(14, 0, 0), new TimeSpan(12, 0, 0), new TimeSpan(20, 0, 0))(f);
+                // After the refusal Cancel is pressed; should it be refused too, valid shifts end the dialog.
+                bool xCancelled = false;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    if (f.IsDisposed || !f.Visible) { if (xCancelled) timer.Stop(); return; }
+                    if (_messages.Count == 1 && !xCancelled)
+                    {
+                        xCancelled = true;
+                        f.BeginInvoke((Action)(() => Ui.Press(f, "btnCancel")));
+                    }
+                    else if (_messages.Count > 1)
+                    {
+                        timer.Stop();
+                        f.BeginInvoke((Action<Form>)Shifts(aTwoShifts), f);
+                    }
+                };
+                timer.Start();
+            });
+            Assert.Equal(new[] { Properties.Resources.InvalidShiftDef }, _messages);
+            Assert.Same(before, after);
+        }
         [Fact]
         public void NightShiftCountsToTheDayItStartsAndRunsPastMidnight()
         {

@@ -23,6 +23,7 @@ namespace TalroRen
     {
         private byte bNumberOfShiftsOld = 0;
         private List<ShiftDefinition> _aShiftDefs = null;
+        private readonly List<ShiftDefinition> _aShiftDefsPassed = null;
 
         private DataTable _dt = null;
 
@@ -44,13 +45,14 @@ namespace TalroRen
         /// </summary>
         public List<ShiftDefinition> ShiftDefs
         {
-            get { return (_aShiftDefs); }
+            get { return (DialogResult == DialogResult.OK ? _aShiftDefs : _aShiftDefsPassed); }
         }
 
         public ConfigShift(List<ShiftDefinition> aShiftDef)
         {
             InitializeComponent();
             _aShiftDefs = aShiftDef;
+            _aShiftDefsPassed = aShiftDef;
         }
 
         private enum E_COLUMN_NAME
@@ -415,8 +417,9 @@ namespace TalroRen
         {
             try
             {
-                // Keeps the dialog open on invalid shifts so they can be corrected.
-                if (IsDataValid() == false)
+                // Keeps the dialog open on invalid shifts after OK so they can be corrected. Cancel
+                // and the close box always close it.
+                if (DialogResult == DialogResult.OK && IsDataValid() == false)
                 {
                     DialogResult res = MessageBox.Show(Properties.Resources.InvalidShiftDef, Properties.Resources.Error, MessageBoxButtons.OK);
                     if (DialogResult.OK == res)
