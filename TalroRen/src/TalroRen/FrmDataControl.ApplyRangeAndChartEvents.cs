@@ -407,10 +407,7 @@ namespace TalroRen {
                                         }
                                         break;
                                     case E_DEVICE.Compressor: {
-                                            // The same i32Index selects both the compressor and
-                                            // its value entry, and the resolution is taken from
-                                            // i32ComprID.
-                                            resolution = CompressorData.Instance.aCompr[properties.i32Index].aOMComprValue[properties.i32Index].i32ComprID;
+                                            resolution = (byte)CompressorData.Instance.aCompr[properties.i32Index].aOMComprValue[properties.i32ValueIndex].ePointPos;
                                         }
                                         break;
                                 }
