@@ -261,6 +261,8 @@ namespace TalroRen.Tests
         public void CatalogueEntryAddedCopiedDeletedExportedAndImported()
         {
             ClearCatalogue();
+            // The first entry's index is written with a leading zero; the list reads it as 1.
+            File.WriteAllText(DEF.CDB_SCREW, File.ReadAllText(DEF.CDB_SCREW_DEFAULT).Replace("<Index value=\"1\" />", "<Index value=\"01\" />"));
             string sImport = Path.Combine(Path.GetTempPath(), TestDatabase.NewSchemaName() + ".xml");
             string sExport = Path.Combine(Path.GetTempPath(), TestDatabase.NewSchemaName() + ".xml");
             string sChoose = sExport;

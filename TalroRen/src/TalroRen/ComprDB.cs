@@ -1614,9 +1614,9 @@ namespace TalroRen
                             {
                                 foreach (XmlAttribute attribute in eheader.Attributes)
                                 {
-                                    // Entries are matched by comparing strings. A row Index of 7
-                                    // matches a value attribute of "7" but not "07" or " 7".
-                                    if (row["Index"].ToString() == attribute.Value)
+                                    // Entries are matched by the number, as the list reads it, so
+                                    // a row Index of 7 also matches "07" or " 7".
+                                    if (Convert.ToInt32(row["Index"]) == Convert.ToInt32(attribute.Value))
                                     {
                                         xmlNode.RemoveAll();
                                         root.RemoveChild(xmlNode);
@@ -1739,7 +1739,7 @@ namespace TalroRen
                             {
                                 foreach (XmlAttribute attribute in eLevel2.Attributes)
                                 {
-                                    if (row["Index"].ToString() == attribute.Value)
+                                    if (Convert.ToInt32(row["Index"]) == Convert.ToInt32(attribute.Value))
                                     {
                                         // The clone goes at the end of the root, after all
                                         // existing entries. The renaming pass below depends on
@@ -1790,11 +1790,11 @@ namespace TalroRen
                                     // source keeps its own. If the Index value already appears
                                     // twice in the file, the second existing entry is renumbered
                                     // instead.
-                                    if (row["Index"].ToString() == attribute.Value && !bFoundFirst)
+                                    if (Convert.ToInt32(row["Index"]) == Convert.ToInt32(attribute.Value) && !bFoundFirst)
                                     {
                                         bFoundFirst = true;
                                     }
-                                    else if (row["Index"].ToString() == attribute.Value)
+                                    else if (Convert.ToInt32(row["Index"]) == Convert.ToInt32(attribute.Value))
                                     {
                                         if (bFoundFirst)
                                         {
