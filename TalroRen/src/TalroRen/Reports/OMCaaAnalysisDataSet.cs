@@ -35,11 +35,6 @@ namespace TalroRen.Reports {
                 analysiscaa.Columns.Add(name, typeof(float));
             }
             
-            // XtraReportCAAComprCalcCum binds its start and load counts to this table.
-            global::System.Data.DataTable cum = this.Tables.Add("analysis_caa_cum_DataTable");
-            cum.Columns.Add("CntStarts", typeof(int));
-            cum.Columns.Add("CntLoads", typeof(int));
-            
             this.EndInit();
         }
     }

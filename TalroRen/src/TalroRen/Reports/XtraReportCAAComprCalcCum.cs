@@ -1332,11 +1332,11 @@ namespace TalroRen.Reports
 			componentResourceManager.ApplyResources(this.xrTableRow9, "xrTableRow9");
 			this.xrTableRow9.Name = "xrTableRow9";
 			this.xrTableRow9.Weight = 2.0;
-			this.xrTableCell27.DataBindings.AddRange(new global::DevExpress.XtraReports.UI.XRBinding[] { new global::DevExpress.XtraReports.UI.XRBinding("Text", null, "analysis_caa_cum_DataTable.CntStarts", "{0:0}") });
+			this.xrTableCell27.DataBindings.AddRange(new global::DevExpress.XtraReports.UI.XRBinding[] { new global::DevExpress.XtraReports.UI.XRBinding("Text", null, "analysiscaa_DataTable.CntStarts", "{0:0}") });
 			componentResourceManager.ApplyResources(this.xrTableCell27, "xrTableCell27");
 			this.xrTableCell27.Name = "xrTableCell27";
 			this.xrTableCell27.Weight = 1.5794569151189761;
-			this.xrTableCell28.DataBindings.AddRange(new global::DevExpress.XtraReports.UI.XRBinding[] { new global::DevExpress.XtraReports.UI.XRBinding("Text", null, "analysis_caa_cum_DataTable.CntLoads", "{0:0}") });
+			this.xrTableCell28.DataBindings.AddRange(new global::DevExpress.XtraReports.UI.XRBinding[] { new global::DevExpress.XtraReports.UI.XRBinding("Text", null, "analysiscaa_DataTable.CntLoads", "{0:0}") });
 			componentResourceManager.ApplyResources(this.xrTableCell28, "xrTableCell28");
 			this.xrTableCell28.Name = "xrTableCell28";
 			this.xrTableCell28.Weight = 1.5794550525770974;
