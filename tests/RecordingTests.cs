@@ -38,6 +38,8 @@ namespace TalroRen.Tests
             string sFirst = TestDatabase.NewSchemaName(), sSecond = TestDatabase.NewSchemaName();
             TestDatabase.CreateRecording(sFirst);
             TestDatabase.CreateRecording(sSecond);
+            // A recording whose info lacks its comment is left out; the others still open.
+            TestDatabase.Execute("DELETE FROM `" + sFirst + "`.config WHERE param = 'DB_COMMENT'");
             List<string> messages = new List<string>();
             try
             {

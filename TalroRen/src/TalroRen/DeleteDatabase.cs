@@ -60,15 +60,15 @@ namespace TalroRen
             foreach (string name in x)
             {
                 info = DbHandler.Instance.GetSchemaInfo(name);
-                // Schemas whose info comes back empty are left out of the list and cannot be
-                // deleted from this dialog.
-                if (info.Columns.Count > 0 && info.Rows.Count > 0)
+                // Schemas whose info comes back empty, or lacks one of the four keys read below,
+                // are left out of the list and cannot be deleted from this dialog.
+                if (info.Columns.Count > 0 && info.Rows.Count > 0
+                    && Array.TrueForAll(new[] { "DB_RECORD_ID", "DB_COMMENT", "DB_TIMESTAMP_FIRST", "DB_TIMESTAMP_LAST" }, sKey => info.Select("param LIKE '" + sKey + "%'").Length > 0))
                 {
                     dr = _dtSelectFile.NewRow();
 
                     dr["Name"] = name;
-                    // Only the first row whose param starts with the key is used; if none matches,
-                    // indexing throws and the dialog shows the error.
+                    // Only the first row whose param starts with the key is used.
                     dr["Record ID"] = info.Select("param LIKE 'DB_RECORD_ID%'")[0]["value"];
                     dr["Comment"] = info.Select("param LIKE 'DB_COMMENT%'")[0]["value"];
 

@@ -66,16 +66,17 @@ namespace TalroRen
                 dtSchemaInfo 
                 = DbHandler.Instance.GetSchemaInfo(schemaName);
 
-                // Schemas with an empty info table are left out of the list entirely.
+                // Schemas with an empty info table, or one that lacks one of the four keys read
+                // below, are left out of the list entirely.
                 if 
                 (dtSchemaInfo.Columns.Count > 0 
-                    && dtSchemaInfo.Rows.Count > 0)
+                    && dtSchemaInfo.Rows.Count > 0
+                    && Array.TrueForAll(new[] { "DB_RECORD_ID", "DB_COMMENT", "DB_TIMESTAMP_FIRST", "DB_TIMESTAMP_LAST" }, sKey => dtSchemaInfo.Select("param LIKE '" + sKey + "%'").Length > 0))
                 {
                     var newRow = _dtFiles.NewRow();
 
                     newRow["Name"]      = schemaName;
-                    // Keys are matched by prefix and the first match is used. The schema info must
-                    // hold all four keys, or [0] throws out of the constructor.
+                    // Keys are matched by prefix and the first match is used.
                     newRow["Record ID"] 
                     = dtSchemaInfo.Select(@"param LIKE " 
                                             + @"'DB_RECORD_ID%'")[0]["value"];

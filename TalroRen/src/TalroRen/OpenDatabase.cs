@@ -43,13 +43,13 @@ namespace TalroRen
             {
                 DataTable dt = DB.DbHandler.Instance.GetSchemaInfo(strName);
 
-                // Schemas whose info table is empty are left out of the list.
-                if (dt.Columns.Count > 0 && dt.Rows.Count > 0)
+                // Schemas whose info table is empty, or lacks one of the four keys read below, are
+                // left out of the list.
+                if (dt.Columns.Count > 0 && dt.Rows.Count > 0
+                    && Array.TrueForAll(new[] { "DB_RECORD_ID", "DB_COMMENT", "DB_TIMESTAMP_FIRST", "DB_TIMESTAMP_LAST" }, sKey => dt.Select("param LIKE '" + sKey + "%'").Length > 0))
                 {
                     DataRow dr = _dtSelectFile.NewRow();
                     dr["Name"] = strName;
-                    // Each listed schema needs all four keys. With one missing, [0] throws out of
-                    // the constructor and the dialog is never built.
                     dr["Record ID"] = dt.Select("param LIKE 'DB_RECORD_ID%'")[0]["value"];
                     dr["Comment"] = dt.Select("param LIKE 'DB_COMMENT%'")[0]["value"];
                     Int64 Time;
