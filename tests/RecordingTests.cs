@@ -216,6 +216,8 @@ namespace TalroRen.Tests
             TestDatabase.ImportDeviceFile(sA, "M0001.dat", dtDayA, dtDayA.AddDays(1));
             TestDatabase.ImportDeviceFile(sB, "M0002.dat", dtDayB, dtDayB.AddDays(1));
             TestDatabase.ImportDeviceFile(sC, "M0001.dat", dtDayA, dtDayA.AddDays(1));
+            // The devices are DS300 loggers; the merged ones keep that type.
+            foreach (string s in new[] { sA, sB, sC }) TestDatabase.Execute("UPDATE `" + s + "`.device SET Typ = @p0", (byte)Modbus.E_DEV_TYP.DS300);
             List<string> messages = new List<string>();
             try
             {
@@ -246,7 +248,7 @@ namespace TalroRen.Tests
                     main.Close();
                 }
                 Assert.Equal(new[] { Properties.Resources.SelectFiles, Properties.Resources.SwitchToChart }, messages);
-                Assert.Equal(2, DbHandler.Instance.GetDevice(sMerged).Rows.Count);
+                Assert.Equal(new[] { "0", "0" }, DbHandler.Instance.GetDevice(sMerged).Rows.Cast<DataRow>().Select(r => r["Typ"].ToString()));
                 Assert.Equal(6, DbHandler.Instance.GetValue(sMerged).Rows.Count);
                 // Each value keeps its own name, not its device's.
                 Func<string, IEnumerable<string>> names = s => DbHandler.Instance.GetValue(s).Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n);

@@ -219,7 +219,7 @@ namespace TalroRen.Database
                                         // convert to UInt32 throws and ends the merge.
                                         i32AreaID = this.AddArea(dr["name"].ToString());
                                         i32DeviceID = this.AddDevice(i32AreaID, dr["name"].ToString(), Convert.ToUInt32(dr["SerialNr"]),
-                                            dr["sw_version"].ToString(), dr["hw_version"].ToString());
+                                            dr["sw_version"].ToString(), dr["hw_version"].ToString(), (E_DEV_TYP)Convert.ToByte(dr["Typ"]));
                                     }
                                     else
                                     {
@@ -398,16 +398,16 @@ namespace TalroRen.Database
         }
 
         private Int32 AddDevice(Int32 i32AreaID, String sHostName, UInt32 ui32Serialnr, String sSwVersion,
-            String sHwVersion)
+            String sHwVersion, E_DEV_TYP eDevTyp)
         {
             if (sHostName.Length > 50)
             {
                 sHostName = sHostName.Substring(0, 50);
             }
 
-            // Every device added here gets type E_DEV_TYP.DS500 and a fixed description, whatever
-            // the source Typ.
-            return DbHandler.Instance.InsertDevice(0, 1, sHostName, "description", i32AreaID, E_DEV_TYP.DS500,
+            // Every device added here keeps the source Typ, so later files find it by type, and
+            // gets a fixed description.
+            return DbHandler.Instance.InsertDevice(0, 1, sHostName, "description", i32AreaID, eDevTyp,
                 ui32Serialnr, sSwVersion, sHwVersion);
         }
 
