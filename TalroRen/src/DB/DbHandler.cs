@@ -28,6 +28,8 @@ namespace DB
         public const string DB_COMMENT = "DB_COMMENT";
         public const string DB_TIMESTAMP_FIRST = "DB_TIMESTAMP_FIRST";
         public const string DB_TIMESTAMP_LAST = "DB_TIMESTAMP_LAST";
+        /// <summary>The four info keys that the recording lists read for each recording.</summary>
+        public static readonly string[] DB_INFO_KEYS = { DB_RECORD_ID, DB_COMMENT, DB_TIMESTAMP_FIRST, DB_TIMESTAMP_LAST };
         public const string CAA_PRJ_NAME = "CAA_PRJ_NAME";
         public const string CAA_PRJ_NAME2 = "CAA_PRJ_NAME2";
         public const string CAA_PRJ_NAME3 = "CAA_PRJ_NAME3";

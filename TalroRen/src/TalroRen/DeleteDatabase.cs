@@ -63,7 +63,7 @@ namespace TalroRen
                 // Schemas whose info comes back empty, or lacks one of the four keys read below,
                 // are left out of the list and cannot be deleted from this dialog.
                 if (info.Columns.Count > 0 && info.Rows.Count > 0
-                    && Array.TrueForAll(new[] { "DB_RECORD_ID", "DB_COMMENT", "DB_TIMESTAMP_FIRST", "DB_TIMESTAMP_LAST" }, sKey => info.Select("param LIKE '" + sKey + "%'").Length > 0))
+                    && Array.TrueForAll(DbHandler.DB_INFO_KEYS, sKey => info.Select("param LIKE '" + sKey + "%'").Length > 0))
                 {
                     dr = _dtSelectFile.NewRow();
 

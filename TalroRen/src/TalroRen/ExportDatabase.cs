@@ -67,7 +67,7 @@ namespace TalroRen
                 // Schemas that return no info rows, or lack one of the four keys read below, are
                 // left out of the list.
                 if (dtInfo.Columns.Count > 0 && dtInfo.Rows.Count > 0
-                    && Array.TrueForAll(new[] { "DB_RECORD_ID", "DB_COMMENT", "DB_TIMESTAMP_FIRST", "DB_TIMESTAMP_LAST" }, sKey => dtInfo.Select("param LIKE '" + sKey + "%'").Length > 0))
+                    && Array.TrueForAll(DB.DbHandler.DB_INFO_KEYS, sKey => dtInfo.Select("param LIKE '" + sKey + "%'").Length > 0))
                 {
                     DataRow dr = _dtSelectFile.NewRow();
                     dr["Name"] = file;

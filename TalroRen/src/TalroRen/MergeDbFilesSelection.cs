@@ -71,7 +71,7 @@ namespace TalroRen
                 if 
                 (dtSchemaInfo.Columns.Count > 0 
                     && dtSchemaInfo.Rows.Count > 0
-                    && Array.TrueForAll(new[] { "DB_RECORD_ID", "DB_COMMENT", "DB_TIMESTAMP_FIRST", "DB_TIMESTAMP_LAST" }, sKey => dtSchemaInfo.Select("param LIKE '" + sKey + "%'").Length > 0))
+                    && Array.TrueForAll(DbHandler.DB_INFO_KEYS, sKey => dtSchemaInfo.Select("param LIKE '" + sKey + "%'").Length > 0))
                 {
                     var newRow = _dtFiles.NewRow();
 

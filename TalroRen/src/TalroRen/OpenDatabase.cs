@@ -46,7 +46,7 @@ namespace TalroRen
                 // Schemas whose info table is empty, or lacks one of the four keys read below, are
                 // left out of the list.
                 if (dt.Columns.Count > 0 && dt.Rows.Count > 0
-                    && Array.TrueForAll(new[] { "DB_RECORD_ID", "DB_COMMENT", "DB_TIMESTAMP_FIRST", "DB_TIMESTAMP_LAST" }, sKey => dt.Select("param LIKE '" + sKey + "%'").Length > 0))
+                    && Array.TrueForAll(DB.DbHandler.DB_INFO_KEYS, sKey => dt.Select("param LIKE '" + sKey + "%'").Length > 0))
                 {
                     DataRow dr = _dtSelectFile.NewRow();
                     dr["Name"] = strName;
